@@ -1,0 +1,66 @@
+using Native = NxForceFieldShape;
+
+namespace galdador.PhysX
+{
+    /// <summary>
+    /// A base shape to a force field
+    /// </summary>
+    public partial class ForceFieldShape : ForceFieldShapeBase
+    {
+        /// <summary>
+        /// Probes sphere, convex, capsule, then box, and the first match wins. Unknown kinds fall
+        /// back to a plain ForceFieldShape. Every call makes a new wrapper, so two calls on one
+        /// native shape give distinct objects.
+        /// </summary>
+        internal static unsafe ForceFieldShape Wrap(Native* a)
+        {
+            NxSphereForceFieldShape* spherePtr = NativeManager.NxIsSphereForceFieldShape(a);
+            if (spherePtr != null)
+            {
+                // Passes the original pointer. The subclass casts it back through its typed ptr
+                // property.
+                return new SphereForceFieldShape(a);
+            }
+
+            NxConvexForceFieldShape* convexPtr = NativeManager.NxIsConvexForceFieldShape(a);
+            if (convexPtr != null)
+            {
+                return new ConvexForceFieldShape(a);
+            }
+
+            NxCapsuleForceFieldShape* capsulePtr = NativeManager.NxIsCapsuleForceFieldShape(a);
+            if (capsulePtr != null)
+            {
+                return new CapsuleForceFieldShape(a);
+            }
+
+            NxBoxForceFieldShape* boxPtr = NativeManager.NxIsBoxForceFieldShape(a);
+            if (boxPtr != null)
+            {
+                return new BoxForceFieldShape(a);
+            }
+
+            return new ForceFieldShape(a);
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.UniversalDispose();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}
