@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System.Diagnostics;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Content.Pipeline;
 using Microsoft.Xna.Framework.Input;
 
 
@@ -498,7 +497,7 @@ namespace Titanium.XnaGameEngine
 			// later culled.
 			++currentStat.nodesVisible;
 
-			if (cullInfo.CullingMethod == CullingMethod.Disabled || node.DisableCulling)
+			if (cullInfo.CullingMethod == CullingMethod.NoCulling || node.DisableCulling)
 			{
 				currentStat.trisRendered += (uint)node.Draw(gameTime, lightInfo);
 				++currentStat.nodesCullingDisabled;

@@ -1,0 +1,19 @@
+// Stand-in for XNA 3.1's Microsoft.Xna.Framework.Vector4: the members this project calls.
+namespace Microsoft.Xna.Framework
+{
+    public struct Vector4
+    {
+        public float X;
+        public float Y;
+        public float Z;
+        public float W;
+
+        public Vector4(float x, float y, float z, float w)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+            W = w;
+        }
+    }
+}
