@@ -169,6 +169,7 @@ namespace Microsoft.Xna.Framework.Graphics
         public bool GetValueBoolean() { return (bool)value; }
         public int GetValueInt32() { return (int)value; }
         public float GetValueSingle() { return Convert.ToSingle(value); }
+        public Vector3 GetValueVector3() { return (Vector3)value; }
         public Vector3[] GetValueVector3Array(int count) { return ((Vector3[])value)[..count]; }
         public Vector4 GetValueVector4() { return (Vector4)value; }
         public Matrix GetValueMatrix() { return (Matrix)value; }
