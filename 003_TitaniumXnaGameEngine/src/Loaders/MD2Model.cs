@@ -16,7 +16,7 @@ namespace Titanium.XnaGameEngine.Loaders
         public int miNumFaces;
         public int miNumAnim;
         public int[] miStartFrame;          // first frame of each animation
-        public int[] miEndFrame;            // last frame of each animation
+        public int[] miEndFrame;            // one past the last frame of each animation
         public int[, ,] miPosIndex;         // [frame, face, corner]: vertex of the corner
         public int[, ,] miFrameUVIndex;     // [frame, face, corner]: texture coordinate of the corner
         public float[, ,] mfUV;             // [frame, uv, 0..1]
@@ -131,11 +131,11 @@ namespace Titanium.XnaGameEngine.Loaders
                 if (name != lastName)
                 {
                     starts.Add(f);
-                    ends.Add(f);
+                    ends.Add(f + 1);
                     lastName = name;
                 }
                 else
-                    ends[ends.Count - 1] = f;
+                    ends[ends.Count - 1] = f + 1;
             }
             miNumAnim = starts.Count;
             miStartFrame = starts.ToArray();

@@ -1,11 +1,14 @@
 // Stand-in for XNA 3.1's vertex and index buffers, vertex declarations and vertex formats: the
-// members this project calls. Nothing is rasterised, so buffers keep only their size.
+// members this project calls. Nothing is rasterised; a vertex buffer keeps the vertices it is
+// given, an index buffer its size.
 using System;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
     public class VertexBuffer : IDisposable
     {
+        Array data;
+
         public VertexBuffer(GraphicsDevice graphicsDevice, Type vertexType, int elementCount, BufferUsage usage)
             : this(graphicsDevice, elementCount * System.Runtime.InteropServices.Marshal.SizeOf(vertexType), usage)
         {
@@ -15,9 +18,20 @@ namespace Microsoft.Xna.Framework.Graphics
         {
         }
 
-        public void SetData<T>(T[] data) where T : struct { }
+        public void SetData<T>(T[] data) where T : struct
+        {
+            SetData(data, 0, data.Length);
+        }
 
-        public void SetData<T>(T[] data, int startIndex, int elementCount) where T : struct { }
+        public void SetData<T>(T[] data, int startIndex, int elementCount) where T : struct
+        {
+            this.data = data[startIndex..(startIndex + elementCount)];
+        }
+
+        public void GetData<T>(T[] data) where T : struct
+        {
+            Array.Copy(this.data, data, Math.Min(data.Length, this.data.Length));
+        }
 
         public void Dispose() { }
     }

@@ -148,7 +148,14 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public class VertexStream
     {
-        public void SetSource(VertexBuffer vertexBuffer, int offsetInBytes, int vertexStride) { }
+        VertexBuffer vertexBuffer;
+
+        public VertexBuffer VertexBuffer { get { return vertexBuffer; } }
+
+        public void SetSource(VertexBuffer vertexBuffer, int offsetInBytes, int vertexStride)
+        {
+            this.vertexBuffer = vertexBuffer;
+        }
     }
 
     public class VertexStreamCollection
