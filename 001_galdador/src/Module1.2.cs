@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections.ObjectModel;
 
-using Mogre.PhysX;
+using galdador.PhysX;
 internal unsafe partial class Module1
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Xml.Serialization;
 using Microsoft.Xna.Framework;
-using galdador.PhysX.interoperation;
 using Cdecl = System.Runtime.InteropServices.CallingConvention;
 
 namespace galdador.PhysX

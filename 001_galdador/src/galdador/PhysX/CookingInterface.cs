@@ -1,4 +1,3 @@
-using cli;
 namespace galdador.PhysX
 {
     public unsafe class CookingInterface

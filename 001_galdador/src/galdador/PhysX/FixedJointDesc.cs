@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using galdador.PhysX.Unsafe;
 
 #pragma warning disable 0169
 

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using galdador.PhysX;
-using galdador.PhysX.PushPull;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 
@@ -84,7 +83,7 @@ namespace galdador.PhysX {
 		 this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new galdador.PhysX.ForceFieldShapeGroupDesc.NxShapesCollection((NxInlineArraywith_Pvoid_allocation_count_of_1*)(4 + (byte*)data), new ForceFieldShapeGroupDesc.ShapesHandler(p)));
 	  }
 
-	  [global::MyDocAttr(typeof(NxForceFieldShapeGroupDesc), "flags", false)]
+	  [MyDocAttr(typeof(NxForceFieldShapeGroupDesc), "flags", false)]
 	  unsafe internal galdador.PhysX.ForceFieldShapeGroupFlags Flags {
 		 get {
 			return (galdador.PhysX.ForceFieldShapeGroupFlags)(*((int*)this.data));

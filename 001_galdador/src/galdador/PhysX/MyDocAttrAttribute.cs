@@ -17,5 +17,6 @@ namespace galdador.PhysX
             this.nxmemb = nxmemb;
             this.method = method;
         }
+        public MyDocAttrAttribute(Type nxtype, string nxmemb) : this(nxtype, nxmemb, false) { }
     }
 }

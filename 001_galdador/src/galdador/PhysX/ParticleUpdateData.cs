@@ -324,7 +324,7 @@ namespace galdador.PhysX
 		/// <summary>
 		///
 		/// </summary>
-		[MyDocAttr(typeof(galdador.PhysX.NxParticleUpdateData), "numUpdates", false)]
+		[MyDocAttr(typeof(NxParticleUpdateData), "numUpdates", false)]
 		public unsafe uint UpdateCount
 		{
 			get
@@ -341,7 +341,7 @@ namespace galdador.PhysX
 		/// <summary>
 		///
 		/// </summary>
-		[MyDocAttr(typeof(galdador.PhysX.NxParticleUpdateData), "forceMode", false)]
+		[MyDocAttr(typeof(NxParticleUpdateData), "forceMode", false)]
 		public unsafe ForceModes ForceMode {
 			get
 			{

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.ExceptionServices;
 using Microsoft.Xna.Framework;
-using galdador.PhysX.Descriptors;
 
 namespace galdador.PhysX
 {

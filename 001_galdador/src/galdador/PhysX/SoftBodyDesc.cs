@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using galdador.PhysX;
-using galdador.PhysX.PushPull;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 
@@ -155,7 +154,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "globalPose", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "globalPose", false)]
 	  unsafe public Microsoft.Xna.Framework.Matrix GlobalPose {
 		 get {
 			// NxMat34 is 12 floats (48 bytes), so the pose spans 4..51 and ParticleRadius begins
@@ -164,7 +163,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "particleRadius", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "particleRadius", false)]
 	  unsafe public float ParticleRadius {
 		 get {
 			return *((float*)((byte*)this.data + 52));
@@ -173,7 +172,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "density", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "density", false)]
 	  unsafe public float Density {
 		 get {
 			return *((float*)((byte*)this.data + 56));
@@ -182,7 +181,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "volumeStiffness", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "volumeStiffness", false)]
 	  unsafe public float VolumeStiffness {
 		 get {
 			return *((float*)((byte*)this.data + 60));
@@ -191,7 +190,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "stretchingStiffness", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "stretchingStiffness", false)]
 	  unsafe public float StretchingStiffness {
 		 get {
 			return *((float*)((byte*)this.data + 64));
@@ -200,7 +199,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "dampingCoefficient", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "dampingCoefficient", false)]
 	  unsafe public float DampingCoefficient {
 		 get {
 			return *((float*)((byte*)this.data + 68));
@@ -209,7 +208,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "friction", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "friction", false)]
 	  unsafe public float Friction {
 		 get {
 			return *((float*)((byte*)this.data + 72));
@@ -218,7 +217,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "tearFactor", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "tearFactor", false)]
 	  unsafe public float TearFactor {
 		 get {
 			return *((float*)((byte*)this.data + 76));
@@ -227,7 +226,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "collisionResponseCoefficient", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "collisionResponseCoefficient", false)]
 	  unsafe public float CollisionResponseCoefficient {
 		 get {
 			return *((float*)((byte*)this.data + 80));
@@ -236,7 +235,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "attachmentResponseCoefficient", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "attachmentResponseCoefficient", false)]
 	  unsafe public float AttachmentResponseCoefficient {
 		 get {
 			return *((float*)((byte*)this.data + 84));
@@ -245,7 +244,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "attachmentTearFactor", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "attachmentTearFactor", false)]
 	  unsafe public float AttachmentTearFactor {
 		 get {
 			return *((float*)((byte*)this.data + 88));
@@ -254,7 +253,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "toFluidResponseCoefficient", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "toFluidResponseCoefficient", false)]
 	  unsafe public float ToFluidResponseCoefficient {
 		 get {
 			return *((float*)((byte*)this.data + 92));
@@ -263,7 +262,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "fromFluidResponseCoefficient", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "fromFluidResponseCoefficient", false)]
 	  unsafe public float FromFluidResponseCoefficient {
 		 get {
 			return *((float*)((byte*)this.data + 96));
@@ -272,7 +271,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "minAdhereVelocity", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "minAdhereVelocity", false)]
 	  unsafe public float MinAdhereVelocity {
 		 get {
 			return *((float*)((byte*)this.data + 100));
@@ -281,7 +280,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "solverIterations", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "solverIterations", false)]
 	  unsafe public uint SolverIterationCount {
 		 get {
 			// Stored as int. Values above int.MaxValue round-trip through the bit pattern.
@@ -291,7 +290,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "externalAcceleration", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "externalAcceleration", false)]
 	  unsafe public Microsoft.Xna.Framework.Vector3 ExternalAcceleration {
 		 get {
 			// NxVec3 is 12 bytes: 108 + 12 = 120, where WakeUpCounter starts.
@@ -299,7 +298,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "wakeUpCounter", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "wakeUpCounter", false)]
 	  unsafe public float WakeUpCounter {
 		 get {
 			return *((float*)((byte*)this.data + 120));
@@ -308,7 +307,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "sleepLinearVelocity", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "sleepLinearVelocity", false)]
 	  unsafe public float SleepLinearVelocity {
 		 get {
 			return *((float*)((byte*)this.data + 124));
@@ -317,7 +316,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 									
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "collisionGroup", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "collisionGroup", false)]
 	  unsafe public uint CollisionGroup {
 		 get {
 			// Only 16 bits are stored. A value of 65537 reads back as 1, and 40000 reads back as
@@ -329,7 +328,7 @@ namespace galdador.PhysX {
 	  }
 
 	  
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "forceFieldMaterial", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "forceFieldMaterial", false)]
 	  unsafe public uint ForceFieldMaterial {
 		 get {
 			// Only 16 bits are stored, so values above 65535 lose their high bits. This field
@@ -340,7 +339,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "validBounds", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "validBounds", false)]
 	  unsafe public Microsoft.Xna.Framework.BoundingBox ValidBounds {
 		 get {
 			NxBounds3* tmp = (NxBounds3*)((byte*)this.data + 236);
@@ -350,7 +349,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "relativeGridSpacing", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "relativeGridSpacing", false)]
 	  unsafe public float RelativeGridSpacing {
 		 get {
 			return *((float*)((byte*)this.data + 260));
@@ -359,7 +358,7 @@ namespace galdador.PhysX {
 		 }
 	  }
 															
-	  [global::MyDocAttr(typeof(NxSoftBodyDesc), "flags", false)]
+	  [MyDocAttr(typeof(NxSoftBodyDesc), "flags", false)]
 	  unsafe public galdador.PhysX.SoftBodyFlags Flags {
 		 get {
 			return (galdador.PhysX.SoftBodyFlags)(*((int*)((byte*)this.data + 264)));

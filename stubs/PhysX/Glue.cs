@@ -1,0 +1,128 @@
+// Stand-in for the native glue of the wrapper's native half (PhysXWrapper): the small C++ classes
+// and structs through which the SDK calls back into galdador.PhysX. A callback class is a virtual
+// table followed by a GCHandle to its managed target (4 bytes each, as on 32-bit Windows, the
+// only platform the SDK and the native half exist for); the other structs hold pointers and
+// counts the managed side reads. Only the fields galdador.PhysX reads by name are declared.
+using System.Runtime.InteropServices;
+
+/// <summary>NXU notify: GCHandles to the NxuNotify at 4 and to the Physics at 8.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 12)]
+public struct giNxuNotify { }
+
+/// <summary>NXU error report: the virtual table only.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct giNxuErrorReport { }
+
+/// <summary>Scene notify: a GCHandle to the IUserNotify at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct giNxUserNotify { }
+
+/// <summary>Error stream: a GCHandle to the ErrorStream at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct giNxErrorStream { }
+
+/// <summary>Scene query report: a GCHandle to the ISceneQueryReport at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct giSceneQueryReport
+{
+    [FieldOffset(4)] public int instance;
+}
+
+/// <summary>Wheel contact modify: a GCHandle to the IUserWheelContactModify at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct giNxUserWheelContactModify { }
+
+/// <summary>Controller hit report: a GCHandle to the IUserControllerHitReport at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct giNxUserControllerHitReport { }
+
+/// <summary>The capacities and flags a MeshData keeps beside its NxMeshData.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 16)]
+public struct giMeshDataCounts
+{
+    [FieldOffset(0)] public uint maxVertices;
+    [FieldOffset(4)] public uint maxIndices;
+    [FieldOffset(8)] public uint maxParentIndices;
+    [FieldOffset(12)] public uint flags;
+}
+
+/// <summary>A GCHandle a scene query keeps alive until its results are fetched, in a list.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public unsafe struct DeleteItem
+{
+    [FieldOffset(0)] public int item;
+    [FieldOffset(4)] public DeleteItem* next;
+}
+
+/// <summary>A GCHandle to the user data of a sweep.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct UserDataHolder
+{
+    [FieldOffset(0)] public int item;
+}
+
+/// <summary>The controller's hit report target, kept for the native controller.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct RootNode { }
+
+/// <summary>A borrowed native array of actors: items and count.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public unsafe struct NativeActorListHandle
+{
+    [FieldOffset(0)] public NxActor** items;
+    [FieldOffset(4)] public int count;
+}
+
+/// <summary>The debug points of a scene: items and count.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public unsafe struct NativeDebugPointArray
+{
+    [FieldOffset(0)] public NxDebugPoint* items;
+    [FieldOffset(4)] public uint count;
+}
+
+/// <summary>The debug lines of a scene: items and count.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public unsafe struct NativeDebugLineArray
+{
+    [FieldOffset(0)] public NxDebugLine* items;
+    [FieldOffset(4)] public uint count;
+}
+
+/// <summary>The debug triangles of a scene: items and count.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public unsafe struct NativeDebugTriangleArray
+{
+    [FieldOffset(0)] public NxDebugTriangle* items;
+    [FieldOffset(4)] public uint count;
+}
+
+// The GCHandle holders of the bridges in Module1.2.cs (gcroot members of the native classes).
+
+/// <summary>gcroot&lt;IUserNotify&gt;.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct ka { }
+
+/// <summary>gcroot&lt;IUserWheelContactModify&gt;.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct kh { }
+
+/// <summary>gcroot&lt;IUserEntityReport&lt;SweepQueryHit&gt;&gt;.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct km { }
+
+/// <summary>The sweep entity report: its virtual table, then the gcroot at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct kk { }
+
+/// <summary>gcroot&lt;Actor&gt;.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct bd { }
+
+/// <summary>A gcroot freed and deleted as one.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 4)]
+public struct ga { }
+
+/// <summary>A borrowed array of actors: items at 0, count at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct jw { }
