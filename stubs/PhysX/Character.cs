@@ -19,26 +19,29 @@ public struct NxUserControllerHitReport { }
 [StructLayout(LayoutKind.Explicit, Size = 72)]
 public struct NxControllerDesc
 {
+    [FieldOffset(4)] public uint version;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 88)]
-public struct NxBoxControllerDesc
+public unsafe struct NxBoxControllerDesc
 {
     [FieldOffset(40)] public NxHeightFieldAxis upDirection;
     [FieldOffset(44)] public float slopeLimit;
     [FieldOffset(48)] public float skinWidth;
     [FieldOffset(52)] public float stepOffset;
+    [FieldOffset(56)] public NxUserControllerHitReport* callback;
     [FieldOffset(60)] public NxCCTInteractionFlag interactionFlag;
     [FieldOffset(72)] public NxVec3 extents;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 88)]
-public struct NxCapsuleControllerDesc
+public unsafe struct NxCapsuleControllerDesc
 {
     [FieldOffset(40)] public NxHeightFieldAxis upDirection;
     [FieldOffset(44)] public float slopeLimit;
     [FieldOffset(48)] public float skinWidth;
     [FieldOffset(52)] public float stepOffset;
+    [FieldOffset(56)] public NxUserControllerHitReport* callback;
     [FieldOffset(60)] public NxCCTInteractionFlag interactionFlag;
     [FieldOffset(72)] public float radius;
     [FieldOffset(76)] public float height;

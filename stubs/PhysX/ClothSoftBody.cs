@@ -13,16 +13,16 @@ public unsafe struct NxMeshData
     [FieldOffset(8)] public int verticesPosByteStride;
     [FieldOffset(12)] public int verticesNormalByteStride;
     [FieldOffset(16)] public int maxVertices;
-    [FieldOffset(20)] public uint* vertexCountPtr;
+    [FieldOffset(20)] public void* vertexCountPtr;
     [FieldOffset(24)] public void* indicesBegin;
     [FieldOffset(28)] public int indicesByteStride;
     [FieldOffset(32)] public int maxIndices;
-    [FieldOffset(36)] public uint* indexCountPtr;
+    [FieldOffset(36)] public void* indexCountPtr;
     [FieldOffset(40)] public void* parentIndicesBegin;
     [FieldOffset(44)] public int parentIndicesByteStride;
     [FieldOffset(48)] public int maxParentIndices;
-    [FieldOffset(52)] public uint* parentIndexCountPtr;
-    [FieldOffset(56)] public uint* dirtyBufferFlagsPtr;
+    [FieldOffset(52)] public void* parentIndexCountPtr;
+    [FieldOffset(56)] public void* dirtyBufferFlagsPtr;
     [FieldOffset(60)] public int flags;
 }
 

@@ -269,7 +269,7 @@ public struct NxRevoluteJointDesc
     [FieldOffset(164)] public float projectionDistance;
     [FieldOffset(168)] public float projectionAngle;
     [FieldOffset(172)] public uint flags;
-    [FieldOffset(176)] public NxJointProjectionMode projectionMode;
+    [FieldOffset(176)] public int projectionMode;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 212)]
@@ -283,7 +283,7 @@ public struct NxSphericalJointDesc
     [FieldOffset(180)] public NxSpringDesc swingSpring;
     [FieldOffset(192)] public NxSpringDesc jointSpring;
     [FieldOffset(204)] public uint flags;
-    [FieldOffset(208)] public NxJointProjectionMode projectionMode;
+    [FieldOffset(208)] public int projectionMode;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 388)]
@@ -348,7 +348,7 @@ public unsafe struct NxSimpleTriangleMesh
     [FieldOffset(12)] public int triangleStrideBytes;
     [FieldOffset(16)] public void* points;
     [FieldOffset(20)] public void* triangles;
-    [FieldOffset(24)] public int flags;
+    [FieldOffset(24)] public NxMeshFlags flags;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 52)]
@@ -387,8 +387,8 @@ public unsafe struct NxHeightFieldDesc
 [StructLayout(LayoutKind.Explicit, Size = 48)]
 public unsafe struct NxClothMeshDesc
 {
-    [FieldOffset(28)] public int vertexMassesByteStride;
-    [FieldOffset(32)] public int vertexFlagsByteStride;
+    [FieldOffset(28)] public uint vertexMassesByteStride;
+    [FieldOffset(32)] public uint vertexFlagsByteStride;
     [FieldOffset(36)] public void* vertexMasses;
     [FieldOffset(40)] public void* vertexFlags;
     [FieldOffset(44)] public float weldingDistance;
@@ -397,15 +397,15 @@ public unsafe struct NxClothMeshDesc
 [StructLayout(LayoutKind.Explicit, Size = 44)]
 public unsafe struct NxSoftBodyMeshDesc
 {
-    [FieldOffset(0)] public int numVertices;
-    [FieldOffset(4)] public int numTetrahedra;
-    [FieldOffset(8)] public int verticesByteStride;
-    [FieldOffset(12)] public int tetrahedraByteStride;
+    [FieldOffset(0)] public uint numVertices;
+    [FieldOffset(4)] public uint numTetrahedra;
+    [FieldOffset(8)] public uint verticesByteStride;
+    [FieldOffset(12)] public uint tetrahedraByteStride;
     [FieldOffset(16)] public void* vertices;
     [FieldOffset(20)] public void* tetrahedra;
     [FieldOffset(24)] public int flags;
-    [FieldOffset(28)] public int vertexMassesByteStride;
-    [FieldOffset(32)] public int vertexFlagsByteStride;
+    [FieldOffset(28)] public uint vertexMassesByteStride;
+    [FieldOffset(32)] public uint vertexFlagsByteStride;
     [FieldOffset(36)] public void* vertexMasses;
     [FieldOffset(40)] public void* vertexFlags;
 }

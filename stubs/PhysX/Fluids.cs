@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Explicit, Size = 64)]
 public unsafe struct NxParticleData
 {
-    [FieldOffset(0)] public uint* numParticlesPtr;
+    [FieldOffset(0)] public void* numParticlesPtr;
     [FieldOffset(4)] public void* bufPosPtr;
     [FieldOffset(8)] public void* bufVelPtr;
     [FieldOffset(12)] public void* bufLifePtr;
@@ -27,7 +27,7 @@ public unsafe struct NxParticleData
 [StructLayout(LayoutKind.Explicit, Size = 16)]
 public unsafe struct NxParticleIdData
 {
-    [FieldOffset(0)] public uint* numIdsPtr;
+    [FieldOffset(0)] public int* numIdsPtr;
     [FieldOffset(4)] public void* ids;
     [FieldOffset(8)] public int stride;
 }
@@ -49,7 +49,7 @@ public unsafe struct NxParticleUpdateData
 public unsafe struct NxFluidPacketData
 {
     [FieldOffset(0)] public void* buffer;
-    [FieldOffset(4)] public uint* numPacketsPtr;
+    [FieldOffset(4)] public int* numPacketsPtr;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 116)]

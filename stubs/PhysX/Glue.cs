@@ -32,6 +32,10 @@ public struct giSceneQueryReport
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 public struct giNxUserWheelContactModify { }
 
+/// <summary>Stream: a GCHandle to the System.IO.Stream the SDK writes to, at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct giNxStream { }
+
 /// <summary>Controller hit report: a GCHandle to the IUserControllerHitReport at 4.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 public struct giNxUserControllerHitReport { }

@@ -408,29 +408,59 @@ namespace galdador.PhysX
     }
 
     /// <summary>
-    /// Base of BoxControllerDesc.
+    /// Base of BoxControllerDesc: the descriptor, and the glue callback its hit report goes through,
+    /// which the descriptor frees with itself.
     /// </summary>
     public abstract unsafe class BoxControllerDescBase : NativeValue<NxBoxControllerDesc>
     {
+        giNxUserControllerHitReport* callback;
+
         internal BoxControllerDescBase()
         {
             Module1.NxBoxControllerDesc_NxBoxControllerDesc(data);
         }
-        internal BoxControllerDescBase(NxBoxControllerDesc* original) : base(original) { }
-        internal BoxControllerDescBase(ChangedDelegate OnChanged, NxBoxControllerDesc* data) : base(OnChanged, data) { }
+
+        internal void SetCallback(IUserControllerHitReport report)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = Module1.NewControllerHitReport(report);
+            data->callback = (NxUserControllerHitReport*)callback;
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = null;
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>
-    /// Base of CapsuleControllerDesc.
+    /// Base of CapsuleControllerDesc: the descriptor, and the glue callback its hit report goes through,
+    /// which the descriptor frees with itself.
     /// </summary>
     public abstract unsafe class CapsuleControllerDescBase : NativeValue<NxCapsuleControllerDesc>
     {
+        giNxUserControllerHitReport* callback;
+
         internal CapsuleControllerDescBase()
         {
             Module1.NxCapsuleControllerDesc_NxCapsuleControllerDesc(data);
         }
-        internal CapsuleControllerDescBase(NxCapsuleControllerDesc* original) : base(original) { }
-        internal CapsuleControllerDescBase(ChangedDelegate OnChanged, NxCapsuleControllerDesc* data) : base(OnChanged, data) { }
+
+        internal void SetCallback(IUserControllerHitReport report)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = Module1.NewControllerHitReport(report);
+            data->callback = (NxUserControllerHitReport*)callback;
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = null;
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>

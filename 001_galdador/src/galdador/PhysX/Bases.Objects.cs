@@ -147,7 +147,21 @@ namespace galdador.PhysX
     /// </summary>
     public abstract unsafe class DisposableAdapter : NativeObject<byte, object>
     {
+        /// <summary>
+        /// Set for a descriptor the wrapper allocated, which it deletes with itself.
+        /// </summary>
+        internal bool owner;
+
         internal DisposableAdapter(void* pointer) : base((byte*)pointer) { }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            byte* p = ptr;
+            base.Dispose(disposing);
+            if (owner && p != null)
+                Module1.@delete(p);
+            owner = false;
+        }
     }
 
     /// <summary>
@@ -169,6 +183,24 @@ namespace galdador.PhysX
     public abstract unsafe class RemoteDebuggerBase : NativeObject<NxRemoteDebugger, Physics>
     {
         internal RemoteDebuggerBase(NxRemoteDebugger* ptr) : base(ptr) { }
+
+        /// <summary>
+        /// Connects to the remote debugger at Host and Port and sends it every kind of event.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Connect(string Host, int Port)
+        {
+            sbyte* host = Module1.afh(Host);
+            try
+            {
+                Module1.NxRemoteDebugger_connect(ptr, host, (uint)Port, 0xffffffff);
+                return Module1.NxRemoteDebugger_isConnected(ptr);
+            }
+            finally
+            {
+                Module1.delete(host);
+            }
+        }
     }
 
     #endregion
@@ -212,10 +244,9 @@ namespace galdador.PhysX
             owner = true;
         }
 
-        internal DisposableObject(NxFluidDesc* original) : base((byte*)NativeValue<NxFluidDesc>.Allocate())
+        internal DisposableObject(NxFluidDesc* original) : this()
         {
-            *(NxFluidDesc*)ptr = *original;
-            owner = true;
+            Module1.CopyFluidDesc((NxFluidDesc*)ptr, original);
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -223,7 +254,10 @@ namespace galdador.PhysX
             byte* p = ptr;
             base.Dispose(disposing);
             if (owner && p != null)
+            {
+                Module1.NxFluidEmitterDescArray_dtor((NxFluidEmitterDescArray*)(p + 336));
                 Module1.@delete(p);
+            }
             owner = false;
         }
     }

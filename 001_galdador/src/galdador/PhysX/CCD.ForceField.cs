@@ -14,7 +14,7 @@ namespace galdador.PhysX
         /// </summary>
         internal static unsafe ForceFieldShape Wrap(Native* a)
         {
-            NxSphereForceFieldShape* spherePtr = NativeManager.NxIsSphereForceFieldShape(a);
+            NxSphereForceFieldShape* spherePtr = Module1.NxForceFieldShape_isSphere(a);
             if (spherePtr != null)
             {
                 // Passes the original pointer. The subclass casts it back through its typed ptr
@@ -22,19 +22,19 @@ namespace galdador.PhysX
                 return new SphereForceFieldShape(a);
             }
 
-            NxConvexForceFieldShape* convexPtr = NativeManager.NxIsConvexForceFieldShape(a);
+            NxConvexForceFieldShape* convexPtr = Module1.NxForceFieldShape_isConvex(a);
             if (convexPtr != null)
             {
                 return new ConvexForceFieldShape(a);
             }
 
-            NxCapsuleForceFieldShape* capsulePtr = NativeManager.NxIsCapsuleForceFieldShape(a);
+            NxCapsuleForceFieldShape* capsulePtr = Module1.NxForceFieldShape_isCapsule(a);
             if (capsulePtr != null)
             {
                 return new CapsuleForceFieldShape(a);
             }
 
-            NxBoxForceFieldShape* boxPtr = NativeManager.NxIsBoxForceFieldShape(a);
+            NxBoxForceFieldShape* boxPtr = Module1.NxForceFieldShape_isBox(a);
             if (boxPtr != null)
             {
                 return new BoxForceFieldShape(a);

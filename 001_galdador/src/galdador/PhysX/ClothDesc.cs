@@ -49,7 +49,7 @@ namespace galdador.PhysX
                     MeshData data = MeshData;
                     if (data.counts == null)
                     {
-                        pCounts = (uint*)Malloc.malloc(sizeof(uint) * 4);
+                        pCounts = (uint*)Marshal.AllocHGlobal(sizeof(uint) * 4);
                         try
                         {
                             if (pCounts != null)
@@ -67,7 +67,7 @@ namespace galdador.PhysX
                         }
                         catch
                         {
-                            Malloc.delete(pCounts);
+                            Marshal.FreeHGlobal((IntPtr)pCounts);
                             throw;
                         }
                         data.PostSet();
@@ -161,7 +161,7 @@ namespace galdador.PhysX
         [Obsolete("Use ClothDesc::CopyFrom instead.")]
         public unsafe ClothDesc Copy(ClothDesc From)
         {
-            Operators.NxClothDesc_op_Assign(data, From.data);
+            Module1.CopyClothDesc(data, From.data);
             clothmesh = From.clothmesh;
             return this;
         }
@@ -170,7 +170,7 @@ namespace galdador.PhysX
         /// </returns>
         public unsafe ClothDesc CopyFrom(ClothDesc From)
         {
-            Operators.NxClothDesc_op_Assign(data, From.data);
+            Module1.CopyClothDesc(data, From.data);
             clothmesh = From.clothmesh;
             return this;
         }
@@ -189,14 +189,14 @@ namespace galdador.PhysX
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return Public.NxClothDesc_IsValid_ref(data);
+                return Module1.NxClothDesc_isValid(data);
             }
         }
 
         /// <summary>Sets all members to default members</summary>
         public unsafe void SetToDefault()
         {
-            Public.NxClothDesc_SetToDefault_ref(data);
+            Module1.NxClothDesc_setToDefault(data);
         }
 
         #endregion
@@ -222,7 +222,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return ((NxMat34*)((byte*)data + 4))->ToMatrix();
+                return Module1.afi((NxMat34*)((byte*)data + 4));
             }
         }
         [MyDocAttr(typeof(NxClothDesc), "thickness")]
@@ -411,7 +411,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return ((NxVec3*)((byte*)data + 112))->ToVector3();
+                return Module1.afi((NxVec3*)((byte*)data + 112));
             }
         }
         // FIELD-READONLY(NxVec3 windAcceleration)
@@ -420,7 +420,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return ((NxVec3*)((byte*)data + 124))->ToVector3();
+                return Module1.afi((NxVec3*)((byte*)data + 124));
             }
         }
         [MyDocAttr(typeof(NxClothDesc), "wakeUpCounter")]
@@ -493,7 +493,7 @@ namespace galdador.PhysX
             get
             {
                 NxBounds3* bounds = (NxBounds3*)((byte*)data + 236);
-                return new BoundingBox(((NxVec3*)bounds)->ToVector3(), ((NxVec3*)((byte*)bounds + 12))->ToVector3());
+                return new BoundingBox(Module1.afi((NxVec3*)bounds), Module1.afi((NxVec3*)((byte*)bounds + 12)));
 
             }
         }

@@ -40,7 +40,7 @@ namespace galdador.PhysX
         {
             // Read through the common controller-descriptor view of the same native struct. There
             // is no setter, so the value cannot be changed from managed code.
-            get { return NativeManager.GetControllerDescVersion((NxControllerDesc*)data); }
+            get { return ((NxControllerDesc*)data)->version; }
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace galdador.PhysX
         {
             // Read-only. Cast straight from the native value, so the managed and native type enums
             // must share numeric values.
-            get { return (ControllerTypes)NativeManager.GetControllerDescType((NxControllerDesc*)data); }
+            get { return (ControllerTypes)Module1.NxControllerDesc_getType((NxControllerDesc*)data); }
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace galdador.PhysX
             // Flags pass through a plain cast in both directions. Combined bits keep their meaning
             // only while both flag enums use the same bit values.
             get { return (CCTInteractionFlags)data->interactionFlag; }
-            set { data->interactionFlag = (NxCCTInteractionFlags)value; }
+            set { data->interactionFlag = (NxCCTInteractionFlag)value; }
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace galdador.PhysX
         {
             // Get-only, and it returns a copy. Changing the returned Vector3 leaves the descriptor
             // untouched, so there is no way to set the extents from here.
-            get { return NativeManager.ToVector3(&data->extents); }
+            get { return Module1.afi(&data->extents); }
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace galdador.PhysX
             // Climbing mode is a plain cast in both directions, so the managed and native mode
             // enums must share values.
             get { return (CapsuleClimbingModes)data->climbingMode; }
-            set { data->climbingMode = (NxCapsuleClimbingModes)value; }
+            set { data->climbingMode = (NxCapsuleClimbingMode)value; }
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace galdador.PhysX
         {
             // Read through the common controller-descriptor view of the same native struct. There
             // is no setter, so it cannot be changed here.
-            get { return NativeManager.GetControllerDescVersion((NxControllerDesc*)data); }
+            get { return ((NxControllerDesc*)data)->version; }
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace galdador.PhysX
         {
             // Read-only. Cast straight from the native value, so the managed and native type enums
             // must share numeric values.
-            get { return (ControllerTypes)NativeManager.GetControllerDescType((NxControllerDesc*)data); }
+            get { return (ControllerTypes)Module1.NxControllerDesc_getType((NxControllerDesc*)data); }
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace galdador.PhysX
             // Flags pass through a plain cast in both directions. Combined bits keep their meaning
             // only while both flag enums use the same bit values.
             get { return (CCTInteractionFlags)data->interactionFlag; }
-            set { data->interactionFlag = (NxCCTInteractionFlags)value; }
+            set { data->interactionFlag = (NxCCTInteractionFlag)value; }
         }
 
 

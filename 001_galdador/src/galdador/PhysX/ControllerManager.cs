@@ -22,7 +22,7 @@ namespace galdador.PhysX
         /// @see NxController
         /// </summary>
         internal ControllerManager(Physics physics)
-            : base(NativeManager.NxCreateControllerManager(Physics.userAllocator))
+            : base(Module1.NxCreateControllerManager(Physics.userAllocator))
         {
             // If building the list throws, the finally block releases the native manager. Using a
             // flag instead of a catch lets the original exception propagate unchanged.
@@ -67,11 +67,11 @@ namespace galdador.PhysX
                 }
                 controllerList = null;
 
-                NativeManager.NxReleaseControllerManager(ptr);
+                Module1.NxReleaseControllerManager(ptr);
                 NxControllerManager* preptr = data;
                 if (preptr != null)
                 {
-                    NativeManager.NxReleaseControllerManager(preptr);
+                    Module1.NxReleaseControllerManager(preptr);
                 }
             }
         }
@@ -81,7 +81,7 @@ namespace galdador.PhysX
             NxControllerManager* ptr = data;
             if (ptr != null)
             {
-                NativeManager.NxReleaseControllerManager(ptr);
+                Module1.NxReleaseControllerManager(ptr);
             }
         }
 

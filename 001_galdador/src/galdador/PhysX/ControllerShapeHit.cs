@@ -22,7 +22,7 @@ namespace galdador.PhysX
             {
                 NxShape* p = data->shape;
                 // A hit with no native shape yields null instead of a wrapper.
-                return p != null ? Shape.CastSafe(p) : null;
+                return p != null ? Shape.CastUserDataOrNull(p->userData) : null;
             }
         }
 
@@ -33,7 +33,7 @@ namespace galdador.PhysX
         public Vector3 WorldNormal
         {
             // Returns a copy. Editing the Vector3 does not change the hit data.
-            get { return NativeManager.ToVector3(&data->worldNormal); }
+            get { return Module1.afi(&data->worldNormal); }
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace galdador.PhysX
         public Vector3 Direction
         {
             // Returns a copy of the native direction.
-            get { return NativeManager.ToVector3(&data->dir); }
+            get { return Module1.afi(&data->dir); }
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.bab(data);
+                return Module1.NxConvexMeshDesc_isValid(data);
             }
         }
 
@@ -86,7 +86,7 @@ namespace galdador.PhysX
         {
             // Resets first, then frees the handles and nulls both buffer pointers. After this call
             // both pointers are always null.
-            Module1.baa(data);
+            Module1.NxConvexMeshDesc_setToDefault(data);
             UnpinPinned();
         }
         internal unsafe void CopyCustom(ConvexMeshDesc Original)

@@ -35,7 +35,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe CylindricalJointDesc Copy(CylindricalJointDesc From)
         {
-            NativeExports.NxJointDesc_Copy(base.data, ((JointDesc)From).data);
+            Module1.aur(data, From.data);
             return this;
         }
 

@@ -38,7 +38,7 @@ namespace galdador.PhysX
 		
 		 public unsafe void SetToDefault()
 		{
-			nxmcInlineNxDistanceJointDesc_SetToDefault((NxDistanceJointDesc*)base.data, false);
+			Module1.NxDistanceJointDesc_setToDefault((NxDistanceJointDesc*)base.data, false);
 		}
 
 		

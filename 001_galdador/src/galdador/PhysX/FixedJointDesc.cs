@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe FixedJointDesc Copy(FixedJointDesc From)
         {
-            NativeExports.NxJointDesc_Copy(base.data, ((JointDesc)From).data);
+            Module1.aut(data, From.data);
             return this;
         }
 

@@ -70,7 +70,7 @@ public unsafe partial class Fluid : DisposableObjectWithOwner<Scene>
 		// Desc is assigned before the native call, so it is non-null even when false is returned
 		// and must still be disposed.
 		Desc = _desc = new FluidDesc();
-		bool result = NxGlobal.NxFluid_saveEmittersToDesc(ptr, _desc.data);
+		bool result = Module1.NxFluid_saveEmittersToFluidDesc(ptr, _desc.data);
 		// Rebuilds the emitter view after the native call has written emitters into the
 		// descriptor.
 		Desc.InitEmitters();

@@ -158,7 +158,7 @@ public unsafe partial class FluidDesc : DisposableObject
 	public FluidDesc Copy(FluidDesc From)
 	{
 		// Native fields are copied first, then CopyCustom brings over the wrapper-side state.
-		NxGlobal.NxFluidDesc_Copy(data, From.data);
+		Module1.CopyFluidDesc(data, From.data);
 		this.CopyCustom(From);
 		return this;
 	}
@@ -169,7 +169,7 @@ public unsafe partial class FluidDesc : DisposableObject
 	/// <returns>This FluidDesc.</returns>
 	public FluidDesc CopyFrom(FluidDesc From)
 	{
-		NxGlobal.NxFluidDesc_Copy(data, From.data);
+		Module1.CopyFluidDesc(data, From.data);
 		this.CopyCustom(From);
 		return this;
 	}
@@ -192,7 +192,7 @@ public unsafe partial class FluidDesc : DisposableObject
 		[return: MarshalAsAttribute(UnmanagedType.U1)]
 		get
 		{
-			return NxGlobal.NxFluidDesc_isValid(data);
+			return Module1.NxFluidDesc_isValid(data);
 		}
 	}
 	/// <summary>
@@ -204,7 +204,7 @@ public unsafe partial class FluidDesc : DisposableObject
 		// emptied before the native reset.
 		this.listEmitters.Clear();
 		
-		NxGlobal.NxFluidDesc_setToDefault(data);
+		Module1.NxFluidDesc_setToDefault(data);
 	}
 	[MyDocAttr(typeof(NxFluidDesc), "flags", false)]
 	/// <summary>
@@ -464,7 +464,7 @@ public unsafe partial class FluidDesc : DisposableObject
 		{
 			// Read-only: the Vector3 returned is a value copy, so changing it does not write back
 			// to the descriptor.
-			return Conversions.FromNx(((NxVec3*)((byte*)data + 116)));
+			return Module1.afi(((NxVec3*)((byte*)data + 116)));
 		}
 	}
 	[MyDocAttr(typeof(NxFluidDesc), "projectionPlane", false)]
@@ -480,7 +480,7 @@ public unsafe partial class FluidDesc : DisposableObject
 			NxPlane* value = ((NxPlane*)((byte*)data + 128));
 			// Built from the normal and d stored at byte 128; the Plane is a copy, so edits to it
 			// are not written back.
-			return new Microsoft.Xna.Framework.Plane(Conversions.FromNx(&((NxPlane*)value)->normal), ((NxPlane*)value)->d);
+			return new Microsoft.Xna.Framework.Plane(Module1.afi(&((NxPlane*)value)->normal), ((NxPlane*)value)->d);
 		}
 	}
 	[MyDocAttr(typeof(NxFluidDesc), "collisionMethod", false)]
@@ -752,7 +752,7 @@ public unsafe partial class FluidDesc : DisposableObject
 					// unset, but PostSet still runs.
 					if (value.counts == null)
 					{
-						uint* num = (value.counts = (uint*)NxGlobal.alloc_uint(4));
+						uint* num = (value.counts = (uint*)Marshal.AllocHGlobal(4));
 						if (num != null)
 						{
 							num[0] = 0U;
@@ -793,7 +793,7 @@ public unsafe partial class FluidDesc : DisposableObject
 					this.proxyParticleWriteData = value;
 					if (value.counts == null)
 					{
-						uint* num = (value.counts = (uint*)NxGlobal.alloc_uint(4));
+						uint* num = (value.counts = (uint*)Marshal.AllocHGlobal(4));
 						if (num != null)
 						{
 							num[0] = 0U;
@@ -825,7 +825,7 @@ public unsafe partial class FluidDesc : DisposableObject
 					this.proxyParticleDeletionIDWriteData = value;
 					if (value.counts == null)
 					{
-						uint* num = (value.counts = (uint*)NxGlobal.alloc_uint(4));
+						uint* num = (value.counts = (uint*)Marshal.AllocHGlobal(4));
 						if (num != null)
 						{
 							num[0] = 0U;
@@ -856,7 +856,7 @@ public unsafe partial class FluidDesc : DisposableObject
 					this.proxyParticleCreationIDWriteData = value;
 					if (value.counts == null)
 					{
-						uint* num = (value.counts = (uint*)NxGlobal.alloc_uint(4));
+						uint* num = (value.counts = (uint*)Marshal.AllocHGlobal(4));
 						if (num != null)
 						{
 							num[0] = 0U;
@@ -888,7 +888,7 @@ public unsafe partial class FluidDesc : DisposableObject
 					this.proxyFluidPacketData = value;
 					if (value.counts == null)
 					{
-						uint* num = (value.counts = (uint*)NxGlobal.alloc_uint(4));
+						uint* num = (value.counts = (uint*)Marshal.AllocHGlobal(4));
 						if (num != null)
 						{
 							num[0] = 0U;

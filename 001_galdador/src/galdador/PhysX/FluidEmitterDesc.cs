@@ -49,7 +49,7 @@ namespace galdador.PhysX
             {
                 // The native pose is converted to an XNA Matrix, so the result is a copy and
                 // changing it leaves the descriptor unchanged.
-                return data->relPose.Adapt();
+                return Module1.afi(&data->relPose);
             }
         }
 
@@ -177,7 +177,7 @@ namespace galdador.PhysX
             get
             {
                 // Returned as a copy, so changes to the vector do not reach the descriptor.
-                return data->randomPos.Adapt();
+                return Module1.afi(&data->randomPos);
             }
         }
 
@@ -310,7 +310,7 @@ namespace galdador.PhysX
                 // The managed wrapper is recovered from the native shape's user data, so this
                 // returns null both for a world-space frame and for a native shape whose user data
                 // holds no Shape.
-                Shape obj = (nxobj == null) ? null : Shape.CastUserDataOrNull(nxobj->userData);
+                Shape obj = (nxobj == null) ? null : galdador.PhysX.Shape.CastUserDataOrNull(nxobj->userData);
                 return obj;
             }
             set
@@ -337,7 +337,7 @@ namespace galdador.PhysX
             {
                 // Validation runs on the native struct, so it covers every field, including those
                 // with no setter here, such as the pose and the position randomness.
-                return data->Validate();
+                return Module1.NxFluidEmitterDesc_isValid(data);
             }
         }
 
@@ -348,7 +348,7 @@ namespace galdador.PhysX
         {
             // This resets the native struct in place, including the frame shape pointer, so values
             // set earlier through this wrapper are lost.
-            data->SetToDefault();
+            Module1.NxFluidEmitterDesc_setToDefault(data);
         }
 
         #endregion

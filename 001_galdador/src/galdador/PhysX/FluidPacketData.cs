@@ -26,11 +26,11 @@ namespace galdador.PhysX
 			return new FluidPacketData(this);
 		}
 
-		public unsafe bool IsValid {[return: MarshalAs(UnmanagedType.U1)]get{return NxFluidPacketData_isValid(data);}}
+		public unsafe bool IsValid {[return: MarshalAs(UnmanagedType.U1)]get{return Module1.NxFluidPacketData_isValid(data);}}
 
 		public unsafe void SetToDefault()
 		{
-			NxFluidPacketData_setToDefault(data);
+			Module1.NxFluidPacketData_setToDefault(data);
 			UnpinPinned();
 			PostSet();
 			PostSet();

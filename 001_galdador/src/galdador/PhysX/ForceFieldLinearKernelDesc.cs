@@ -18,12 +18,12 @@ namespace galdador.PhysX
             : base()
         {
         }
-        public bool IsValid { get { unsafe { return NxForceFieldLinearKernelDesc_isValidShim(data); } } }
+        public bool IsValid { get { unsafe { return Module1.NxForceFieldLinearKernelDesc_isValid((NxForceFieldLinearKernelDesc*)data); } } }
         public void SetToDefault()
         {
             // Writes the native defaults into the shared data block, overwriting every field,
             // TorusRadius included.
-            unsafe {NxForceFieldLinearKernelDesc_setToDefaultShim(data); };
+            unsafe {Module1.NxForceFieldLinearKernelDesc_setToDefault((NxForceFieldLinearKernelDesc*)data); };
         }
 
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "constant", false)]

@@ -27,7 +27,7 @@ namespace galdador.PhysX
 			get
 			{
 				// Each read builds a new enumerable over this group.
-				return lc.Create(this);
+				return ForceFieldShape.Create(this);
 			}
 		}
 

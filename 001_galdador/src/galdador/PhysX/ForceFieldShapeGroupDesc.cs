@@ -49,12 +49,12 @@ namespace galdador.PhysX {
 	  unsafe public bool IsValid {
 		 [return: MarshalAs(UnmanagedType.U1)]
 		 get {
-			return NxPhysicsSDK.ExportedMethods.NxForceFieldShapeGroupDesc_isValid(this.data);
+			return Module1.NxForceFieldShapeGroupDesc_isValid(this.data);
 		 }
 	  }
 
 	  unsafe public void SetToDefault() {
-		 NxPhysicsSDK.ExportedMethods.NxForceFieldShapeGroupDesc_setToDefault(this.data);
+		 Module1.NxForceFieldShapeGroupDesc_setToDefault(this.data);
 	  }
 
 	  /// <summary>

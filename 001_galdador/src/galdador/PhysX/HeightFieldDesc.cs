@@ -57,7 +57,7 @@ namespace galdador.PhysX {
         /// </summary>
         public unsafe bool IsValid {
 			[return: MarshalAs (UnmanagedType.U1)]
-			get { return NxHeightFieldDesc_isValid((NxHeightFieldDesc*)this.data); }
+			get { return Module1.NxHeightFieldDesc_isValid((NxHeightFieldDesc*)this.data); }
 		}
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace galdador.PhysX {
         {
 			// The native reset runs first. UnpinPinned then frees any pin and clears samples, so
 			// no pointer to an unpinned array survives the reset.
-			NxHeightFieldDesc_setToDefault((NxHeightFieldDesc*)this.data);
+			Module1.NxHeightFieldDesc_setToDefault((NxHeightFieldDesc*)this.data);
 			UnpinPinned();
 		}
 		

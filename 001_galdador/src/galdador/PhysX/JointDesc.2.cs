@@ -227,7 +227,7 @@ namespace galdador.PhysX
 					var actr = (data->actor[idx]);
 					// An empty slot yields null. Otherwise the Actor is recovered from the native
 					// actor's userData.
-					return actr != null ? PhysXUserData.CastUserDataOrNull(actr->userData) : null;
+					return actr != null ? Actor.CastUserDataOrNull(actr->userData) : null;
 				}
 
 				set
@@ -240,16 +240,16 @@ namespace galdador.PhysX
 			{
 				// Vector3 is a struct, so these getters return copies and data cannot be changed
 				// through them.
-				get { return NxVec3.Unbox(data->localNormal + idx); }
+				get { return Module1.afi(&data->localNormal + idx); }
 			}
 
 			public unsafe Vector3 LocalAxis
 			{
-				get { return NxVec3.Unbox(data->localAxis + idx); }
+				get { return Module1.afi(&data->localAxis + idx); }
 			}
 			public unsafe Vector3 LocalAnchor
 			{
-				get { return NxVec3.Unbox(data->localAnchor + idx); }
+				get { return Module1.afi(&data->localAnchor + idx); }
 			}
 		}
 		/// <summary>

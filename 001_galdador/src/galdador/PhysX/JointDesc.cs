@@ -70,18 +70,22 @@ namespace galdador.PhysX
 		/// Clone relies on this constructor, which hands the source's record pointer to the base.
 		/// </summary>
 		public unsafe JointDriveDesc(JointDriveDesc Original) : base(Original.data) {}
+		/// <summary>
+		/// Borrows a drive of a D6 joint descriptor.
+		/// </summary>
+		internal unsafe JointDriveDesc(NxJointDriveDesc* desc) : base(null, desc) {}
 
 		[System.Obsolete("Use JointDriveDesc::CopyFrom instead.")]
 		public unsafe JointDriveDesc Copy(JointDriveDesc From)
 		{
-			Internal.Copy(data, From.data);
+			*data = *From.data;
 			return this;
 		}
 			
 		public unsafe JointDriveDesc CopyFrom(JointDriveDesc From)
 		{
 			// Returns this so calls can be chained; Copy does the same work.
-			Internal.Copy(data, From.data);
+			*data = *From.data;
 			return this;
 		}
 
@@ -199,7 +203,7 @@ namespace galdador.PhysX
 		{
 			// Evaluation is done natively on the current record, so it reflects edits made through
 			// the setters.
-			return data->hermiteEval(t);
+			return Module1.NxTireFunctionDesc_hermiteEval(data, t);
 		}
 	}
 }

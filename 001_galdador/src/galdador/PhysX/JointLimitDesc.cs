@@ -29,13 +29,13 @@ namespace galdador.PhysX
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return NxJointLimitDescIsValid(data);
+                return Module1.NxJointLimitDesc_isValid(data);
             }
         }
 
         public unsafe void SetToDefault()
         {
-            NxJointLimitDescSetToDefault(data);
+            Module1.NxJointLimitDesc_setToDefault(data);
             // The callback is optional, so a null owner just skips notification after the reset.
             if (OnChanged != null) OnChanged(data);
         }

@@ -28,7 +28,7 @@ namespace galdador.PhysX{
 		public bool IsValid{
 			[return:MarshalAs(UnmanagedType.U1)]
 			get{
-				return NativeMethods.NxJointLimitPairDesc_isValid( data );
+				return Module1.NxJointLimitPairDesc_isValid( data );
 			}
 		}
 		
@@ -36,7 +36,7 @@ namespace galdador.PhysX{
 		///  (Re)sets the structure to the default.
 		/// </summary>
 		public void SetToDefault(){
-			NativeMethods.NxJointLimitPairDesc_setToDefault(data);
+			Module1.NxJointLimitPairDesc_setToDefault(data);
 			// The delegate is copied to a local so it cannot turn null between the check and the
 			// call.
 			UnknownObject.ChangedDelegate cb=OnChanged;
@@ -94,7 +94,7 @@ namespace galdador.PhysX{
 						// The low limit aliases the start of the pair. The proxy is made on first
 						// access, and it stays null while data is null and is retried on the next
 						// call.
-						proxyLow=new JointLimitDesc(new JointLimitUnknownObject.ChangedDelegate(OnLowChanged),(NxJointLimitDesc*)(pDtc));
+						proxyLow=new JointLimitDesc(new JointLimitDesc.ChangedDelegate(OnLowChanged),(NxJointLimitDesc*)(pDtc));
 					}
 				}
 				return proxyLow;
@@ -111,7 +111,7 @@ namespace galdador.PhysX{
 					NxJointLimitPairDesc* pDtc=data;
 					if (pDtc!=null){
 						// The high limit starts 12 bytes in, so each hard limit occupies 12 bytes.
-						proxyHigh=new JointLimitDesc(new JointLimitUnknownObject.ChangedDelegate(OnHighChanged),(NxJointLimitDesc*)((byte*)pDtc+12));
+						proxyHigh=new JointLimitDesc(new JointLimitDesc.ChangedDelegate(OnHighChanged),(NxJointLimitDesc*)((byte*)pDtc+12));
 					}
 				}
 				return proxyHigh;

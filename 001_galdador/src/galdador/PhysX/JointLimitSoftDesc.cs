@@ -95,14 +95,14 @@ namespace galdador.PhysX
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return NxJointLimitSoftDescIsValid(data);
+                return Module1.NxJointLimitSoftDesc_isValid(data);
             }
         }
 
         public unsafe void SetToDefault()
         {
             // No callback here: a reset changes only this object until it is applied to a joint.
-            NxJointLimitSoftDescSetToDefault(data);
+            Module1.NxJointLimitSoftDesc_setToDefault(data);
         }
         [MyDocAttr(typeof(NxJointLimitSoftDesc), "value", false)]
         public unsafe float Value

@@ -16,6 +16,9 @@ namespace galdador.PhysX{
 		/// </summary>
 		public JointLimitSoftPairDesc(JointLimitSoftPairDesc Original):base(Original.data){
 		}
+		// Borrows the twist limit of a D6 joint descriptor.
+		internal JointLimitSoftPairDesc(NxJointLimitSoftPairDesc* desc):base(null,desc){
+		}
 		
 		public JointLimitSoftPairDesc Clone(){
 			return new JointLimitSoftPairDesc(this);
@@ -27,7 +30,7 @@ namespace galdador.PhysX{
 		public bool IsValid{
 			[return:MarshalAs(UnmanagedType.U1)]
 			get{
-				return NativeMethods.NxJointLimitSoftPairDesc_isValid( data );
+				return Module1.NxJointLimitSoftPairDesc_isValid( data );
 			}
 		}
 		
@@ -35,7 +38,7 @@ namespace galdador.PhysX{
 		///  (Re)sets the structure to the default.
 		/// </summary>
 		public void SetToDefault(){
-			NativeMethods.NxJointLimitSoftPairDesc_setToDefault(data);
+			Module1.NxJointLimitSoftPairDesc_setToDefault(data);
 		}
 
 		internal JointLimitSoftDesc proxyLow;

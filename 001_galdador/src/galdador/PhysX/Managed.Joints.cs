@@ -21,7 +21,7 @@ namespace galdador.PhysX
 
             internal unsafe LimitPlane(NxVec3* normal, float distance, float restitution)
             {
-                var __normal = Native.Wrap(normal);
+                var __normal = Module1.afi(normal);
                 this.normal = __normal;
                 this.distance = distance;
                 this.restitution = restitution;
@@ -99,16 +99,16 @@ namespace galdador.PhysX
         /// </summary>
         internal static unsafe Joint Wrap(Scene Scene, NxJoint* ptr, JointDesc Desc)
         {
-            if (Native.NxJoint_isCylindricalJoint(ptr) != null) return new CylindricalJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isDistanceJoint(ptr) != null) return new DistanceJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isFixedJoint(ptr) != null) return new FixedJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isPointInPlaneJoint(ptr) != null) return new PointInPlaneJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isPointOnLineJoint(ptr) != null) return new PointOnLineJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isPrismaticJoint(ptr) != null) return new PrismaticJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isPulleyJoint(ptr) != null) return new PulleyJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isRevoluteJoint(ptr) != null) return new RevoluteJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_isSphericalJoint(ptr) != null) return new SphericalJoint(Scene, ptr, Desc);
-            if (Native.NxJoint_is6DofJoint(ptr) != null) return new D6Joint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isCylindricalJoint(ptr) != null) return new CylindricalJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isDistanceJoint(ptr) != null) return new DistanceJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isFixedJoint(ptr) != null) return new FixedJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isPointInPlaneJoint(ptr) != null) return new PointInPlaneJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isPointOnLineJoint(ptr) != null) return new PointOnLineJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isPrismaticJoint(ptr) != null) return new PrismaticJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isPulleyJoint(ptr) != null) return new PulleyJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isRevoluteJoint(ptr) != null) return new RevoluteJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isSphericalJoint(ptr) != null) return new SphericalJoint(Scene, ptr, Desc);
+            if (Module1.NxJoint_isD6Joint(ptr) != null) return new D6Joint(Scene, ptr, Desc);
             // No listed kind matched. A plain Exception with no message is thrown.
             throw new Exception();
         }

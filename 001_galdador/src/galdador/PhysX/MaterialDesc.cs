@@ -88,7 +88,7 @@ namespace galdador.PhysX
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				return Module1.IsMaterialDescValid(data);
+				return Module1.NxMaterialDesc_isValid(data);
 			}
 		}
 		///<summary>
@@ -96,7 +96,7 @@ namespace galdador.PhysX
 		///</summary>
 		public void SetToDefault()
 		{
-			Module1.SetMaterialDescToDefault(data);
+			Module1.NxMaterialDesc_setToDefault(data);
 		}
 
 
@@ -140,7 +140,7 @@ namespace galdador.PhysX
 		/// </summary>
 		public Vector3 DirectionOfAnisotropy
 		{
-			get { return Module1.ToVector3((NxVec3*)((byte*)data + 20)); }
+			get { return Module1.afi((NxVec3*)((byte*)data + 20)); }
 		}
 
 		public MaterialFlags Flags

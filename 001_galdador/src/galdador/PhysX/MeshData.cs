@@ -46,7 +46,7 @@ namespace galdador.PhysX
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return data->isValid();
+                return Module1.NxMeshData_isValid(data);
             }
         }
 
@@ -60,9 +60,9 @@ namespace galdador.PhysX
             UnpinPinned();
             // Freed and nulled first, so the PostSet below only raises OnChanged and does not wire
             // pointers into released memory.
-            infCxx.Util.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
-            data->setToDefault();
+            Module1.NxMeshData_setToDefault(data);
             // Clears every buffer pointer again after setToDefault, so the mesh starts with no
             // output buffers.
             UnpinPinned();
@@ -76,7 +76,7 @@ namespace galdador.PhysX
                 try
                 {
                     // Allocates 16 bytes for the four fields set below, all starting at zero.
-                    tmpcounts = (giMeshDataCounts*)infCxx.Util.@new( 4 * 4 );
+                    tmpcounts = (giMeshDataCounts*)Marshal.AllocHGlobal( 4 * 4 );
                     if ( tmpcounts != null )
                     {
                         tmpcounts->maxVertices = 0;
@@ -100,7 +100,7 @@ namespace galdador.PhysX
                     // path its ownership has passed to counts.
                     if ( !success )
                     {
-                        infCxx.Util.delete(tmpcounts);
+                        Marshal.FreeHGlobal((IntPtr)tmpcounts);
                     }
                 }
                 counts = tmpcounts ;
@@ -116,7 +116,7 @@ namespace galdador.PhysX
         internal void DeinitManaged()
         {
             UnpinPinned();
-            infCxx.Util.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
         }
         
@@ -126,7 +126,7 @@ namespace galdador.PhysX
         /// </summary>
         internal void DeinitUnmanaged()
         {
-            infCxx.Util.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
         }
 
@@ -236,7 +236,7 @@ namespace galdador.PhysX
                     // Pointers into the block are cleared immediately after it is freed.
                     if ( !value )
                     {
-                        infCxx.Util.delete( counts );
+                        Marshal.FreeHGlobal((IntPtr)counts);
                         counts = null ;
                         ClearCounts();
                     }
@@ -256,7 +256,7 @@ namespace galdador.PhysX
                         {
                             // Same 16-byte allocation as in SetToDefault. A null result leaves
                             // auto-managing off without an exception.
-                            tmpcounts = (giMeshDataCounts*)infCxx.Util.@new( 4 * 4 );
+                            tmpcounts = (giMeshDataCounts*)Marshal.AllocHGlobal( 4 * 4 );
                             if ( tmpcounts != null )
                             {
                                 tmpcounts->maxVertices = 0;
@@ -276,7 +276,7 @@ namespace galdador.PhysX
                         {
                             if ( !success )
                             {
-                                infCxx.Util.delete( tmpcounts );
+                                Marshal.FreeHGlobal((IntPtr)tmpcounts);
                             }
                         }
                     }

@@ -27,13 +27,13 @@ namespace galdador.PhysX
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return NxMotorDescIsValid(data);
+                return Module1.NxMotorDesc_isValid(data);
             }
         }
 
         public unsafe void SetToDefault()
         {
-            NxMotorDescSetToDefault(data);
+            Module1.NxMotorDesc_setToDefault(data);
             // Notifying after the reset lets the owner push the default motor settings to the
             // joint.
             if (OnChanged != null) OnChanged(data);

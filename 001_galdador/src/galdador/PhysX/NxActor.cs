@@ -392,17 +392,17 @@ namespace galdador.PhysX
 
 		public unsafe Matrix GlobalPose
 		{
-			get { return data->GlobalPose.ToMatrix(); }
+			get { return Module1.afi(&data->GlobalPose); }
 		}
 
 		public unsafe Matrix3 GlobalOrientation
 		{
-			get { return data->GlobalOrientation.ToMatrix(); }
+			get { return Module1.afi(&data->GlobalOrientation); }
 		}
 
 		public unsafe Vector3 GlobalPosition
 		{
-			get { return data->GlobalPosition.ToVector(); }
+			get { return Module1.afi(&data->GlobalPosition); }
 		}
 
 		public unsafe BodyDesc Body
@@ -439,8 +439,8 @@ namespace galdador.PhysX
 
 		public unsafe ContactPairFlags ContactReportFlags
 		{
-			get { return data->ContactPairFlags; }
-			set { data->ContactPairFlags = value; }
+			get { return (ContactPairFlags)data->ContactPairFlags; }
+			set { data->ContactPairFlags = (uint)value; }
 		}
 
 		public unsafe uint ForceFieldMaterial
@@ -463,7 +463,7 @@ namespace galdador.PhysX
 		public unsafe bool IsValid
 		{
 			[return: MarshalAsAttribute(UnmanagedType.U1)]
-			get { return NxActorDesc.NxActorDescIsValid(data); }
+			get { return Module1.NxActorDesc_isValid(data); }
 		}
 
 		public unsafe void SetToDefault()
@@ -471,7 +471,7 @@ namespace galdador.PhysX
 			// The shape list is cleared through its wrapper before the native reset, so the
 			// managed entries and the native array change together.
 			listShapes.Clear();
-			NxActorDesc.NxActorDescSetToDefault(data);
+			Module1.NxActorDesc_setToDefault(data);
 		}
 
 		/// <summary>
@@ -515,7 +515,7 @@ namespace galdador.PhysX
 
 		public unsafe Matrix Actor2World
 		{
-			get { return data->Actor2World.ToMatrix(); }
+			get { return Module1.afi(&data->actor2World); }
 		}
 
 		internal static unsafe ActiveTransform Cast(NxActiveTransform* ptr)

@@ -35,13 +35,13 @@ namespace galdador.PhysX
         private unsafe void CustomDtor()
         {
             UnpinPinned();
-            Malloc.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
         }
 
         private unsafe void CustomDtorOnly()
         {
-            Malloc.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
         }
 
@@ -93,14 +93,14 @@ namespace galdador.PhysX
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return Public.NxParticleData_IsValid_ref(data);
+                return Module1.NxParticleData_isValid(data);
             }
         }
 
         /// <summary>Sets data to default values.</summary>
         public unsafe void SetToDefault()
         {
-            Public.NxParticleData_SetToDefault_ref(data);
+            Module1.NxParticleData_setToDefault(data);
             UnpinPinned();
             PostSet();
             PostSet();
@@ -152,7 +152,7 @@ namespace galdador.PhysX
                 uint* pCounts = this.counts;
                 if (pCounts == null)
                 {
-                    pCounts = (uint*)Malloc.malloc(sizeof(uint));
+                    pCounts = (uint*)Marshal.AllocHGlobal(sizeof(uint));
                     this.counts = pCounts;
                     if (pCounts != null)
                     {
@@ -173,7 +173,7 @@ namespace galdador.PhysX
                 uint* pCounts = this.counts;
                 if (pCounts != null)
                 {
-                    Malloc.delete(pCounts);
+                    Marshal.FreeHGlobal((IntPtr)pCounts);
                     this.counts = null;
                 }
             }
@@ -266,14 +266,14 @@ namespace galdador.PhysX
         internal unsafe void DeinitManaged()
         {
             UnpinPinned();
-            Malloc.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
         }
 
 
         internal unsafe void DeinitUnmanaged()
         {
-            Malloc.delete(counts);
+            Marshal.FreeHGlobal((IntPtr)counts);
             counts = null;
         }
 
@@ -614,7 +614,7 @@ namespace galdador.PhysX
                 {
                     if (!value)
                     {
-                        Malloc.delete(tmpCounts);
+                        Marshal.FreeHGlobal((IntPtr)tmpCounts);
                         counts = null;
                         ClearCounts();
                         PostSet();
@@ -624,7 +624,7 @@ namespace galdador.PhysX
                 {
                     if (value)
                     {
-                        tmpCounts = (uint*)Malloc.malloc(sizeof(uint));
+                        tmpCounts = (uint*)Marshal.AllocHGlobal(sizeof(uint));
                         if (tmpCounts != null)
                         {
                             tmpCounts[0] = 0;

@@ -25,11 +25,11 @@ namespace galdador.PhysX
 			return new ParticleIDData(this);
 		}
 
-		public unsafe bool IsValid {[return: MarshalAs(UnmanagedType.U1)]get{return NxParticleIdData_isValid(data);}}
+		public unsafe bool IsValid {[return: MarshalAs(UnmanagedType.U1)]get{return Module1.NxParticleIdData_isValid(data);}}
 
 		public unsafe void SetToDefault()
 		{
-			NxParticleIdData_setToDefault(data);
+			Module1.NxParticleIdData_setToDefault(data);
 			UnpinPinned();
 			PostSet();
 			PostSet();

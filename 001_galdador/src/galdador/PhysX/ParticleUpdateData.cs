@@ -51,11 +51,11 @@ namespace galdador.PhysX
 			return new ParticleUpdateData(this);
 		}
 
-		public unsafe bool IsValid {[return: MarshalAs(UnmanagedType.U1)]get{return NxParticleUpdateData_isValid(data);}}
+		public unsafe bool IsValid {[return: MarshalAs(UnmanagedType.U1)]get{return Module1.NxParticleUpdateData_isValid(data);}}
 
 		public unsafe void SetToDefault()
 		{
-			NxParticleUpdateData_setToDefault(data);
+			Module1.NxParticleUpdateData_setToDefault(data);
 			// Releases any handles that remain after the native reset. All three pointers end
 			// null.
 			UnpinPinned();

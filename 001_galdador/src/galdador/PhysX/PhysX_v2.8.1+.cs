@@ -46,7 +46,7 @@ namespace galdador.PhysX
 			get
 			{
 				// The native call returns a byte. Only exactly 1 is taken as valid.
-				sbyte result = Module1.NxClothMeshDesc_isValid_NxClothMeshDesc(data);
+				sbyte result = Module1.NxClothMeshDesc_isValid(data) ? (sbyte)1 : (sbyte)0;
 				return result == 1;
 			}
 		}
@@ -57,7 +57,7 @@ namespace galdador.PhysX
 		/// </summary>
 		public unsafe void SetToDefault()
 		{
-			Module1.NxClothMeshDesc_setToDefault_NxClothMeshDesc(data);
+			Module1.NxClothMeshDesc_setToDefault(data);
 			UnpinPinned();
 			PostSet();
 			PostSet();
@@ -318,7 +318,7 @@ namespace galdador.PhysX
 		{
 			get
 			{
-				sbyte result = Module1.NxSoftBodyMeshDesc_isValid_NxSoftBodyMeshDesc(data);
+				sbyte result = Module1.NxSoftBodyMeshDesc_isValid(data) ? (sbyte)1 : (sbyte)0;
 				return result == 1;
 			}
 		}
@@ -329,7 +329,7 @@ namespace galdador.PhysX
 		/// </summary>
 		public unsafe void SetToDefault()
 		{
-			Module1.NxSoftBodyMeshDesc_setToDefault_NxSoftBodyMeshDesc(data);
+			Module1.NxSoftBodyMeshDesc_setToDefault(data);
 			UnpinPinned();
 		}
 

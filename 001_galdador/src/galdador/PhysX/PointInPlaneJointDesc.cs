@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PointInPlaneJointDesc Copy(PointInPlaneJointDesc From)
         {
-            NativeExports.NxJointDesc_Copy(base.data, ((JointDesc)From).data);
+            Module1.auu(data, From.data);
             return this;
         }
 

@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PointOnLineJointDesc Copy(PointOnLineJointDesc From)
         {
-            NativeExports.NxJointDesc_Copy(base.data, ((JointDesc)From).data);
+            Module1.auv(data, From.data);
             return this;
         }
 

@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PrismaticJointDesc Copy(PrismaticJointDesc From)
         {
-            NativeExports.NxJointDesc_Copy(base.data, ((JointDesc)From).data);
+            Module1.auw(data, From.data);
             return this;
         }
 

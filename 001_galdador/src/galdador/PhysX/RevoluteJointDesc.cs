@@ -51,7 +51,7 @@ namespace galdador.PhysX
 		
 		 public unsafe void SetToDefault()
 		{
-			nxmcInlineNxRevoluteJointDesc_SetToDefault((NxRevoluteJointDesc*)base.data, false);
+			Module1.NxRevoluteJointDesc_setToDefault((NxRevoluteJointDesc*)base.data, false);
 		}
 
 		

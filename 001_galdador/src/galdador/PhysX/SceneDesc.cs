@@ -63,7 +63,7 @@ namespace galdador.PhysX
                 NxBounds3* maxBounds = (NxBounds3*)(*(int*)((int)this.data + 56L));
                 if (maxBounds != null)
                 {
-                    NxUserAllocatorFree.Delete(maxBounds, 1u);
+                    Module1.delete(maxBounds);
                 }
                 *(int*)((int)this.data + 56L) = 0;
             }
@@ -76,7 +76,7 @@ namespace galdador.PhysX
                 NxBounds3* maxBounds = (NxBounds3*)(*(int*)((int)this.data + 56L));
                 if (maxBounds != null)
                 {
-                    NxUserAllocatorFree.Delete(maxBounds, 1u);
+                    Module1.delete(maxBounds);
                 }
                 *(int*)((int)this.data + 56L) = 0;
             }
@@ -96,7 +96,7 @@ namespace galdador.PhysX
             // Read-only; gravity is read from offset 0, the start of the native struct.
             get
             {
-                return NxVec3Un.ToVector3((NxVec3*)this.data);
+                return Module1.afi((NxVec3*)this.data);
             }
         }
 
@@ -499,7 +499,7 @@ namespace galdador.PhysX
             {
                 // Asks the native side whether the descriptor's current values form a valid scene
                 // description.
-                return NxSceneDesc.IsValid(this.data);
+                return Module1.NxSceneDesc_isValid(this.data);
             }
         }
 
@@ -521,7 +521,7 @@ namespace galdador.PhysX
             this.bounds = nullable;
             // Reset so the next cleanup again frees whatever sits in the bounds slot at offset 56.
             this.ignorebounds = false;
-            NxSceneDesc.SetToDefault(this.data);
+            Module1.NxSceneDesc_setToDefault(this.data);
         }
 
         public BoundingBox? MaxBounds
@@ -547,7 +547,7 @@ namespace galdador.PhysX
                 NxSceneLimits* zero;
                 if (value != null)
                 {
-                    zero = value.data;
+                    zero = (NxSceneLimits*)value.data;
                 }
                 else
                 {

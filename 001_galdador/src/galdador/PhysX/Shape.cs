@@ -17,21 +17,21 @@ namespace galdador.PhysX
 		/// </summary>
 		internal static unsafe Shape Wrap(Actor a, NxShape* b, ShapeDesc c)
 		{
-			NxBoxShape* bs = b->isBox();
+			NxBoxShape* bs = Module1.NxShape_isBox(b);
 			if (bs != null) return BoxShape.Wrap(a, bs, (BoxShapeDesc)c);
-			NxSphereShape* bh = b->isSphere();
+			NxSphereShape* bh = Module1.NxShape_isSphere(b);
 			if (bh != null) return SphereShape.Wrap(a, bh, (SphereShapeDesc)c);
-			NxCapsuleShape* bc = b->isCapsule();
+			NxCapsuleShape* bc = Module1.NxShape_isCapsule(b);
 			if (bc != null) return CapsuleShape.Wrap(a, bc, (CapsuleShapeDesc)c);
-			NxPlaneShape* pl = b->isPlane();
+			NxPlaneShape* pl = Module1.NxShape_isPlane(b);
 			if (pl != null) return PlaneShape.Wrap(a, pl, (PlaneShapeDesc)c);
-			NxTriangleMeshShape* tm = b->isTriangleMesh();
+			NxTriangleMeshShape* tm = Module1.NxShape_isTriangleMesh(b);
 			if (tm != null) return TriangleMeshShape.Wrap(a, tm, (TriangleMeshShapeDesc)c);
-			NxHeightFieldShape* hf = b->isHeightField();
+			NxHeightFieldShape* hf = Module1.NxShape_isHeightField(b);
 			if (hf != null) return HeightFieldShape.Wrap(a, hf, (HeightFieldShapeDesc)c);
-			NxWheelShape* bo = b->isWheel();
+			NxWheelShape* bo = Module1.NxShape_isWheel(b);
 			if (bo != null) return WheelShape.Wrap(a, bo, (WheelShapeDesc)c);
-			NxConvexShape* cv = b->isConvex();
+			NxConvexShape* cv = Module1.NxShape_isConvexMesh(b);
 			if (cv != null) return ConvexShape.Wrap(a, cv, (ConvexShapeDesc)c);
 			else return new Shape(a, b);
 		}

@@ -40,7 +40,7 @@ namespace galdador.PhysX
         {
             // Only the convex, mesh and heightfield descriptions take physics. Any unlisted type
             // yields null.
-            switch (Module1.arw(data))
+            switch (Module1.NxShapeDesc_getType(data))
             {
             case NxShapeType.NX_SHAPE_PLANE:
             {
@@ -87,7 +87,7 @@ namespace galdador.PhysX
 
             // Each cast assumes that this object's class matches the native type tag. A mismatch
             // throws InvalidCastException.
-            switch (Module1.arw(data))
+            switch (Module1.NxShapeDesc_getType(data))
             {
             case NxShapeType.NX_SHAPE_PLANE:
             {
@@ -143,7 +143,7 @@ namespace galdador.PhysX
             get
             {
                 // This cast relies on ShapeTypes sharing NxShapeType's numeric values.
-                return (ShapeTypes)Module1.arw(data);
+                return (ShapeTypes)Module1.NxShapeDesc_getType(data);
             }
         }
 
@@ -179,6 +179,10 @@ namespace galdador.PhysX
                 // Offset 44 is the translation part of the pose at offset 8, so this value always
                 // matches the translation held in LocalPose.
                 return Module1.afi((NxVec3*)((byte*)data + 44));
+            }
+            set
+            {
+                *(NxVec3*)((byte*)data + 44) = Module1.ToNx(value);
             }
         }
 

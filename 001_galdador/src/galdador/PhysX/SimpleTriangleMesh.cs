@@ -72,6 +72,16 @@ namespace galdador.PhysX
             : base(data)
         {
         }
+
+        /// <summary>
+        /// Borrows a descriptor, or (owner) takes one a derived descriptor allocated: the mesh
+        /// descriptors built on this one are larger than it.
+        /// </summary>
+        internal unsafe SimpleTriangleMesh(NxSimpleTriangleMesh* data, bool owner)
+            : base(null, data)
+        {
+            this.owner = owner;
+        }
         internal static unsafe SimpleTriangleMesh Wrap(NxSimpleTriangleMesh* data)
         {
             return new SimpleTriangleMesh(data);
@@ -87,7 +97,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.bah(data);
+                return Module1.NxSimpleTriangleMesh_isValid(data);
             }
         }
 
@@ -98,7 +108,7 @@ namespace galdador.PhysX
         {
             // Resets first, then frees the handles and nulls both buffer pointers. After this call
             // both pointers are always null.
-            Module1.bag(data);
+            Module1.NxSimpleTriangleMesh_setToDefault(data);
             UnpinPinned();
         }
         /// <summary>

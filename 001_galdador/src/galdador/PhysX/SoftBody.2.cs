@@ -151,6 +151,7 @@ namespace galdador.PhysX
 		/// <summary>
 		/// Determines the effectors type.
 		/// </summary>
+		internal unsafe NxEffectorDesc* data { get { return (NxEffectorDesc*)ptr; } }
 		public unsafe EffectorTypes Type { get { return (EffectorTypes)data->type; } }
 
 		#region IDisposable Members
@@ -259,7 +260,7 @@ namespace galdador.PhysX
         /// </summary>
         [MyDocAttr(typeof(NxEffectorDesc), "pos1", false)]
         public unsafe Vector3 Position1
-        { get { return data->pos1.ToMf(); } }
+        { get { return Module1.afi(&data->pos1); } }
 
 
         /// <summary>
@@ -267,7 +268,7 @@ namespace galdador.PhysX
         /// </summary>
         [MyDocAttr(typeof(NxEffectorDesc), "pos2", false)]
         public unsafe Vector3 Position2
-        { get { return data->pos2.ToMf(); } }
+        { get { return Module1.afi(&data->pos2); } }
 
         /// <summary>
         /// see <see cref="NxSpringAndDamperEffectorDesc.springDistCompressSaturate"/>
@@ -384,8 +385,8 @@ namespace galdador.PhysX
 		{
 			// Spring-and-damper is the only effector type, so every native effector is wrapped as
 			// a SpringAndDamperEffector.
-			NxSpringAndDamperEffector* e = NxGetAsSpringAndDamperEffector(a);
-			while (e == null) { e = NxGetAsSpringAndDamperEffector(a); }
+			NxSpringAndDamperEffector* e = Module1.NxEffector_isSpringAndDamperEffector(a);
+			while (e == null) { e = Module1.NxEffector_isSpringAndDamperEffector(a); }
 			return SpringAndDamperEffector.Wrap(e);
 		}
 

@@ -39,7 +39,7 @@ namespace galdador.PhysX {
 			// A counts block is supplied only when none exists: four zeroed uints (16 bytes). If
 			// allocation returns null, counts stays null and PostSet still runs.
 			if (mdata.counts == null) {
-			   uint* tmpCounts = (uint*)MemoryAlloc.New(4 * 4);
+			   uint* tmpCounts = (uint*)Marshal.AllocHGlobal(4 * 4);
 			   try {
 				  if (tmpCounts != null) {
 					 tmpCounts[3] = 0;
@@ -111,7 +111,7 @@ namespace galdador.PhysX {
 
 	  [Obsolete("Use SoftBodyDesc::CopyFrom instead.")]
 	  unsafe public galdador.PhysX.SoftBodyDesc Copy(galdador.PhysX.SoftBodyDesc From) {
-		 NxPhysicsSDK.ExportedMethods.NxSoftBodyDesc_copy(this.data, From.data);
+		 Module1.CopySoftBodyDesc(this.data, From.data);
 		 this.softbodymesh = From.softbodymesh;
 		 return this;
 	  }
@@ -122,7 +122,7 @@ namespace galdador.PhysX {
 	  /// pointer.
 	  /// </summary>
 	  unsafe public SoftBodyDesc CopyFrom(galdador.PhysX.SoftBodyDesc From) {
-		 NxPhysicsSDK.ExportedMethods.NxSoftBodyDesc_copy(this.data, From.data);
+		 Module1.CopySoftBodyDesc(this.data, From.data);
 		 this.softbodymesh = From.softbodymesh;
 		 return this;
 	  }
@@ -137,12 +137,12 @@ namespace galdador.PhysX {
 	  unsafe public bool IsValid {
 		 [return: MarshalAs(UnmanagedType.U1)]
 		 get {
-			return NxPhysicsSDK.ExportedMethods.NxSoftBodyDesc_isValid(this.data);
+			return Module1.NxSoftBodyDesc_isValid(this.data);
 		 }
 	  }
 
 	  unsafe public void SetToDefault() {
-		 NxPhysicsSDK.ExportedMethods.NxSoftBodyDesc_setToDefault(this.data);
+		 Module1.NxSoftBodyDesc_setToDefault(this.data);
 	  }
 
 	  unsafe public galdador.PhysX.SoftBodyMesh SoftBodyMesh {
@@ -159,7 +159,7 @@ namespace galdador.PhysX {
 		 get {
 			// NxMat34 is 12 floats (48 bytes), so the pose spans 4..51 and ParticleRadius begins
 			// at 52.
-			return (*((NxMat34*)((byte*)this.data + 4))).ToXNAMatrix();
+			return Module1.afi((NxMat34*)((byte*)this.data + 4));
 		 }
 	  }
 
@@ -294,7 +294,7 @@ namespace galdador.PhysX {
 	  unsafe public Microsoft.Xna.Framework.Vector3 ExternalAcceleration {
 		 get {
 			// NxVec3 is 12 bytes: 108 + 12 = 120, where WakeUpCounter starts.
-			return (*((NxVec3*)((byte*)this.data + 108))).ToXNAVector();
+			return Module1.afi((NxVec3*)((byte*)this.data + 108));
 		 }
 	  }
 
@@ -345,7 +345,7 @@ namespace galdador.PhysX {
 			NxBounds3* tmp = (NxBounds3*)((byte*)this.data + 236);
 			// The minimum corner is at 236 and the maximum is 12 bytes on. The box ends at 260,
 			// where RelativeGridSpacing begins.
-			return new Microsoft.Xna.Framework.BoundingBox(NxVec3.ToXNAVector((NxVec3*)tmp), NxVec3.ToXNAVector((NxVec3*)(12 + (byte*)tmp)));
+			return new Microsoft.Xna.Framework.BoundingBox(Module1.afi((NxVec3*)tmp), Module1.afi((NxVec3*)(12 + (byte*)tmp)));
 		 }
 	  }
 
@@ -406,7 +406,7 @@ namespace galdador.PhysX {
 				  galdador.PhysX.SoftBodySplitPairData tmp2;
 				  proxySplitPairData = tmp2 = new galdador.PhysX.SoftBodySplitPairData((NxSoftBodySplitPairData*)(196 + (byte*)tmp));
 				  if (tmp2.counts == null) {
-					 uint* tmpCounts = (uint*)MemoryAlloc.New(4);
+					 uint* tmpCounts = (uint*)Marshal.AllocHGlobal(4);
 					 if (tmpCounts != null) {
 						tmpCounts[0] = 0;
 						tmp2.counts = tmpCounts;

@@ -51,7 +51,7 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 		[return: MarshalAsAttribute(UnmanagedType.U1)]
 		get
 		{
-			return NxGlobal.NxSoftBodySplitPairData_isValid(data);
+			return Module1.NxSoftBodySplitPairData_isValid(data);
 		}
 	}
 	/// <summary>
@@ -59,7 +59,7 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 	/// </summary>
 	public void SetToDefault()
 	{
-		NxGlobal.NxSoftBodySplitPairData_setToDefault(data);
+		Module1.NxSoftBodySplitPairData_setToDefault(data);
 		// Runs after the native reset and zeroes the buffer pointer whatever the reset wrote.
 		this.UnpinPinned();
 		this.PostSet();
@@ -68,12 +68,12 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 	private void DisposeSelf()
 	{
 		UnpinPinned();
-		NxGlobal.delete(this.counts);
+		Marshal.FreeHGlobal((IntPtr)this.counts);
 		counts = null;
 	}
 	private void DisposeUnmanaged()
 	{
-		NxGlobal.delete(this.counts);
+		Marshal.FreeHGlobal((IntPtr)this.counts);
 		counts = null;
 	}
 	internal void CopyCustom(SoftBodySplitPairData From)
@@ -98,7 +98,7 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 			uint* num = this.counts;
 			if (num == null)
 			{
-				uint* num2 = (uint*)NxGlobal.alloc_uint(4);
+				uint* num2 = (uint*)Marshal.AllocHGlobal(4);
 				if (num2 != null)
 				{
 					num2[0] = (uint)(*((int*)num3));
@@ -118,7 +118,7 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 		}
 		else if ((num3 = counts) != null)
 		{
-			NxGlobal.delete(num3);
+			Marshal.FreeHGlobal((IntPtr)num3);
 			counts = null;
 		}
 	}
@@ -143,12 +143,12 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 	internal void DeinitManaged()
 	{
 		UnpinPinned();
-		NxGlobal.delete(this.counts);
+		Marshal.FreeHGlobal((IntPtr)this.counts);
 		counts = null;
 	}
 	internal void DeinitUnmanaged()
 	{
-		NxGlobal.delete(this.counts);
+		Marshal.FreeHGlobal((IntPtr)this.counts);
 		counts = null;
 	}
 	/// <summary>
@@ -170,7 +170,7 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 				// Setting the current state again returns early without PostSet.
 				if (value)
 					return;
-				NxGlobal.delete(num);
+				Marshal.FreeHGlobal((IntPtr)num);
 				counts = null;
 				// Turning auto-management off also zeroes the native count pointer.
 				ClearCounts();
@@ -179,7 +179,7 @@ public unsafe partial class SoftBodySplitPairData : ObjectData
 			{
 				if (!value)
 					return;
-				uint* num2 = (uint*)NxGlobal.alloc_uint(4);
+				uint* num2 = (uint*)Marshal.AllocHGlobal(4);
 				if (num2 != null)
 				{
 					num2[0] = 0U;

@@ -26,13 +26,13 @@ namespace galdador.PhysX
 
             get
             {
-                return NxSpringDescIsValid(data);
+                return Module1.NxSpringDesc_isValid(data);
             }
         }
 
         public unsafe void SetToDefault()
         {
-            NxSpringDescSetToDefault(data);
+            Module1.NxSpringDesc_setToDefault(data);
             // Notify after the defaults are written so the owner reads the reset values, not the
             // old ones.
             if (OnChanged != null) OnChanged(data);

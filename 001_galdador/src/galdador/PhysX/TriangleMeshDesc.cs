@@ -43,7 +43,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.bac(data);
+                return Module1.NxTriangleMeshDesc_isValid(data);
             }
         }
 
@@ -52,7 +52,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe void SetToDefault()
         {
-            Module1.bae(data);
+            Module1.NxTriangleMeshDesc_setToDefault(data);
             PostSet();
         }
         /// <summary>
