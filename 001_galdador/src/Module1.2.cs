@@ -150,8 +150,8 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static unsafe NxSweepQueryHit * aua(NxSweepQueryHit * a) 
 	{
-		bfb((NxVec3 *) (((IntPtr)a+24)));
-		bfb((NxVec3 *) (((IntPtr)a+36)));
+		NxVec3_NxVec3((NxVec3 *) (((IntPtr)a+24)));
+		NxVec3_NxVec3((NxVec3 *) (((IntPtr)a+36)));
 		return a;
 	}
 	/// <summary>
@@ -223,7 +223,7 @@ internal unsafe partial class Module1
 	}
 	internal static unsafe void auq(giNxuErrorReport* a)
 	{
-		bkw((NXU_errorReport *) a);
+		NXU_errorReport_dtor((NXU_errorReport *) a);
 	}
 	internal static unsafe NxCylindricalJointDesc * aur(NxCylindricalJointDesc * a, NxCylindricalJointDesc * b) 
 	{
@@ -251,11 +251,11 @@ internal unsafe partial class Module1
 			// Three groups of two 12-byte vectors each, at offsets 16, 40 and 64; for example the
 			// second vector of the first group is at a+28 and is copied from b+28.
 			for (i = (NxJointDesc *) (((IntPtr)a+16)), n = 0; n < 2; i = (NxJointDesc *) ((IntPtr)i+12), n++)
-				bew((NxVec3 *) i, (NxVec3 *) ((IntPtr)i+q));
+				NxVec3_NxVec3((NxVec3 *) i, (NxVec3 *) ((IntPtr)i+q));
 			for (m = (NxJointDesc *) (((IntPtr)a+40)), n = 0; n < 2; m = (NxJointDesc *) ((IntPtr)m+12), n++)
-				bew((NxVec3 *) m, (NxVec3 *) ((IntPtr)m+q));
+				NxVec3_NxVec3((NxVec3 *) m, (NxVec3 *) ((IntPtr)m+q));
 			for (k = (NxJointDesc *) (((IntPtr)a+64)), n = 0; n < 2; k = (NxJointDesc *) ((IntPtr)k+12), n++)
-				bew((NxVec3 *) k, (NxVec3 *) ((IntPtr)k+q));
+				NxVec3_NxVec3((NxVec3 *) k, (NxVec3 *) ((IntPtr)k+q));
 		}
 		(*(float*)(((IntPtr)a+88))) = (*(float*)(((IntPtr)b+88)));
 		(*(float*)(((IntPtr)a+92))) = (*(float*)(((IntPtr)b+92)));
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
 		{
 			// The native scene's user data at offset 4 is mapped back to its managed Scene if one
 			// exists.
-			realScene = u.CastUserDataOrNull((*(Int32*)(((IntPtr)scene+4))));
+			realScene = Scene.CastUserDataOrNull((*(Int32*)(((IntPtr)scene+4))));
 		}
 		else
             realScene = null;

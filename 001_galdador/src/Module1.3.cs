@@ -107,6 +107,23 @@ internal unsafe partial class Module1
         return afh(text.ToString());
     }
 
+    /// <summary>
+    /// The user properties NXU hands to a notify, read back into pairs: the reverse of ani.
+    /// </summary>
+    internal static Dictionary<string, string> toString(giNxuNotify* a, sbyte* userProperties)
+    {
+        Dictionary<string, string> properties = new Dictionary<string, string>();
+        if (userProperties == null)
+            return properties;
+        foreach (string line in new string(userProperties).Split('\n'))
+        {
+            int equals = line.IndexOf('=');
+            if (equals >= 0)
+                properties[line.Substring(0, equals)] = line.Substring(equals + 1);
+        }
+        return properties;
+    }
+
     #endregion
 
     #region Descriptor copies
@@ -252,6 +269,27 @@ internal unsafe partial class Module1
         stream.Write(bytes, 0, bytes.Length);
     }
 
+    /// <summary>
+    /// The GCHandle to the user data of a scene query call, put at the head of the query's
+    /// todelete list, which DeleteItems empties when the query goes.
+    /// </summary>
+    internal static DeleteItem* aqa(DeleteItem* item, SceneQuery owner, object userData)
+    {
+        item->item = (Int32)((IntPtr)GCHandle.Alloc(userData)).ToPointer();
+        item->next = owner.todelete;
+        owner.todelete = item;
+        return item;
+    }
+
+    /// <summary>
+    /// Frees a plane array of CullShapes as delete[] does: flags 3 is an array (2) to free (1).
+    /// </summary>
+    internal static void apx(NxPlane* planes, uint flags)
+    {
+        if ((flags & 1) != 0)
+            delete(planes);
+    }
+
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern giNxuNotify* giNxuNotify_giNxuNotify(giNxuNotify* self);
 
@@ -340,6 +378,58 @@ internal unsafe partial class Module1
 
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern NxForceFieldShape* NxForceFieldShapeGroup_getNextShape(NxForceFieldShapeGroup* self);
+
+    // The scene query's members, exported by the wrapper's native half.
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern void NxScene_releaseSceneQuery(NxScene* self, NxSceneQuery* query);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool NxSceneQuery_checkOverlapAABB(NxSceneQuery* self, NxBounds3* worldBounds, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool NxSceneQuery_checkOverlapCapsule(NxSceneQuery* self, NxCapsule* worldCapsule, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool NxSceneQuery_checkOverlapSphere(NxSceneQuery* self, NxSphere* worldSphere, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool NxSceneQuery_checkOverlapOBB(NxSceneQuery* self, NxBox* worldBox, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_overlapAABBShapes(NxSceneQuery* self, NxBounds3* worldBounds, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_overlapCapsuleShapes(NxSceneQuery* self, NxCapsule* worldCapsule, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_overlapSphereShapes(NxSceneQuery* self, NxSphere* worldSphere, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_overlapOBBShapes(NxSceneQuery* self, NxBox* worldBox, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool NxSceneQuery_raycastAnyShape(NxSceneQuery* self, NxRay* worldRay, NxShapesType shapesType, uint groups, float maxDist, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern NxShape* NxSceneQuery_raycastClosestShape(NxSceneQuery* self, NxRay* worldRay, NxShapesType shapeType, NxRaycastHit* hit, uint groups, float maxDist, uint hintFlags, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_raycastAllShapes(NxSceneQuery* self, NxRay* worldRay, NxShapesType shapeType, uint groups, float maxDist, uint hintFlags, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_cullShapes(NxSceneQuery* self, uint nbPlanes, NxPlane* worldPlanes, NxShapesType shapeType, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_linearOBBSweep(NxSceneQuery* self, NxBox* worldBox, NxVec3* motion, uint flags, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxSceneQuery_linearCapsuleSweep(NxSceneQuery* self, NxCapsule* worldCapsule, NxVec3* motion, uint flags, uint activeGroups, NxGroupsMask* groupsMask, void* userData);
 
     // The controller manager's members, exported by the wrapper's native half.
 

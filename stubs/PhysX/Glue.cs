@@ -77,12 +77,19 @@ public unsafe struct NativeActorListHandle
     [FieldOffset(4)] public int count;
 }
 
+/// <summary>The sweep hits a SweepQueryHits hands out: their count at 4.</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8)]
+public struct NativeSweepQueryHits
+{
+    [FieldOffset(4)] public int count;
+}
+
 /// <summary>The debug points of a scene: items and count.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 public unsafe struct NativeDebugPointArray
 {
     [FieldOffset(0)] public NxDebugPoint* items;
-    [FieldOffset(4)] public uint count;
+    [FieldOffset(4)] public int count;
 }
 
 /// <summary>The debug lines of a scene: items and count.</summary>
@@ -90,7 +97,7 @@ public unsafe struct NativeDebugPointArray
 public unsafe struct NativeDebugLineArray
 {
     [FieldOffset(0)] public NxDebugLine* items;
-    [FieldOffset(4)] public uint count;
+    [FieldOffset(4)] public int count;
 }
 
 /// <summary>The debug triangles of a scene: items and count.</summary>
@@ -98,7 +105,7 @@ public unsafe struct NativeDebugLineArray
 public unsafe struct NativeDebugTriangleArray
 {
     [FieldOffset(0)] public NxDebugTriangle* items;
-    [FieldOffset(4)] public uint count;
+    [FieldOffset(4)] public int count;
 }
 
 // The GCHandle holders of the bridges in Module1.2.cs (gcroot members of the native classes).

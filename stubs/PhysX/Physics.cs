@@ -171,6 +171,7 @@ public struct NxUserActorPairFiltering { }
 public struct NxUserWheelContactModify { }
 public struct NxUserRaycastReport { }
 public struct NxSceneQueryReport { }
+public struct NxSceneQuery { }
 
 /// <summary>Walks a contact stream; used through the wrapper's NxContactStreamIterator_* calls.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 60)]

@@ -568,4 +568,33 @@ namespace galdador.PhysX
             Dispose(false);
         }
     }
+    /// <summary>
+    /// Base of ContactCallbackData: the contact a contact modify callback may change, which the
+    /// SDK owns for the call.
+    /// </summary>
+    public abstract unsafe class ha : NativeValue<NxUserContactModify.NxContactCallbackData>
+    {
+        internal ha(NxUserContactModify.NxContactCallbackData* data) : base(null, data) { }
+    }
+
+    /// <summary>
+    /// Base of ContactPair: the pair a contact report callback gets, which the SDK owns for the
+    /// call.
+    /// </summary>
+    public abstract unsafe class hg : NativeValue<NxContactPair>
+    {
+        internal hg(NxContactPair* data) : base(null, data) { }
+    }
+
+    /// <summary>
+    /// Base of ContactStreamIterator: a new native iterator over a contact stream, freed with the
+    /// wrapper.
+    /// </summary>
+    public abstract unsafe class hf : NativeValue<NxContactStreamIterator>
+    {
+        internal hf(uint* stream)
+        {
+            Module1.NxContactStreamIterator_NxContactStreamIterator(data, stream);
+        }
+    }
 }

@@ -388,6 +388,22 @@ namespace galdador.PhysX
         internal dx(NxSoftBody* ptr) : base(ptr) { }
     }
 
+    /// <summary>
+    /// Base of SceneQuery: the NxSceneQuery its scene created.
+    /// </summary>
+    public abstract unsafe class go : NativeObject<NxSceneQuery, Scene>
+    {
+        internal go(NxSceneQuery* ptr) : base(ptr) { }
+    }
+
+    /// <summary>
+    /// Base of SweepQueryHits: the native block that counts the hits.
+    /// </summary>
+    public abstract unsafe class gm : NativeObject<NativeSweepQueryHits, SceneQuery>
+    {
+        internal gm() : base(null) { }
+    }
+
     #endregion
 
     #region Objects of an Actor

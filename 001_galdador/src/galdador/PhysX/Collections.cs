@@ -336,4 +336,162 @@ namespace galdador.PhysX
         public IEnumerator<T> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
     }
+    /// <summary>
+    /// The items of a native array, read in place: a DebugRenderable element has the layout of
+    /// its native debug point, line or triangle.
+    /// </summary>
+    internal unsafe sealed class NativeItems<T> : IList<T> where T : unmanaged
+    {
+        readonly T* items;
+        readonly int count;
+
+        internal NativeItems(T* items, int count)
+        {
+            this.items = items;
+            this.count = count;
+        }
+
+        public T this[int index]
+        {
+            get
+            {
+                if ((uint)index >= (uint)count)
+                    throw new ArgumentOutOfRangeException("index");
+                return items[index];
+            }
+            set { throw new NotSupportedException(); }
+        }
+
+        public int Count { get { return count; } }
+        public bool IsReadOnly { get { return true; } }
+        public void Add(T item) { throw new NotSupportedException(); }
+        public void Insert(int index, T item) { throw new NotSupportedException(); }
+        public void RemoveAt(int index) { throw new NotSupportedException(); }
+        public bool Remove(T item) { throw new NotSupportedException(); }
+        public void Clear() { throw new NotSupportedException(); }
+        public bool Contains(T item) { return IndexOf(item) >= 0; }
+
+        public int IndexOf(T item)
+        {
+            for (int i = 0; i < count; i++)
+                if (EqualityComparer<T>.Default.Equals(items[i], item))
+                    return i;
+            return -1;
+        }
+
+        public void CopyTo(T[] array, int index)
+        {
+            for (int i = 0; i < count; i++)
+                array[index + i] = items[i];
+        }
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            for (int i = 0; i < count; i++)
+                yield return this[i];
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    /// <summary>
+    /// The debug points of a DebugRenderable; ptr holds the native array's items and count for
+    /// the copy methods.
+    /// </summary>
+    internal unsafe sealed class DebugPointList : ReadOnlyCollection<DebugRenderable.DebugPoint>, IDisposable
+    {
+        internal NativeDebugPointArray* ptr;
+
+        internal DebugPointList(NxDebugPoint* items, int count)
+            : base(new NativeItems<DebugRenderable.DebugPoint>((DebugRenderable.DebugPoint*)items, count))
+        {
+            ptr = (NativeDebugPointArray*)Marshal.AllocHGlobal(sizeof(NativeDebugPointArray));
+            ptr->items = items;
+            ptr->count = count;
+        }
+
+        public void Dispose()
+        {
+            Marshal.FreeHGlobal((IntPtr)ptr);
+            ptr = null;
+        }
+    }
+
+    /// <summary>
+    /// The debug lines of a DebugRenderable.
+    /// </summary>
+    internal unsafe sealed class DebugLineList : ReadOnlyCollection<DebugRenderable.DebugLine>, IDisposable
+    {
+        internal NativeDebugLineArray* ptr;
+
+        internal DebugLineList(NxDebugLine* items, int count)
+            : base(new NativeItems<DebugRenderable.DebugLine>((DebugRenderable.DebugLine*)items, count))
+        {
+            ptr = (NativeDebugLineArray*)Marshal.AllocHGlobal(sizeof(NativeDebugLineArray));
+            ptr->items = items;
+            ptr->count = count;
+        }
+
+        public void Dispose()
+        {
+            Marshal.FreeHGlobal((IntPtr)ptr);
+            ptr = null;
+        }
+    }
+
+    /// <summary>
+    /// The debug triangles of a DebugRenderable.
+    /// </summary>
+    internal unsafe sealed class DebugTriangleList : ReadOnlyCollection<DebugRenderable.DebugTriangle>, IDisposable
+    {
+        internal NativeDebugTriangleArray* ptr;
+
+        internal DebugTriangleList(NxDebugTriangle* items, int count)
+            : base(new NativeItems<DebugRenderable.DebugTriangle>((DebugRenderable.DebugTriangle*)items, count))
+        {
+            ptr = (NativeDebugTriangleArray*)Marshal.AllocHGlobal(sizeof(NativeDebugTriangleArray));
+            ptr->items = items;
+            ptr->count = count;
+        }
+
+        public void Dispose()
+        {
+            Marshal.FreeHGlobal((IntPtr)ptr);
+            ptr = null;
+        }
+    }
+    /// <summary>
+    /// The actors a wake or sleep notification hands over, found through their user data, for
+    /// the time of the call.
+    /// </summary>
+    internal unsafe sealed class ActorEnumerator : ReadOnlyCollection<Actor>, IDisposable
+    {
+        internal ActorEnumerator(NxActor** actors, int count) : base(new List<Actor>(count))
+        {
+            for (int i = 0; i < count; i++)
+                Items.Add(Actor.CastUserDataOrNull(actors[i]->userData));
+        }
+
+        public void Dispose()
+        {
+            Items.Clear();
+        }
+    }
+
+    /// <summary>
+    /// The hits a sweep reports, each over its native record, for the time of the call.
+    /// </summary>
+    internal unsafe sealed class SweepQueryHitEnumerator : ReadOnlyCollection<SweepQueryHit>, IDisposable
+    {
+        internal SweepQueryHitEnumerator(NxSweepQueryHit* entities, int count) : base(new List<SweepQueryHit>(count))
+        {
+            for (int i = 0; i < count; i++)
+                Items.Add(SweepQueryHit.Cast(entities + i));
+        }
+
+        public void Dispose()
+        {
+            Items.Clear();
+        }
+    }
 }

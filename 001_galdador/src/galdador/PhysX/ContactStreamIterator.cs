@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Mogre.PhysX;
 using Microsoft.Xna.Framework;
 
 namespace galdador.PhysX {
@@ -11,6 +12,9 @@ namespace galdador.PhysX {
     /// For every non zero result, we can iterate over the patches or points.
     /// </summary>
     public class ContactStreamIterator : hf {
+        internal unsafe ContactStreamIterator(uint* stream) : base(stream) {
+        }
+
         /// <summary>
         /// Moves iterator to the next contact pair.
         /// The next pair will remain active until all it's patches and points are iterated. 
@@ -23,7 +27,7 @@ namespace galdador.PhysX {
             // iterator. Values read here change as NextPair, NextPatch and NextPoint advance it.
             // Call them in that nesting order: pairs, then patches of a pair, then points of a
             // patch.
-            return NativeModule.IteratorNextPair(data);
+            return __Ext__.NxContactStreamIterator_goNextPair(data);
         }
 
         /// <summary>
@@ -37,7 +41,7 @@ namespace galdador.PhysX {
         public unsafe bool NextPatch() {
             // This is only meaningful after NextPair has returned true. false means the current
             // pair has no more patches.
-            return NativeModule.IteratorNextPatch(data);
+            return __Ext__.NxContactStreamIterator_goNextPatch(data);
         }
 
         /// <summary>
@@ -49,14 +53,14 @@ namespace galdador.PhysX {
         public unsafe bool NextPoint() {
             // false ends the points of the current patch. Call NextPatch to move on, or NextPair
             // once the patches are exhausted.
-            return NativeModule.IteratorNextPoint(data);
+            return __Ext__.NxContactStreamIterator_goNextPoint(data);
         }
 
         /// <summary>
         /// Gets the total number of contact pairs between the two shapes in this frame.
         /// </summary>
         public unsafe uint PairCount {
-            get { return NativeModule.IteratorPairCount(data); }
+            get { return __Ext__.NxContactStreamIterator_getNumPairs(data); }
         }
 
         /// <summary>
@@ -64,14 +68,14 @@ namespace galdador.PhysX {
         /// The value returned for contact points is always zero.
         /// </summary>
         public unsafe uint PatchCount {
-            get { return NativeModule.IteratorPatchCount(data); }
+            get { return __Ext__.NxContactStreamIterator_getNumPatches(data); }
         }
 
         /// <summary>
         /// Gets the remaining count of returned patches for the current pair.
         /// </summary>
         public unsafe uint PatchesRemaining {
-            get { return NativeModule.IteratorPatchesRemaining(data); }
+            get { return __Ext__.NxContactStreamIterator_currentPatchRemainded(data); }
         }
 
         /// <summary>
@@ -79,28 +83,28 @@ namespace galdador.PhysX {
         /// The value returned for patches is always zero.
         /// </summary>
         public unsafe uint PointCount {
-            get { return NativeModule.IteratorPointCount(data); }
+            get { return __Ext__.NxContactStreamIterator_getNumPoints(data); }
         }
 
         /// <summary>
         /// Gets the remaining count of returned contact points for the current pair.
         /// </summary>
         public unsafe uint PointsRemaining {
-            get { return NativeModule.IteratorPointsRemaining(data); }
+            get { return __Ext__.NxContactStreamIterator_currentPointRemainded(data); }
         }
 
         /// <summary>
         /// Gets the feature index of the current contact patch or point which the NxShape provided.
         /// </summary>
         public unsafe uint FeatureIndex0 {
-            get { return NativeModule.IteratorFeatureIndex0(data); }
+            get { return __Ext__.NxContactStreamIterator_getPointFeatureIndex0(data); }
         }
 
         /// <summary>
         /// Gets the feature index of the current contact patch or point which the NxShape provided.
         /// </summary>
         public unsafe uint FeatureIndex1 {
-            get { return NativeModule.IteratorFeatureIndex1(data); }
+            get { return __Ext__.NxContactStreamIterator_getPointFeatureIndex1(data); }
         }
 
         /// <summary>
@@ -110,7 +114,7 @@ namespace galdador.PhysX {
         public unsafe ShapeFlags ShapeFlags {
             // The raw native value is cast to ShapeFlags without validation, so bits the enum does
             // not name pass through unchanged.
-            get { return (ShapeFlags) NativeModule.IteratorShapeFlags(data); }
+            get { return (ShapeFlags) __Ext__.NxContactStreamIterator_getShapeFlags(data); }
         }
         
         /// <summary>
@@ -119,28 +123,28 @@ namespace galdador.PhysX {
         public unsafe Vector3 PatchNormal {
             // Each read returns a copy, and later iterator moves do not update a value already
             // read.
-            get { return NativeModule.ToVector3(NativeModule.IteratorPatchNormal(data)); }
+            get { return Module1.afi(__Ext__.NxContactStreamIterator_getPatchNormal(data)); }
         }
 
         /// <summary>
         /// The point from the NxContactStreamIterator parameter struct. This contains the contact point in world space.
         /// </summary>
         public unsafe Vector3 Point {
-            get { return NativeModule.ToVector3(NativeModule.IteratorPoint(data)); }
+            get { return Module1.afi(__Ext__.NxContactStreamIterator_getPoint(data)); }
         }
 
         /// <summary>
         /// Gets the separation for the point.
         /// </summary>
         public unsafe float Separation {
-            get { return NativeModule.IteratorSeparation(data); }
+            get { return __Ext__.NxContactStreamIterator_getSeparation(data); }
         }
         
         /// <summary>
         /// The normal force. from the NxContactStreamIterator parameter struct for this contact point.
         /// </summary>
         public unsafe float PointNormalForce {
-            get { return NativeModule.IteratorPointNormalForce(data); }
+            get { return __Ext__.NxContactStreamIterator_getPointNormalForce(data); }
         }
     }
 }

@@ -138,9 +138,9 @@ namespace galdador.PhysX
         {
             // The native counts are cast to int, so a count above int.MaxValue would turn
             // negative.
-            this.pointlist = new DebugPointList(renderable->getDebugPoints(), (int)renderable->getNbPoints());
-            this.linelist = new DebugLineList(renderable->getDebugLines(), (int)renderable->getNbLines());
-            this.trianglelist = new DebugTriangleList(renderable->getDebugTriangles(), (int)renderable->getNbTriangles());
+            this.pointlist = new DebugPointList(Module1.NxDebugRenderable_getPoints(renderable), (int)Module1.NxDebugRenderable_getNbPoints(renderable));
+            this.linelist = new DebugLineList(Module1.NxDebugRenderable_getLines(renderable), (int)Module1.NxDebugRenderable_getNbLines(renderable));
+            this.trianglelist = new DebugTriangleList(Module1.NxDebugRenderable_getTriangles(renderable), (int)Module1.NxDebugRenderable_getNbTriangles(renderable));
         }
 
         /// <summary>

@@ -438,6 +438,101 @@ namespace galdador.PhysX
         Breakpoint = 2,
     }
 
+    /// <summary>
+    /// The SDK parameters an NXU collection can carry (NxParameter).
+    /// </summary>
+    public enum Parameters : int
+    {
+        PenaltyForce = 0,
+        SkinWidth = 1,
+        DefaultSleepLinVelSquared = 2,
+        DefaultSleepAngVelSquared = 3,
+        BounceThreshold = 4,
+        DynFrictScaling = 5,
+        StaFrictScaling = 6,
+        MaxAngularVelocity = 7,
+        ContinuousCD = 8,
+        VisualizationScale = 9,
+        VisualizeWorldAxes = 10,
+        VisualizeBodyAxes = 11,
+        VisualizeBodyMassAxes = 12,
+        VisualizeBodyLinVelocity = 13,
+        VisualizeBodyAngVelocity = 14,
+        VisualizeBodyJointGroups = 22,
+        VisualizeJointLocalAxes = 27,
+        VisualizeJointWorldAxes = 28,
+        VisualizeJointLimits = 29,
+        VisualizeContactPoint = 33,
+        VisualizeContactNormal = 34,
+        VisualizeContactError = 35,
+        VisualizeContactForce = 36,
+        VisualizeActorAxes = 37,
+        VisualizeCollisionAABBs = 38,
+        VisualizeCollisionShapes = 39,
+        VisualizeCollisionAxes = 40,
+        VisualizeCollisionCompounds = 41,
+        VisualizeCollisionVNormals = 42,
+        VisualizeCollisionFNormals = 43,
+        VisualizeCollisionEdges = 44,
+        VisualizeCollisionSpheres = 45,
+        VisualizeCollisionStatic = 47,
+        VisualizeCollisionDynamic = 48,
+        VisualizeCollisionFree = 49,
+        VisualizeCollisionCCD = 50,
+        VisualizeCollisionSkeletons = 51,
+        VisualizeFluidEmitters = 52,
+        VisualizeFluidPosition = 53,
+        VisualizeFluidVelocity = 54,
+        VisualizeFluidKernelRadius = 55,
+        VisualizeFluidBounds = 56,
+        VisualizeFluidPackets = 57,
+        VisualizeFluidMotionLimit = 58,
+        VisualizeFluidDynCollision = 59,
+        VisualizeFluidStcCollision = 60,
+        VisualizeFluidMeshPackets = 61,
+        VisualizeFluidDrains = 62,
+        VisualizeClothMesh = 63,
+        VisualizeClothCollisions = 64,
+        VisualizeClothSelfCollisions = 65,
+        VisualizeClothWorkPackets = 66,
+        VisualizeClothSleep = 67,
+        AdaptiveForce = 68,
+        CollVetoJointed = 69,
+        TriggerTriggerCallback = 70,
+        SelectHWAlgo = 71,
+        VisualizeActiveVertices = 72,
+        CCDEpsilon = 73,
+        SolverConvergenceThreshold = 74,
+        BBoxNoiseLevel = 75,
+        ImplicitSweepCacheSize = 76,
+        DefaultSleepEnergy = 77,
+        ConstantFluidMaxPackets = 78,
+        ConstantFluidMaxParticlesPerStep = 79,
+        VisualizeClothTearableVertices = 80,
+        VisualizeClothTearing = 81,
+        VisualizeClothAttachment = 82,
+        VisualizeSoftBodyMesh = 83,
+        VisualizeSoftBodyCollisions = 84,
+        VisualizeSoftBodyWorkPackets = 85,
+        VisualizeSoftBodySleep = 86,
+        VisualizeSoftBodyTearableVertices = 87,
+        VisualizeSoftBodyTearing = 88,
+        VisualizeSoftBodyAttachment = 89,
+        VisualizeFluidPacketData = 90,
+        VisualizeForceFields = 91,
+        VisualizeClothValidBounds = 92,
+        VisualizeSoftBodyValidBounds = 93,
+        VisualizeClothSleepVertex = 94,
+        VisualizeSoftBodySleepVertex = 95,
+        AsynchronousMeshCreation = 96,
+        ForceFieldCustomKernelEpsilon = 97,
+        ImprovedSpringSolver = 98,
+        FastMassiveBPVolumeDeletion = 99,
+        LegacyJointDrive = 100,
+        VisualizeClothHierarchy = 101,
+        VisualizeClothHardStretchingLimitation = 102,
+    }
+
     #endregion
 
     #region Interfaces and delegates
@@ -473,6 +568,29 @@ namespace galdador.PhysX
     public interface IEnumerableWithCount<T> : IEnumerable<T>
     {
         int Count { get; }
+    }
+
+    /// <summary>
+    /// A wrapper over an SDK object of type T (the cloth and soft body meshes).
+    /// </summary>
+    public interface INxObject<T>
+    {
+    }
+
+    /// <summary>
+    /// A descriptor whose derived descriptors clear their own part first (the effector
+    /// descriptors).
+    /// </summary>
+    public interface INxSubImpl<T>
+    {
+        void ClearImpl();
+    }
+
+    /// <summary>
+    /// A wrapper over an instance of an abstract SDK class of type T (the effectors).
+    /// </summary>
+    public interface IAbstractInstance<T>
+    {
     }
 
     #endregion

@@ -23,8 +23,8 @@ namespace galdador.PhysX {
             {
                 // Each list is a view over the native descriptor: include-group shapes at byte
                 // offset 56, shape groups at offset 72.
-                this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ea((fl*) ((byte*) this.data + 56), new eb(null)));
-                this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ef((fn*) ((byte*) this.data + 72), new eg(null)));
+                this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*) ((byte*) this.data + 56), new eb(null)));
+                this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ef((NxForceFieldShapeGroupArray*) ((byte*) this.data + 72), new eg(null)));
             }
             catch
             {
@@ -63,11 +63,11 @@ namespace galdador.PhysX {
         }
 
         public unsafe bool IsValid =>
-            Module1.awa((NxForceFieldDesc*) this.data);
+            Module1.NxForceFieldDesc_isValid((NxForceFieldDesc*) this.data);
 
         public unsafe void SetToDefault()
         {
-            Module1.avz((NxForceFieldDesc*) this.data);
+            Module1.NxForceFieldDesc_setToDefault((NxForceFieldDesc*) this.data);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace galdador.PhysX {
 
         internal unsafe void InitIncludeGroupShapes(Physics p)
         {
-            this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ea((fl*) ((byte*) this.data + 56), new eb(p)));
+            this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*) ((byte*) this.data + 56), new eb(p)));
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace galdador.PhysX {
 
         internal unsafe void InitShapeGroups(Physics p)
         {
-            this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ef((fn*) ((byte*) this.data + 72), new eg(p)));
+            this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ef((NxForceFieldShapeGroupArray*) ((byte*) this.data + 72), new eg(p)));
         }
 
         public unsafe GroupsMask GroupsMask
@@ -131,7 +131,7 @@ namespace galdador.PhysX {
         {
             // Write-only. A null actor stores a null native pointer.
             set => 
-                *(NxActor**) ((byte*) this.data + 48) = (value != null) ? ((au) value).ptr : null;
+                *(NxActor**) ((byte*) this.data + 48) = (value != null) ? ((Actor) value).ptr : null;
         }
 
         public unsafe ForceFieldKernel ForceFieldKernel
@@ -142,7 +142,7 @@ namespace galdador.PhysX {
                 // kernel. A null native kernel yields null.
                 NxForceFieldKernel* forceFieldKernel = *(NxForceFieldKernel**) ((byte*) this.data + 108);
                 return ((forceFieldKernel != null) 
-                    ? ek.CastUserDataOrNull(*(void**) ((byte*) forceFieldKernel + 4)) 
+                    ? ForceFieldKernel.CastUserDataOrNull(*(void**) ((byte*) forceFieldKernel + 4)) 
                     : null);
             }
             set => 

@@ -15,7 +15,7 @@ namespace galdador.PhysX
 		{
 			// Type codes 1, 2, 3 and 5 map to the sphere, box, capsule and convex wrappers. Any
 			// other code, such as 4, falls through to a plain base wrapper.
-			switch ((int)Module1.awh(data))
+			switch ((int)Module1.NxForceFieldShapeDesc_getType(data))
 			{
 			case 1:
 				return SphereForceFieldShapeDesc.Wrap(physics, (NxSphereForceFieldShapeDesc*)data);
@@ -45,7 +45,7 @@ namespace galdador.PhysX
 			get
 			{
 				// This is the same type code that Wrap switches on.
-				return (ShapeTypes)((int)Module1.awh(this.data));
+				return (ShapeTypes)((int)Module1.NxForceFieldShapeDesc_getType(this.data));
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace galdador.PhysX {
 		 try {
 			// The shape list wraps the inline array at offset 4, after the int flags at offset 0.
 			// It is created with a null Physics, and InitShapes rebinds it to one.
-			this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new galdador.PhysX.ForceFieldShapeGroupDesc.NxShapesCollection((NxInlineArraywith_Pvoid_allocation_count_of_1*)(4 + (byte*)data), new ForceFieldShapeGroupDesc.ShapesHandler(null)));
+			this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*)(4 + (byte*)data), new eb(null)));
 		 } catch {
 			// Releases the base part if building the list fails, then rethrows.
 			base.Dispose(true);
@@ -80,7 +80,7 @@ namespace galdador.PhysX {
 	  /// Replaces the current list with one bound to the given Physics over the same native array.
 	  /// </summary>
 	  internal unsafe void InitShapes(Physics p) {
-		 this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new galdador.PhysX.ForceFieldShapeGroupDesc.NxShapesCollection((NxInlineArraywith_Pvoid_allocation_count_of_1*)(4 + (byte*)data), new ForceFieldShapeGroupDesc.ShapesHandler(p)));
+		 this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*)(4 + (byte*)data), new eb(p)));
 	  }
 
 	  [MyDocAttr(typeof(NxForceFieldShapeGroupDesc), "flags", false)]

@@ -28,7 +28,7 @@ namespace galdador.PhysX
             {
                 // A hit with no shape yields null instead of dereferencing ptr.
                 NxShape* ptr = data->hitShape;
-                return ( (ptr == null) ? ( null ) : ( UserDataCast.CastUserDataOrNull(ptr->userData) ) );
+                return ( (ptr == null) ? ( null ) : ( Shape.CastUserDataOrNull(ptr->userData) ) );
             }
         }
 
@@ -77,7 +77,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return data->point;
+                return Module1.afi(&data->point);
             }
         }
 
@@ -89,7 +89,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return data->normal;
+                return Module1.afi(&data->normal);
             }
         }
 
@@ -164,9 +164,9 @@ namespace galdador.PhysX
             // after the native record is released.
             NxShape* shape = data->shape;
             // A hit with no shape yields a null Shape instead of dereferencing the pointer.
-            Shape = ( shape == null ) ? null : UserDataCast.CastUserDataOrNull(shape->userData);
-            WorldImpact = data->worldImpact;
-            WorldNormal = data->worldNormal;
+            Shape = ( shape == null ) ? null : Shape.CastUserDataOrNull(shape->userData);
+            WorldImpact = Module1.afi(&data->worldImpact);
+            WorldNormal = Module1.afi(&data->worldNormal);
             FaceID = (uint)data->faceID;
             InternalFaceID = (uint)data->internalFaceID;
             Distance = data->distance;

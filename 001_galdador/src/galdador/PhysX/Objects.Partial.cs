@@ -246,6 +246,14 @@ namespace galdador.PhysX
 
         internal unsafe NxJoint* ptr { get { return (NxJoint*)base.ptr; } }
 
+        /// <summary>
+        /// A joint NXU created: its wrapper when it has one, else a new one without a scene.
+        /// </summary>
+        internal static unsafe Joint Wrap(NxJoint* ptr)
+        {
+            return UserDataTarget(*(void**)((byte*)ptr + 4)) as Joint ?? Wrap(null, ptr, null);
+        }
+
         void Destroy()
         {
             if (limitplanes != null)
@@ -390,6 +398,11 @@ namespace galdador.PhysX
     public partial class Effector
     {
         internal unsafe Effector(NxEffector* ptr) : base(ptr) { }
+
+        internal new unsafe NxEffector* ptr
+        {
+            get { return (NxEffector*)base.ptr; }
+        }
 
         void Destroy()
         {

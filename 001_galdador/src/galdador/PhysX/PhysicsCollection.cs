@@ -23,7 +23,7 @@ namespace galdador.PhysX
             this.ptr = null;
             sbyte* CollectionID_ptr = Module1.afh(CollectionID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            this.ptr = Module1.bbn(CollectionID_ptr, UserProperties_ptr);
+            this.ptr = Module1.NXU_createCollection(CollectionID_ptr, UserProperties_ptr);
             // Both buffers are freed as soon as bbn returns, so anything the collection needs from
             // the ID or the properties has to be copied during that call.
             Module1.delete((void*) CollectionID_ptr);
@@ -57,7 +57,7 @@ namespace galdador.PhysX
             NXU.NxuPhysicsCollection* ptr = this.ptr;
             if (ptr != null)
             {
-                Module1.bbm(ptr);
+                Module1.NXU_releaseCollection(ptr);
                 this.ptr = null;
             }
         }
@@ -71,7 +71,7 @@ namespace galdador.PhysX
             NXU.NxuPhysicsCollection* ptr = this.ptr;
             if (ptr != null)
             {
-                Module1.bbm(ptr);
+                Module1.NXU_releaseCollection(ptr);
                 this.ptr = null;
             }
         }
@@ -82,7 +82,7 @@ namespace galdador.PhysX
             // The file name buffer lives only across the bbh call and is freed before the result
             // is returned.
             sbyte* Filename_ptr = Module1.afh(Filename);
-            bool flag = Module1.bbh(this.ptr, Filename_ptr, (NXU.NXU_FileType) Type, SaveDefaults, Cook);
+            bool flag = Module1.NXU_writeCollection(this.ptr, Filename_ptr, (NXU.NXU_FileType) Type, SaveDefaults, Cook);
             Module1.delete((void*) Filename_ptr);
             return flag;
         }
@@ -108,7 +108,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe void ReleaseMemory(IntPtr Memory)
         {
-            Module1.bbf((void*) Memory);
+            Module1.NXU_releaseMemory((void*) Memory);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -116,13 +116,13 @@ namespace galdador.PhysX
         {
             // The enum value is passed as its raw uint, so the numbering of Parameters must match
             // what bbd expects.
-            return Module1.bbd(this.ptr, (uint) Parameter, Value);
+            return Module1.NXU_setCollectionMaterial(this.ptr, (uint) Parameter, Value);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddPhysics(Physics Physics)
         {
-            return Module1.bax(this.ptr, Physics.ptr);
+            return Module1.NXU_addPhysicsSDK(this.ptr, Physics.ptr);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -130,7 +130,7 @@ namespace galdador.PhysX
         {
             sbyte* SceneID_ptr = Module1.afh(SceneID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.att(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
+            bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
             Module1.delete(SceneID_ptr);
             return flag;
@@ -143,7 +143,7 @@ namespace galdador.PhysX
             // passed to delete, so that pairing must hold for a null input as well.
             sbyte* SceneID_ptr = Module1.afh((string) null);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.att(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
+            bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
             Module1.delete(SceneID_ptr);
             return flag;
@@ -155,7 +155,7 @@ namespace galdador.PhysX
             sbyte* SceneID_ptr = Module1.afh((string) null);
             // A null dictionary goes to ani in the same way, and its result is also deleted.
             sbyte* UserProperties_ptr = Module1.ani(null);
-            bool flag = Module1.att(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
+            bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
             Module1.delete(SceneID_ptr);
             return flag;
@@ -188,7 +188,7 @@ namespace galdador.PhysX
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
             // The native call receives the actor's pointer. Both temporary buffers are freed after
             // it, whatever the returned flag.
-            bool flag = Module1.azi(this.ptr, Actor.ptr, UserProperties_ptr, ActorID_ptr);
+            bool flag = Module1.NXU_importActor(this.ptr, Actor.ptr, UserProperties_ptr, ActorID_ptr);
             Module1.delete((void*) ActorID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -211,7 +211,7 @@ namespace galdador.PhysX
         {
             sbyte* JointID_ptr = Module1.afh(JointID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bbo(this.ptr, Joint.ptr, UserProperties_ptr, JointID_ptr);
+            bool flag = Module1.NXU_importJoint(this.ptr, Joint.ptr, UserProperties_ptr, JointID_ptr);
             Module1.delete((void*) JointID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -234,7 +234,7 @@ namespace galdador.PhysX
         {
             sbyte* ClothID_ptr = Module1.afh(ClothID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bcj(this.ptr, Cloth.ptr, UserProperties_ptr, ClothID_ptr);
+            bool flag = Module1.NXU_importCloth(this.ptr, Cloth.ptr, UserProperties_ptr, ClothID_ptr);
             Module1.delete((void*) ClothID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -259,7 +259,7 @@ namespace galdador.PhysX
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
             // This overload passes the descriptor and mesh descriptor data, while the SoftBody
             // overload below passes an existing body's pointer to the same bcm name.
-            bool flag = Module1.bcm(this.ptr, SoftBodyDesc.data, SoftBodyMeshDesc.data, UserProperties_ptr, SoftBodyID_ptr);
+            bool flag = Module1.NXU_importSoftBody(this.ptr, SoftBodyDesc.data, SoftBodyMeshDesc.data, UserProperties_ptr, SoftBodyID_ptr);
             Module1.delete((void*) SoftBodyID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -282,7 +282,7 @@ namespace galdador.PhysX
         {
             sbyte* SoftBodyID_ptr = Module1.afh(SoftBodyID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bcm(this.ptr, SoftBody.ptr, UserProperties_ptr, SoftBodyID_ptr);
+            bool flag = Module1.NXU_importSoftBody(this.ptr, SoftBody.ptr, UserProperties_ptr, SoftBodyID_ptr);
             Module1.delete((void*) SoftBodyID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -305,7 +305,7 @@ namespace galdador.PhysX
         {
             sbyte* FluidID_ptr = Module1.afh(FluidID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bck(this.ptr, Fluid.ptr, UserProperties_ptr, FluidID_ptr);
+            bool flag = Module1.NXU_importFluid(this.ptr, Fluid.ptr, UserProperties_ptr, FluidID_ptr);
             Module1.delete((void*) FluidID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -328,7 +328,7 @@ namespace galdador.PhysX
         {
             sbyte* MaterialID_ptr = Module1.afh(MaterialID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.azj(this.ptr, Material.ptr, UserProperties_ptr, MaterialID_ptr);
+            bool flag = Module1.NXU_importMaterial(this.ptr, Material.ptr, UserProperties_ptr, MaterialID_ptr);
             Module1.delete((void*) MaterialID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -353,7 +353,7 @@ namespace galdador.PhysX
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
             // Meshes, height fields and skeletons are passed through their data member rather than
             // ptr.
-            bool flag = Module1.bcd(this.ptr, ConvexMesh.data, UserProperties_ptr, ConvexMeshID_ptr);
+            bool flag = Module1.NXU_importConvexMesh(this.ptr, ConvexMesh.data, UserProperties_ptr, ConvexMeshID_ptr);
             Module1.delete((void*) ConvexMeshID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -376,7 +376,7 @@ namespace galdador.PhysX
         {
             sbyte* TriangleMeshID_ptr = Module1.afh(TriangleMeshID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bci(this.ptr, TriangleMesh.data, UserProperties_ptr, TriangleMeshID_ptr);
+            bool flag = Module1.NXU_importTriangleMesh(this.ptr, TriangleMesh.data, UserProperties_ptr, TriangleMeshID_ptr);
             Module1.delete((void*) TriangleMeshID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -399,7 +399,7 @@ namespace galdador.PhysX
         {
             sbyte* HeightFieldID_ptr = Module1.afh(HeightFieldID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bce(this.ptr, HeightField.data, UserProperties_ptr, HeightFieldID_ptr);
+            bool flag = Module1.NXU_importHeightField(this.ptr, HeightField.data, UserProperties_ptr, HeightFieldID_ptr);
             Module1.delete((void*) HeightFieldID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -422,7 +422,7 @@ namespace galdador.PhysX
         {
             sbyte* CCDSkeletonID_ptr = Module1.afh(CCDSkeletonID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bcb(this.ptr, CCDSkeleton.data, UserProperties_ptr, CCDSkeletonID_ptr);
+            bool flag = Module1.NXU_importCCDSkeleton(this.ptr, CCDSkeleton.data, UserProperties_ptr, CCDSkeletonID_ptr);
             Module1.delete((void*) CCDSkeletonID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -445,7 +445,7 @@ namespace galdador.PhysX
         {
             sbyte* EffectorID_ptr = Module1.afh(EffectorID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bcn(this.ptr, Effector.ptr, UserProperties_ptr, EffectorID_ptr);
+            bool flag = Module1.NXU_importEffector(this.ptr, Effector.ptr, UserProperties_ptr, EffectorID_ptr);
             Module1.delete((void*) EffectorID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -468,7 +468,7 @@ namespace galdador.PhysX
         {
             sbyte* ForceFieldID_ptr = Module1.afh(ForceFieldID);
             sbyte* UserProperties_ptr = Module1.ani(UserProperties);
-            bool flag = Module1.bcp(this.ptr, ForceField.ptr, UserProperties_ptr, ForceFieldID_ptr);
+            bool flag = Module1.NXU_importForceField(this.ptr, ForceField.ptr, UserProperties_ptr, ForceFieldID_ptr);
             Module1.delete((void*) ForceFieldID_ptr);
             Module1.delete(UserProperties_ptr);
             return flag;
@@ -520,14 +520,14 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool CloseCurrentSceneInstance()
         {
-            return Module1.aug(this.ptr);
+            return Module1.NxuPhysicsCollection_isValid(this.ptr);
         }
 
         public unsafe uint SceneCount
         {
             get
             {
-                return Module1.auf(this.ptr);
+                return Module1.NxuPhysicsCollection_getNbForceFields(this.ptr);
             }
         }
 
@@ -537,21 +537,21 @@ namespace galdador.PhysX
             {
                 // new string(sbyte*) copies the native bytes up to the first zero, using the
                 // system's default ANSI code page. The native text is not freed here.
-                return new string(Module1.aue(this.ptr));
+                return new string(Module1.NxuPhysicsCollection_getId(this.ptr));
             }
         }
 
         public unsafe string GetSceneName(uint Index)
         {
             // Index is passed straight to aud with no range check on the managed side.
-            return new string(Module1.aud(this.ptr, Index));
+            return new string(Module1.NxuPhysicsCollection_getActor(this.ptr, Index));
         }
 
         public unsafe uint SceneInstanceCount
         {
             get
             {
-                return Module1.auc(this.ptr);
+                return Module1.NxuPhysicsCollection_getNbJoints(this.ptr);
             }
         }
 
@@ -559,30 +559,30 @@ namespace galdador.PhysX
         {
             // Paired with GetSceneInstanceSceneName. The same Index reads the instance's name from
             // aub and its scene's name from aua.
-            return new string(Module1.aub(this.ptr, Index));
+            return new string(Module1.NxuPhysicsCollection_getForceField(this.ptr, Index));
         }
 
         public unsafe string GetSceneInstanceSceneName(uint Index)
         {
-            return new string(Module1.aua(this.ptr, Index));
+            return new string(Module1.NxuPhysicsCollection_getJoint(this.ptr, Index));
         }
 
         public unsafe uint CreateCCDSkeletons(float Shrink, uint MaxV)
         {
-            return Module1.atz(this.ptr, Shrink, MaxV);
+            return Module1.NxuPhysicsCollection_getNbObjects(this.ptr, Shrink, MaxV);
         }
 
         public unsafe uint CreateCCDSkeletons(float Shrink)
         {
             // MaxV defaults to 0x10, which is 16.
-            return Module1.atz(this.ptr, Shrink, 0x10);
+            return Module1.NxuPhysicsCollection_getNbObjects(this.ptr, Shrink, 0x10);
         }
 
         public unsafe uint CreateCCDSkeletons()
         {
             // Equivalent to CreateCCDSkeletons(0.9f, 16). AutoGenerateCCDSkeletons below uses the
             // same defaults.
-            return Module1.atz(this.ptr, 0.9f, 0x10);
+            return Module1.NxuPhysicsCollection_getNbObjects(this.ptr, 0.9f, 0x10);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -590,7 +590,7 @@ namespace galdador.PhysX
         {
             // Only Actor.ptr is passed, not this.ptr, so the result does not depend on which
             // collection this is called on.
-            return Module1.azh(Actor.ptr, Shrink, MaxV);
+            return Module1.NxActor_updateMassFromShapes(Actor.ptr, Shrink, MaxV);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -608,7 +608,7 @@ namespace galdador.PhysX
         public unsafe void SetAutoGenerateCCDSkeletons([MarshalAs(UnmanagedType.U1)] bool State, float Shrink, uint MaxV)
         {
             // No collection pointer is passed, so this setting is not tied to this instance.
-            Module1.aty(State, Shrink, MaxV);
+            Module1.NXU_setMaterialAtIndex(State, Shrink, MaxV);
         }
 
         /// <summary>
@@ -619,7 +619,7 @@ namespace galdador.PhysX
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.atx(value);
+                Module1.NXU_setUseHardwareScene(value);
             }
         }
 
@@ -631,7 +631,7 @@ namespace galdador.PhysX
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.atw(value);
+                Module1.NXU_persistifyContext(value);
             }
         }
 
@@ -643,7 +643,7 @@ namespace galdador.PhysX
         public unsafe bool AddClothMesh(ClothMesh ClothMesh, string ClothMeshID)
         {
             sbyte* ClothMeshID_ptr = Module1.afh(ClothMeshID);
-            bool flag = Module1.bcc(this.ptr, ClothMesh.data, ClothMeshID_ptr);
+            bool flag = Module1.NXU_importClothMesh(this.ptr, ClothMesh.data, ClothMeshID_ptr);
             Module1.delete((void*) ClothMeshID_ptr);
             return flag;
         }
@@ -658,7 +658,7 @@ namespace galdador.PhysX
         public unsafe bool AddSoftBodyMesh(SoftBodyMesh SoftBodyMesh, string SoftBodyMeshID)
         {
             sbyte* SoftBodyMeshID_ptr = Module1.afh(SoftBodyMeshID);
-            bool flag = Module1.bch(this.ptr, SoftBodyMesh.data, SoftBodyMeshID_ptr);
+            bool flag = Module1.NXU_importSoftBodyMesh(this.ptr, SoftBodyMesh.data, SoftBodyMeshID_ptr);
             Module1.delete((void*) SoftBodyMeshID_ptr);
             return flag;
         }
@@ -674,14 +674,14 @@ namespace galdador.PhysX
         {
             // Group numbers are passed unchanged. Whether the order of Group1 and Group2 matters
             // is decided by atv.
-            return Module1.atv(this.ptr, Group1, Group2, Enable);
+            return Module1.NxuPhysicsCollection_deserializeReplacingOrientationRange(this.ptr, Group1, Group2, Enable);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddActorGroupFlag(uint Group1, uint Group2, ContactPairFlags Flags)
         {
             // Flags is passed as its raw uint value, so combined flags reach atu as one bit set.
-            return Module1.atu(this.ptr, Group1, Group2, (uint) Flags);
+            return Module1.NxuPhysicsCollection_deserializeRange(this.ptr, Group1, Group2, (uint) Flags);
         }
 
         /// <summary>
@@ -692,14 +692,14 @@ namespace galdador.PhysX
         {
             get
             {
-                return new string(Module1.aue(this.ptr));
+                return new string(Module1.NxuPhysicsCollection_getId(this.ptr));
             }
             set
             {
                 // The new ID buffer is freed once bbe returns, so bbe must copy it if it keeps the
                 // value.
                 sbyte* value_ptr = Module1.afh(value);
-                Module1.bbe(this.ptr, value_ptr);
+                Module1.NXU_setCollectionId(this.ptr, value_ptr);
                 Module1.delete((void*) value_ptr);
             }
         }
@@ -713,7 +713,7 @@ namespace galdador.PhysX
             sbyte* Filename_ptr = Module1.afh(Filename);
             // The result of bbj is wrapped before the file name buffer is freed. The wrapper then
             // owns that pointer.
-            PhysicsCollection collection = new PhysicsCollection(Module1.bbj(Filename_ptr, (NXU.NXU_FileType) FileType, false, false));
+            PhysicsCollection collection = new PhysicsCollection(Module1.NXU_extractCollection(Filename_ptr, (NXU.NXU_FileType) FileType, null, 0));
             Module1.delete((void*) Filename_ptr);
             return collection;
         }

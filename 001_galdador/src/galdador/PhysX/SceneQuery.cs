@@ -40,7 +40,7 @@ namespace galdador.PhysX {
                     // Zeroing the stored handle before the node is released means no node ever
                     // carries a handle value that has already been freed.
                     a->item = 0;
-                    NativeModule.delete((void*)a);
+                    Module1.delete((void*)a);
                     a = a2;
                     // The head moves forward after every node rather than once at the end. If a
                     // later Free throws, todelete then points at the first node not yet released,
@@ -77,12 +77,12 @@ namespace galdador.PhysX {
             }
             // This is a raw 8-byte allocation that is constructed in place on the next line. If
             // the allocator returns null, Wrap returns null instead of constructing.
-            DeleteItem* item = (DeleteItem*)NativeModule.@new(8u);
+            DeleteItem* item = (DeleteItem*)Module1.@new(8u);
             DeleteItem* bm;
             try {
-                bm = item != null ? NativeModule.ConstructDeleteItem(item, this, UserData) : null;
+                bm = item != null ? Module1.aqa(item, this, UserData) : null;
             } catch {
-                NativeModule.delete((void*)item);
+                Module1.delete((void*)item);
                 throw;
             }
             return bm;
@@ -879,7 +879,7 @@ namespace galdador.PhysX {
             private unsafe void DtorClosure() {
                 NxPlane* nxPlane = ps;
                 if (nxPlane != null) {
-                    NativeModule.DeletePlanes(nxPlane, 3u);
+                    Module1.apx(nxPlane, 3u);
                 }
                 // Nulling ps after deletion is what makes a repeated call harmless.
                 ps = null;
@@ -888,7 +888,7 @@ namespace galdador.PhysX {
             private unsafe void FinallyClosure() {
                 NxPlane* nxPlane = ps;
                 if (nxPlane != null) {
-                    NativeModule.DeletePlanes(nxPlane, 3u);
+                    Module1.apx(nxPlane, 3u);
                 }
                 ps = null;
             }
@@ -899,7 +899,7 @@ namespace galdador.PhysX {
                 if (a) {
                     NxPlane* nxPlane = ps;
                     if (nxPlane != null) {
-                        NativeModule.DeletePlanes(nxPlane, 3u);
+                        Module1.apx(nxPlane, 3u);
                     }
                     ps = null;
                 }

@@ -63,14 +63,14 @@ namespace galdador.PhysX {
         }
 
         public unsafe bool IsValid =>
-            Module1.axs((NxSceneQueryDesc*) this.data);
+            Module1.NxSceneQueryDesc_isValid((NxSceneQueryDesc*) this.data);
 
         public unsafe void SetToDefault()
         {
             // The managed report is cleared as well, so Update throws until a new report is
             // assigned.
             this.report = null;
-            Module1.axr((NxSceneQueryDesc*) this.data);
+            Module1.NxSceneQueryDesc_setToDefault((NxSceneQueryDesc*) this.data);
         }
 
         public unsafe SceneQueryExecuteModes ExecuteMode

@@ -51,7 +51,7 @@ namespace galdador.PhysX {
 					 mdata.counts = null;
 				  }
 			   } catch {
-				  MemoryAlloc.Delete(tmpCounts);
+				  Marshal.FreeHGlobal((IntPtr)tmpCounts);
 				  throw;
 			   }
 			   mdata.PostSet();

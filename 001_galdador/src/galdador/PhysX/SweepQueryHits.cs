@@ -20,7 +20,7 @@ namespace galdador.PhysX {
         /// since the handle value lives inside the holder. Both pointers end up null.
         /// </summary>
         private unsafe void GeneratedMethod() {
-            NativeModule.delete(items);
+            Module1.delete(items);
             items = null;
             UserDataHolder* holder = userdata;
             if (holder != null) {
@@ -28,7 +28,7 @@ namespace galdador.PhysX {
                 GCHandle gCHandle = (GCHandle)q5;
                 gCHandle.Free();
                 holder->item = 0;
-                NativeModule.delete(holder);
+                Module1.delete(holder);
             }
             userdata = null;
         }
