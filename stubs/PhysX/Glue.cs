@@ -69,14 +69,6 @@ public struct UserDataHolder
 [StructLayout(LayoutKind.Explicit, Size = 4)]
 public struct RootNode { }
 
-/// <summary>A borrowed native array of actors: items and count.</summary>
-[StructLayout(LayoutKind.Explicit, Size = 8)]
-public unsafe struct NativeActorListHandle
-{
-    [FieldOffset(0)] public NxActor** items;
-    [FieldOffset(4)] public int count;
-}
-
 /// <summary>The sweep hits a SweepQueryHits hands out: their count at 4.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 public struct NativeSweepQueryHits
@@ -84,28 +76,31 @@ public struct NativeSweepQueryHits
     [FieldOffset(4)] public int count;
 }
 
-/// <summary>The debug points of a scene: items and count.</summary>
-[StructLayout(LayoutKind.Explicit, Size = 8)]
+/// <summary>
+/// The debug points of a scene: items and count. The wrapper fills these three itself and reads
+/// them by name, so the runtime lays them out.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
 public unsafe struct NativeDebugPointArray
 {
-    [FieldOffset(0)] public NxDebugPoint* items;
-    [FieldOffset(4)] public int count;
+    public NxDebugPoint* items;
+    public int count;
 }
 
 /// <summary>The debug lines of a scene: items and count.</summary>
-[StructLayout(LayoutKind.Explicit, Size = 8)]
+[StructLayout(LayoutKind.Sequential)]
 public unsafe struct NativeDebugLineArray
 {
-    [FieldOffset(0)] public NxDebugLine* items;
-    [FieldOffset(4)] public int count;
+    public NxDebugLine* items;
+    public int count;
 }
 
 /// <summary>The debug triangles of a scene: items and count.</summary>
-[StructLayout(LayoutKind.Explicit, Size = 8)]
+[StructLayout(LayoutKind.Sequential)]
 public unsafe struct NativeDebugTriangleArray
 {
-    [FieldOffset(0)] public NxDebugTriangle* items;
-    [FieldOffset(4)] public int count;
+    public NxDebugTriangle* items;
+    public int count;
 }
 
 // The GCHandle holders of the bridges in Module1.2.cs (gcroot members of the native classes).

@@ -244,7 +244,7 @@ namespace galdador.PhysX
             }
         }
 
-        internal unsafe NxJoint* ptr { get { return (NxJoint*)base.ptr; } }
+        internal new unsafe NxJoint* ptr { get { return (NxJoint*)base.ptr; } }
 
         /// <summary>
         /// A joint NXU created: its wrapper when it has one, else a new one without a scene.
@@ -540,7 +540,7 @@ namespace galdador.PhysX
             }
         }
 
-        internal unsafe NxFluid* ptr { get { return (NxFluid*)base.ptr; } }
+        internal new unsafe NxFluid* ptr { get { return (NxFluid*)base.ptr; } }
 
         /// <summary>
         /// The wrapper of a fluid: the one its userData holds, or a new one in Scene.
@@ -605,7 +605,7 @@ namespace galdador.PhysX
             HoldUserData();
         }
 
-        internal unsafe NxForceField* ptr { get { return (NxForceField*)base.ptr; } }
+        internal new unsafe NxForceField* ptr { get { return (NxForceField*)base.ptr; } }
 
         void OnDispose()
         {
