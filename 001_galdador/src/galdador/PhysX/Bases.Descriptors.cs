@@ -408,29 +408,59 @@ namespace galdador.PhysX
     }
 
     /// <summary>
-    /// Base of BoxControllerDesc.
+    /// Base of BoxControllerDesc: the descriptor, and the glue callback its hit report goes through,
+    /// which the descriptor frees with itself.
     /// </summary>
     public abstract unsafe class BoxControllerDescBase : NativeValue<NxBoxControllerDesc>
     {
+        giNxUserControllerHitReport* callback;
+
         internal BoxControllerDescBase()
         {
             Module1.NxBoxControllerDesc_NxBoxControllerDesc(data);
         }
-        internal BoxControllerDescBase(NxBoxControllerDesc* original) : base(original) { }
-        internal BoxControllerDescBase(ChangedDelegate OnChanged, NxBoxControllerDesc* data) : base(OnChanged, data) { }
+
+        internal void SetCallback(IUserControllerHitReport report)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = Module1.NewControllerHitReport(report);
+            data->callback = (NxUserControllerHitReport*)callback;
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = null;
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>
-    /// Base of CapsuleControllerDesc.
+    /// Base of CapsuleControllerDesc: the descriptor, and the glue callback its hit report goes through,
+    /// which the descriptor frees with itself.
     /// </summary>
     public abstract unsafe class CapsuleControllerDescBase : NativeValue<NxCapsuleControllerDesc>
     {
+        giNxUserControllerHitReport* callback;
+
         internal CapsuleControllerDescBase()
         {
             Module1.NxCapsuleControllerDesc_NxCapsuleControllerDesc(data);
         }
-        internal CapsuleControllerDescBase(NxCapsuleControllerDesc* original) : base(original) { }
-        internal CapsuleControllerDescBase(ChangedDelegate OnChanged, NxCapsuleControllerDesc* data) : base(OnChanged, data) { }
+
+        internal void SetCallback(IUserControllerHitReport report)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = Module1.NewControllerHitReport(report);
+            data->callback = (NxUserControllerHitReport*)callback;
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            Module1.DeleteControllerHitReport(callback);
+            callback = null;
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>
@@ -536,6 +566,35 @@ namespace galdador.PhysX
         ~NxStruct()
         {
             Dispose(false);
+        }
+    }
+    /// <summary>
+    /// Base of ContactCallbackData: the contact a contact modify callback may change, which the
+    /// SDK owns for the call.
+    /// </summary>
+    public abstract unsafe class ha : NativeValue<NxUserContactModify.NxContactCallbackData>
+    {
+        internal ha(NxUserContactModify.NxContactCallbackData* data) : base(null, data) { }
+    }
+
+    /// <summary>
+    /// Base of ContactPair: the pair a contact report callback gets, which the SDK owns for the
+    /// call.
+    /// </summary>
+    public abstract unsafe class hg : NativeValue<NxContactPair>
+    {
+        internal hg(NxContactPair* data) : base(null, data) { }
+    }
+
+    /// <summary>
+    /// Base of ContactStreamIterator: a new native iterator over a contact stream, freed with the
+    /// wrapper.
+    /// </summary>
+    public abstract unsafe class hf : NativeValue<NxContactStreamIterator>
+    {
+        internal hf(uint* stream)
+        {
+            Module1.NxContactStreamIterator_NxContactStreamIterator(data, stream);
         }
     }
 }
