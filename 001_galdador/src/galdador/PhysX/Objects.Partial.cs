@@ -404,6 +404,9 @@ namespace galdador.PhysX
             get { return (NxEffector*)base.ptr; }
         }
 
+        /// <summary>
+        /// An effector holds nothing of its own; the scene keeps the native effector.
+        /// </summary>
         void Destroy()
         {
         }
