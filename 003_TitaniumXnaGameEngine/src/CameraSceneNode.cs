@@ -53,6 +53,7 @@ namespace Titanium.XnaGameEngine
             {
                 fov = value;
                 UpdateProjectionMatrix();
+                UpdateViewMatrix();
             }
         }
 
@@ -121,7 +122,6 @@ namespace Titanium.XnaGameEngine
             Viewport viewport = Engine.GraphicsDevice.Viewport;
             projection = Matrix.CreatePerspectiveFieldOfView(fov, (float)viewport.Width / viewport.Height,
                                                              nearPlane, farPlane);
-            frustum = new BoundingFrustum(view * projection);
         }
 
         /// <summary>

@@ -45,12 +45,9 @@ public struct NxPlane
     [FieldOffset(12)] public float d;
 }
 
+/// <summary>An axis-aligned box: the minimum corner, then the maximum (12 bytes each).</summary>
 [StructLayout(LayoutKind.Explicit, Size = 24)]
-public struct NxBounds3
-{
-    [FieldOffset(0)] public NxVec3 min;
-    [FieldOffset(12)] public NxVec3 max;
-}
+public struct NxBounds3 { }
 
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 public struct NxSegment

@@ -9,11 +9,9 @@ namespace NXU
     {
     }
 
+    /// <summary>Passed as the cast of galdador's NXUFileTypes, whose values it shares.</summary>
     public enum NXU_FileType
     {
-        FT_BINARY = 0,
-        FT_XML = 1,
-        FT_COLLADA = 2,
     }
 }
 

@@ -17,7 +17,6 @@ public struct NxPhysicsSDKDesc
 
 public enum NxSDKCreateError
 {
-    NXCE_NO_ERROR = 0,
 }
 
 /// <summary>The cooking library's interface (NxCooking.h).</summary>

@@ -49,11 +49,6 @@ namespace Microsoft.Xna.Framework
         public override bool Equals(object obj) { return obj is Quaternion && this == (Quaternion)obj; }
         public override int GetHashCode() { return HashCode.Combine(X, Y, Z, W); }
 
-        public override string ToString()
-        {
-            return string.Format("{{X:{0} Y:{1} Z:{2} W:{3}}}", X, Y, Z, W);
-        }
-
         static Num.Quaternion ToNum(Quaternion q)
         {
             return new Num.Quaternion(q.X, q.Y, q.Z, q.W);

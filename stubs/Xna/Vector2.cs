@@ -16,10 +16,5 @@ namespace Microsoft.Xna.Framework
         {
             return new Vector2(value.X * scaleFactor, value.Y * scaleFactor);
         }
-
-        public override string ToString()
-        {
-            return string.Format("{{X:{0} Y:{1}}}", X, Y);
-        }
     }
 }

@@ -10,7 +10,6 @@ namespace Microsoft.Xna.Framework.Graphics
 {
     public class Effect : IDisposable
     {
-        GraphicsDevice graphicsDevice;
         EffectPool effectPool;
         EffectTechniqueCollection techniques;
         EffectParameterCollection parameters;
@@ -19,7 +18,6 @@ namespace Microsoft.Xna.Framework.Graphics
         /// <summary>Clones the source effect: same techniques, own parameter values, same pool.</summary>
         protected Effect(GraphicsDevice graphicsDevice, Effect cloneSource)
         {
-            this.graphicsDevice = graphicsDevice;
             effectPool = cloneSource.effectPool;
             techniques = new EffectTechniqueCollection(cloneSource.techniques);
             parameters = new EffectParameterCollection(cloneSource.parameters);
@@ -30,7 +28,6 @@ namespace Microsoft.Xna.Framework.Graphics
         internal Effect(GraphicsDevice graphicsDevice, EffectTechniqueCollection techniques,
             EffectParameterCollection parameters, EffectPool effectPool)
         {
-            this.graphicsDevice = graphicsDevice;
             this.techniques = techniques;
             this.parameters = parameters;
             this.effectPool = effectPool;
@@ -38,7 +35,6 @@ namespace Microsoft.Xna.Framework.Graphics
                 currentTechnique = techniques[0];
         }
 
-        public GraphicsDevice GraphicsDevice { get { return graphicsDevice; } }
         public EffectPool EffectPool { get { return effectPool; } }
         public EffectTechniqueCollection Techniques { get { return techniques; } }
         public EffectParameterCollection Parameters { get { return parameters; } }
@@ -171,7 +167,6 @@ namespace Microsoft.Xna.Framework.Graphics
         public float GetValueSingle() { return Convert.ToSingle(value); }
         public Vector3 GetValueVector3() { return (Vector3)value; }
         public Vector3[] GetValueVector3Array(int count) { return ((Vector3[])value)[..count]; }
-        public Vector4 GetValueVector4() { return (Vector4)value; }
         public Matrix GetValueMatrix() { return (Matrix)value; }
         public Texture2D GetValueTexture2D() { return (Texture2D)value; }
     }

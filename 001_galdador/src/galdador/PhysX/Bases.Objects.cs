@@ -72,36 +72,50 @@ namespace galdador.PhysX
         }
     }
 
-    #region Objects of Physics
-
     /// <summary>
-    /// A scene in its Physics' list of scenes (Physics.First).
+    /// An object in its owner's doubly linked list of wrappers, which starts at a field of the
+    /// owner (OwnerFirst): registering puts the object at the head, disposing unlinks it.
     /// </summary>
-    public abstract unsafe class ObjectLink : NativeObject<NxScene, Physics>
+    public abstract unsafe class ListedObject<T, TOwner, TLink> : NativeObject<T, TOwner>
+        where T : unmanaged where TOwner : class where TLink : ListedObject<T, TOwner, TLink>
     {
-        internal ObjectLink Next, Previous;
+        internal TLink Next, Previous;
 
-        internal ObjectLink(NxScene* ptr) : base(ptr) { }
+        internal ListedObject(T* ptr) : base(ptr) { }
 
-        internal override void Register(Physics Owner)
+        internal abstract ref TLink OwnerFirst(TOwner owner);
+
+        internal override void Register(TOwner Owner)
         {
             base.Register(Owner);
-            Next = Owner.First;
+            Next = OwnerFirst(Owner);
             if (Next != null)
-                Next.Previous = this;
-            Owner.First = this;
+                Next.Previous = (TLink)this;
+            OwnerFirst(Owner) = (TLink)this;
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing && Owner != null)
             {
-                if (Previous != null) Previous.Next = Next; else Owner.First = Next;
+                if (Previous != null) Previous.Next = Next; else OwnerFirst(Owner) = Next;
                 if (Next != null) Next.Previous = Previous;
                 Next = Previous = null;
             }
             base.Dispose(disposing);
         }
+    }
+
+    #region Objects of Physics
+
+    /// <summary>
+    /// A scene in its Physics' list of scenes (Physics.First).
+    /// </summary>
+    public abstract unsafe class ObjectLink : ListedObject<NxScene, Physics, ObjectLink>
+    {
+        internal ObjectLink(NxScene* ptr) : base(ptr) { }
+
+        internal override ref ObjectLink OwnerFirst(Physics owner) { return ref owner.First; }
     }
 
     /// <summary>
@@ -273,31 +287,11 @@ namespace galdador.PhysX
     /// <summary>
     /// A fluid emitter in its Fluid's list (Fluid.First).
     /// </summary>
-    public abstract unsafe class Tree : NativeObject<NxFluidEmitter, Fluid>
+    public abstract unsafe class Tree : ListedObject<NxFluidEmitter, Fluid, Tree>
     {
-        internal Tree Next, Previous;
-
         internal Tree(NxFluidEmitter* ptr) : base(ptr) { }
 
-        internal override void Register(Fluid Owner)
-        {
-            base.Register(Owner);
-            Next = Owner.First;
-            if (Next != null)
-                Next.Previous = this;
-            Owner.First = this;
-        }
-
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (disposing && Owner != null)
-            {
-                if (Previous != null) Previous.Next = Next; else Owner.First = Next;
-                if (Next != null) Next.Previous = Previous;
-                Next = Previous = null;
-            }
-            base.Dispose(disposing);
-        }
+        internal override ref Tree OwnerFirst(Fluid owner) { return ref owner.First; }
     }
 
     /// <summary>
@@ -337,31 +331,11 @@ namespace galdador.PhysX
     /// <summary>
     /// A force field shape in its group's list (ForceFieldShapeGroup.First).
     /// </summary>
-    public abstract unsafe class fw : NativeObject<NxForceFieldShape, ForceFieldShapeGroup>
+    public abstract unsafe class fw : ListedObject<NxForceFieldShape, ForceFieldShapeGroup, fw>
     {
-        internal fw Next, Previous;
-
         internal fw(NxForceFieldShape* ptr) : base(ptr) { }
 
-        internal override void Register(ForceFieldShapeGroup Owner)
-        {
-            base.Register(Owner);
-            Next = Owner.First;
-            if (Next != null)
-                Next.Previous = this;
-            Owner.First = this;
-        }
-
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (disposing && Owner != null)
-            {
-                if (Previous != null) Previous.Next = Next; else Owner.First = Next;
-                if (Next != null) Next.Previous = Previous;
-                Next = Previous = null;
-            }
-            base.Dispose(disposing);
-        }
+        internal override ref fw OwnerFirst(ForceFieldShapeGroup owner) { return ref owner.First; }
     }
 
     /// <summary>
@@ -411,31 +385,11 @@ namespace galdador.PhysX
     /// <summary>
     /// A shape in its Actor's list (Actor.First).
     /// </summary>
-    public abstract unsafe class ByID : NativeObject<NxShape, Actor>
+    public abstract unsafe class ByID : ListedObject<NxShape, Actor, ByID>
     {
-        internal ByID Next, Previous;
-
         internal ByID(NxShape* ptr) : base(ptr) { }
 
-        internal override void Register(Actor Owner)
-        {
-            base.Register(Owner);
-            Next = Owner.First;
-            if (Next != null)
-                Next.Previous = this;
-            Owner.First = this;
-        }
-
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (disposing && Owner != null)
-            {
-                if (Previous != null) Previous.Next = Next; else Owner.First = Next;
-                if (Next != null) Next.Previous = Previous;
-                Next = Previous = null;
-            }
-            base.Dispose(disposing);
-        }
+        internal override ref ByID OwnerFirst(Actor owner) { return ref owner.First; }
     }
 
     /// <summary>
@@ -458,31 +412,11 @@ namespace galdador.PhysX
     /// <summary>
     /// A controller in its manager's list (ControllerManager.First).
     /// </summary>
-    public abstract unsafe class ControllerListNode : NativeObject<NxController, ControllerManager>
+    public abstract unsafe class ControllerListNode : ListedObject<NxController, ControllerManager, ControllerListNode>
     {
-        internal ControllerListNode Next, Previous;
-
         internal ControllerListNode(NxController* ptr) : base(ptr) { }
 
-        internal override void Register(ControllerManager Owner)
-        {
-            base.Register(Owner);
-            Next = Owner.First;
-            if (Next != null)
-                Next.Previous = this;
-            Owner.First = this;
-        }
-
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (Owner != null)
-            {
-                if (Previous != null) Previous.Next = Next; else Owner.First = Next;
-                if (Next != null) Next.Previous = Previous;
-                Next = Previous = null;
-            }
-            base.Dispose(disposing);
-        }
+        internal override ref ControllerListNode OwnerFirst(ControllerManager owner) { return ref owner.First; }
     }
 
     /// <summary>

@@ -116,21 +116,11 @@ namespace galdador.PhysX
     {
         internal unsafe Actor(Scene Scene, NxActor* ptr) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                Register(Scene);
-                HoldUserData();
-                flags = new ProxyActorFlags(ptr);
-                bodyflags = new ProxyBodyFlags(ptr);
-                shapelist = new ReadOnlyCollection<Shape>(new List<Shape>());
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    base.Dispose(true);
-            }
+            Register(Scene);
+            HoldUserData();
+            flags = new ProxyActorFlags(ptr);
+            bodyflags = new ProxyBodyFlags(ptr);
+            shapelist = new ReadOnlyCollection<Shape>(new List<Shape>());
         }
 
         void ReleaseManaged()
@@ -148,19 +138,9 @@ namespace galdador.PhysX
     {
         internal unsafe Shape(Actor actor, NxShape* ptr) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                Register(actor);
-                HoldUserData();
-                flags = new ProxyFlags(ptr);
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    base.Dispose(true);
-            }
+            Register(actor);
+            HoldUserData();
+            flags = new ProxyFlags(ptr);
         }
 
         void ReleaseManaged()
@@ -228,20 +208,10 @@ namespace galdador.PhysX
 
         internal unsafe Joint(Scene Scene, NxJoint* ptr, JointDesc Desc) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                desc = Desc;
-                Register(Scene);
-                HoldUserData();
-                limitplanes = new ProxyLimitPlanes(ptr);
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    base.Dispose(true);
-            }
+            desc = Desc;
+            Register(Scene);
+            HoldUserData();
+            limitplanes = new ProxyLimitPlanes(ptr);
         }
 
         internal new unsafe NxJoint* ptr { get { return (NxJoint*)base.ptr; } }
@@ -416,18 +386,8 @@ namespace galdador.PhysX
     {
         internal unsafe Cloth(Scene Scene, NxCloth* ptr) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                Register(Scene);
-                HoldUserData();
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    base.Dispose(true);
-            }
+            Register(Scene);
+            HoldUserData();
         }
 
         internal static unsafe Cloth Wrap(NxCloth* ptr)
@@ -475,18 +435,8 @@ namespace galdador.PhysX
     {
         internal unsafe SoftBody(Scene Scene, NxSoftBody* ptr) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                Register(Scene);
-                HoldUserData();
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    base.Dispose(true);
-            }
+            Register(Scene);
+            HoldUserData();
         }
 
         /// <summary>
@@ -523,24 +473,14 @@ namespace galdador.PhysX
     {
         internal unsafe Fluid(Scene Scene, NxFluid* ptr) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                Register(Scene);
-                HoldUserData();
-                List<FluidEmitter> emitters = new List<FluidEmitter>();
-                uint count = Module1.NxFluid_getNbEmitters(ptr);
-                NxFluidEmitter** items = Module1.NxFluid_getEmitters(ptr);
-                for (uint i = 0; i < count; i++)
-                    emitters.Add(new FluidEmitter(this, items[i]));
-                emitterlist = new ReadOnlyCollection<FluidEmitter>(emitters);
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    base.Dispose(true);
-            }
+            Register(Scene);
+            HoldUserData();
+            List<FluidEmitter> emitters = new List<FluidEmitter>();
+            uint count = Module1.NxFluid_getNbEmitters(ptr);
+            NxFluidEmitter** items = Module1.NxFluid_getEmitters(ptr);
+            for (uint i = 0; i < count; i++)
+                emitters.Add(new FluidEmitter(this, items[i]));
+            emitterlist = new ReadOnlyCollection<FluidEmitter>(emitters);
         }
 
         internal new unsafe NxFluid* ptr { get { return (NxFluid*)base.ptr; } }

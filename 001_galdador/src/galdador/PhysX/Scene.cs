@@ -18,19 +18,9 @@ namespace galdador.PhysX
 
         internal unsafe Scene(Physics physics, SceneDesc desc, NxScene* ptr) : base(ptr)
         {
-            bool ok = false;
-            try
-            {
-                this.desc = desc;
-                Register(physics);
-                HoldUserData();
-                ok = true;
-            }
-            finally
-            {
-                if (!ok)
-                    Dispose(true);
-            }
+            this.desc = desc;
+            Register(physics);
+            HoldUserData();
         }
 
         internal static unsafe Scene CastUserDataOrNull(int userData)
