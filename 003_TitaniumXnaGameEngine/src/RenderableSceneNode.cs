@@ -29,6 +29,7 @@ namespace Titanium.XnaGameEngine
             // A clone per node lets each node choose its technique and keep its own world and
             // material values, while camera, lights and fog come from the engine's shared pool.
             effect = new GenericEffect(engine, "TXnaTexturedLights");
+            material.DiffuseColor = Vector4.One;
         }
 
         public Effect Effect

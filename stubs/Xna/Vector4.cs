@@ -7,5 +7,7 @@ namespace Microsoft.Xna.Framework
         public float Y;
         public float Z;
         public float W;
+
+        public static Vector4 One { get { return new Vector4 { X = 1, Y = 1, Z = 1, W = 1 }; } }
     }
 }

@@ -125,6 +125,7 @@ namespace Games.Tests
             Assert.Equal(50, p["gFogNear"].GetValueSingle());
             Assert.Equal(500, p["gFogFar"].GetValueSingle());
             Assert.True(p["gFogEnabled"].GetValueBoolean());
+            Assert.Equal(new Vector4 { X = 1, Y = 1, Z = 1, W = 1 }, p["gMaterialDiffuse"].GetValueVector4());
             Assert.Equal(Matrix.CreateTranslation(1, 2, -10), p["gWorld"].GetValueMatrix());
         }
     }

@@ -14,7 +14,7 @@ using StbImageSharp;
 
 namespace Microsoft.Xna.Framework.Content
 {
-    public class ContentManager : IDisposable
+    public class ContentManager
     {
         IServiceProvider serviceProvider;
         Dictionary<string, object> loadedAssets = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -102,8 +102,6 @@ namespace Microsoft.Xna.Framework.Content
                 throw new ContentLoadException("Error loading \"" + assetName + "\". File not found.");
             return directory;
         }
-
-        public void Dispose() { }
     }
 
     public class ContentLoadException : Exception

@@ -5,7 +5,7 @@ using System;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
-    public class VertexBuffer : IDisposable
+    public class VertexBuffer
     {
         Array data;
 
@@ -32,8 +32,6 @@ namespace Microsoft.Xna.Framework.Graphics
         {
             Array.Copy(this.data, data, Math.Min(data.Length, this.data.Length));
         }
-
-        public void Dispose() { }
     }
 
     public class DynamicVertexBuffer : VertexBuffer
@@ -44,7 +42,7 @@ namespace Microsoft.Xna.Framework.Graphics
         }
     }
 
-    public class IndexBuffer : IDisposable
+    public class IndexBuffer
     {
         int sizeInBytes;
 
@@ -58,11 +56,9 @@ namespace Microsoft.Xna.Framework.Graphics
         public void SetData<T>(T[] data) where T : struct { }
 
         public void SetData<T>(T[] data, int startIndex, int elementCount) where T : struct { }
-
-        public void Dispose() { }
     }
 
-    public class VertexDeclaration : IDisposable
+    public class VertexDeclaration
     {
         VertexElement[] elements;
 
@@ -80,8 +76,6 @@ namespace Microsoft.Xna.Framework.Graphics
                     size = Math.Max(size, element.Offset + element.Size);
             return size;
         }
-
-        public void Dispose() { }
     }
 
     public struct VertexElement
@@ -104,7 +98,6 @@ namespace Microsoft.Xna.Framework.Graphics
         public Vector2 TextureCoordinate;
 
         public static readonly VertexElement[] VertexElements = { new VertexElement(0, 12), new VertexElement(12, 8) };
-        public static int SizeInBytes { get { return 20; } }
     }
 
     public struct VertexPositionNormalTexture

@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
-    public class Effect : IDisposable
+    public class Effect
     {
         EffectPool effectPool;
         EffectTechniqueCollection techniques;
@@ -47,8 +47,6 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public void Begin() { }
         public void End() { }
-
-        public void Dispose() { }
 
         /// <summary>
         /// Reads the techniques (with their passes) and the top-level parameters of an HLSL effect
@@ -95,8 +93,8 @@ namespace Microsoft.Xna.Framework.Graphics
             if (!m.Success)
                 return;     // a function or a struct
             List<EffectPass> passes = new List<EffectPass>();
-            foreach (Match p in Regex.Matches(block, @"\bpass\s+(\w+)"))
-                passes.Add(new EffectPass(p.Groups[1].Value));
+            foreach (Match p in Regex.Matches(block, @"\bpass\s+\w+"))
+                passes.Add(new EffectPass());
             techniques.Add(new EffectTechnique(m.Groups[1].Value, new EffectPassCollection(passes)));
         }
 
@@ -167,6 +165,7 @@ namespace Microsoft.Xna.Framework.Graphics
         public float GetValueSingle() { return Convert.ToSingle(value); }
         public Vector3 GetValueVector3() { return (Vector3)value; }
         public Vector3[] GetValueVector3Array(int count) { return ((Vector3[])value)[..count]; }
+        public Vector4 GetValueVector4() { return (Vector4)value; }
         public Matrix GetValueMatrix() { return (Matrix)value; }
         public Texture2D GetValueTexture2D() { return (Texture2D)value; }
     }
@@ -233,15 +232,6 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public class EffectPass
     {
-        string name;
-
-        internal EffectPass(string name)
-        {
-            this.name = name;
-        }
-
-        public string Name { get { return name; } }
-
         public void Begin() { }
         public void End() { }
     }

@@ -5,7 +5,7 @@ using System.Xml.Linq;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
-    public class SpriteBatch : IDisposable
+    public class SpriteBatch
     {
         GraphicsDevice graphicsDevice;
         bool inBeginEnd;
@@ -35,8 +35,6 @@ namespace Microsoft.Xna.Framework.Graphics
                 throw new InvalidOperationException("Begin must be called before End.");
             inBeginEnd = false;
         }
-
-        public void Dispose() { }
     }
 
     /// <summary>A font read from its .spritefont description.</summary>

@@ -4,9 +4,8 @@ using System;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
-    public abstract class Texture : IDisposable
+    public abstract class Texture
     {
-        public void Dispose() { }
     }
 
     public class Texture2D : Texture
