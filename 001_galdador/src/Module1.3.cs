@@ -310,6 +310,365 @@ internal unsafe partial class Module1
 
     #endregion
 
+    #region Handlers of the glue callbacks
+
+    // The glue classes' virtual methods call these, the glue object first, as the 32-bit build's
+    // member functions take it; each reads its target from the GCHandle at 4 of the glue object.
+
+    internal static void ReportError(giNxErrorStream* a, ErrorCodes code, sbyte* message, sbyte* file, int line)
+    {
+        ((ErrorStream)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 4))).Target).ReportError(code, new string(message), new string(file), line);
+    }
+
+    internal static AssertResponses ReportAssertViolation(giNxErrorStream* a, sbyte* message, sbyte* file, int line)
+    {
+        return ((ErrorStream)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 4))).Target).ReportAssertViolation(new string(message), new string(file), line);
+    }
+
+    internal static void Print(giNxErrorStream* a, sbyte* message)
+    {
+        ((ErrorStream)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 4))).Target).Print(new string(message));
+    }
+
+    /// <summary>
+    /// What the handler changes in the contact point, normal, position, normal force and material
+    /// index is written back for the SDK.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool OnWheelContact(giNxUserWheelContactModify* a, NxWheelShape* wheel, NxVec3* contactPoint, NxVec3* contactNormal, float* contactPosition, float* normalForce, NxShape* otherShape, ushort* otherShapeMaterialIndex, uint otherShapeFeatureIndex)
+    {
+        Vector3 point = afi(contactPoint), normal = afi(contactNormal);
+        uint materialIndex = *otherShapeMaterialIndex;
+        bool result = atz((kh*)((IntPtr)a + 4)).OnWheelContact(Shape.CastUserDataOrNull(((NxShape*)wheel)->userData) as WheelShape, ref point, ref normal, ref *contactPosition, ref *normalForce, Shape.CastUserDataOrNull(otherShape->userData), ref materialIndex, otherShapeFeatureIndex);
+        *contactPoint = ToNx(point);
+        *contactNormal = ToNx(normal);
+        *otherShapeMaterialIndex = (ushort)materialIndex;
+        return result;
+    }
+
+    /// <summary>
+    /// The hit wrapper lives only for this call and is disposed once the handler returns.
+    /// </summary>
+    internal static ControllerActions OnShapeHit(giNxUserControllerHitReport* a, NxControllerShapeHit* hit)
+    {
+        ControllerShapeHit newHit = new ControllerShapeHit(hit);
+        ControllerActions result = ((IUserControllerHitReport)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 4))).Target).OnShapeHit(newHit);
+        newHit.Dispose();
+        return result;
+    }
+
+    internal static ControllerActions OnControllerHit(giNxUserControllerHitReport* a, NxControllersHit* hit)
+    {
+        ControllersHit newHit = new ControllersHit(hit);
+        ControllerActions result = ((IUserControllerHitReport)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 4))).Target).OnControllerHit(newHit);
+        newHit.Dispose();
+        return result;
+    }
+
+    // The NxuNotify methods Module1.2.cs has no handler for, in the same form: the target at 4,
+    // the Physics at 8.
+
+    internal static NxuNotify NxuTarget(giNxuNotify* a)
+    {
+        return (NxuNotify)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 4))).Target;
+    }
+
+    internal static Physics NxuPhysics(giNxuNotify* a)
+    {
+        return (Physics)((GCHandle)new IntPtr(*(Int32*)((IntPtr)a + 8))).Target;
+    }
+
+    /// <summary>
+    /// The scene the handler supplies for NXU to fill, or null for NXU to create one.
+    /// </summary>
+    internal static NxScene* PreNotifyScene(giNxuNotify* a, uint index, NxSceneDesc* desc, sbyte* userProperties)
+    {
+        SceneDesc newDesc = new SceneDesc(desc);
+        Scene scene = NxuTarget(a).PreNotifyScene(index, newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+        return scene == null ? null : scene.ptr;
+    }
+
+    /// <summary>
+    /// The handler may change the instance's root transform, which is written back for NXU.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PreNotifySceneInstance(giNxuNotify* a, sbyte* name, sbyte* sceneName, sbyte* userProperties, NxMat34* rootNode, uint depth)
+    {
+        Matrix transform = afi(rootNode);
+        bool result = NxuTarget(a).PreNotifySceneInstance(new string(name), new string(sceneName), toString(a, userProperties), ref transform, depth);
+        *rootNode = ToNx(transform);
+        return result;
+    }
+
+    internal static void NotifyMaterial(giNxuNotify* a, NxMaterial* material, sbyte* userProperties)
+    {
+        NxuTarget(a).NotifyMaterial(new Material(null, material), toString(a, userProperties));
+    }
+
+    /// <summary>
+    /// shapeUserProperties holds the user properties of each of the actor's shapes, in the order
+    /// of the actor's shapes.
+    /// </summary>
+    internal static void NotifyActor(giNxuNotify* a, NxActor* actor, sbyte* userProperties, sbyte** shapeUserProperties)
+    {
+        Actor newActor = Actor.CastUserDataOrNull(actor->userData) ?? new Actor(null, actor);
+        Dictionary<Shape, Dictionary<string, string>> shapeProperties = new Dictionary<Shape, Dictionary<string, string>>();
+        for (int i = 0; i < newActor.Shapes.Count; i++)
+            shapeProperties[newActor.Shapes[i]] = toString(a, shapeUserProperties[i]);
+        NxuTarget(a).NotifyActor(newActor, toString(a, userProperties), shapeProperties);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PreNotifyFluid(giNxuNotify* a, NxFluidDesc* desc, sbyte* userProperties)
+    {
+        FluidDesc newDesc = FluidDesc.Wrap(desc);
+        bool result = NxuTarget(a).PreNotifyFluid(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+        return result;
+    }
+
+    internal static void NotifyFluid(giNxuNotify* a, NxFluid* fluid, sbyte* userProperties)
+    {
+        NxuTarget(a).NotifyFluid(Fluid.Wrap(fluid), toString(a, userProperties));
+    }
+
+    internal static void NotifyFluidFailed(giNxuNotify* a, NxFluidDesc* desc, sbyte* userProperties)
+    {
+        FluidDesc newDesc = FluidDesc.Wrap(desc);
+        NxuTarget(a).NotifyFluidFailed(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PreNotifySoftBodyMesh(giNxuNotify* a, NxSoftBodyMeshDesc* desc, sbyte* userProperties)
+    {
+        SoftBodyMeshDesc newDesc = new SoftBodyMeshDesc(desc);
+        bool result = NxuTarget(a).PreNotifySoftBodyMesh(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+        return result;
+    }
+
+    internal static void NotifySoftBodyMesh(giNxuNotify* a, NxSoftBodyMesh* mesh, sbyte* userProperties)
+    {
+        NxuTarget(a).NotifySoftBodyMesh(NxuPhysics(a).WrapOrGet(mesh), toString(a, userProperties));
+    }
+
+    internal static void NotifySoftBodyMeshFailed(giNxuNotify* a, NxSoftBodyMeshDesc* desc, sbyte* userProperties)
+    {
+        SoftBodyMeshDesc newDesc = new SoftBodyMeshDesc(desc);
+        NxuTarget(a).NotifySoftBodyMeshFailed(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PreNotifySoftBody(giNxuNotify* a, NxSoftBodyDesc* desc, sbyte* userProperties)
+    {
+        SoftBodyDesc newDesc = SoftBodyDesc.Wrap(desc);
+        bool result = NxuTarget(a).PreNotifySoftBody(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+        return result;
+    }
+
+    /// <summary>
+    /// A soft body NXU created: its wrapper when it has one, else a new one without a scene.
+    /// </summary>
+    internal static void NotifySoftBody(giNxuNotify* a, NxSoftBody* softBody, sbyte* userProperties)
+    {
+        SoftBody newSoftBody = SoftBody.UserDataTarget(*(void**)((byte*)softBody + 4)) as SoftBody ?? new SoftBody(null, softBody);
+        NxuTarget(a).NotifySoftBody(newSoftBody, toString(a, userProperties));
+    }
+
+    internal static void NotifySoftBodyFailed(giNxuNotify* a, NxSoftBodyDesc* desc, sbyte* userProperties)
+    {
+        SoftBodyDesc newDesc = SoftBodyDesc.Wrap(desc);
+        NxuTarget(a).NotifySoftBodyFailed(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PreNotifySpringAndDamperEffector(giNxuNotify* a, NxSpringAndDamperEffectorDesc* desc, sbyte* userProperties)
+    {
+        SpringAndDamperEffectorDesc newDesc = SpringAndDamperEffectorDesc.Wrap(desc);
+        bool result = NxuTarget(a).PreNotifySpringAndDamperEffector(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+        return result;
+    }
+
+    internal static void NotifySpringAndDamperEffector(giNxuNotify* a, NxSpringAndDamperEffector* effector, sbyte* userProperties)
+    {
+        NxuTarget(a).NotifySpringAndDamperEffector(SpringAndDamperEffector.Wrap(effector), toString(a, userProperties));
+    }
+
+    internal static void NotifySpringAndDamperEffectorFailed(giNxuNotify* a, NxSpringAndDamperEffectorDesc* desc, sbyte* userProperties)
+    {
+        SpringAndDamperEffectorDesc newDesc = SpringAndDamperEffectorDesc.Wrap(desc);
+        NxuTarget(a).NotifySpringAndDamperEffectorFailed(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool PreNotifyForceField(giNxuNotify* a, NxForceFieldDesc* desc, sbyte* userProperties)
+    {
+        ForceFieldDesc newDesc = ForceFieldDesc.Wrap(NxuPhysics(a), desc);
+        bool result = NxuTarget(a).PreNotifyForceField(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+        return result;
+    }
+
+    /// <summary>
+    /// A force field NXU created: its wrapper when it has one, else a new one.
+    /// </summary>
+    internal static void NotifyForceField(giNxuNotify* a, NxForceField* field, sbyte* userProperties)
+    {
+        ForceField newField = ForceField.UserDataTarget(*(void**)((byte*)field + 4)) as ForceField ?? new ForceField(field);
+        NxuTarget(a).NotifyForceField(newField, toString(a, userProperties));
+    }
+
+    internal static void NotifyForceFieldFailed(giNxuNotify* a, NxForceFieldDesc* desc, sbyte* userProperties)
+    {
+        ForceFieldDesc newDesc = ForceFieldDesc.Wrap(NxuPhysics(a), desc);
+        NxuTarget(a).NotifyForceFieldFailed(newDesc, toString(a, userProperties));
+        ((IDisposable)newDesc).Dispose();
+    }
+
+    #endregion
+
+    #region The callback table
+
+    // The native types of the handlers. The native half calls each as a member function of its
+    // glue class: thiscall, the glue object first.
+
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void ReportErrorHandler(giNxErrorStream* self, ErrorCodes code, sbyte* message, sbyte* file, int line);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate AssertResponses ReportAssertViolationHandler(giNxErrorStream* self, sbyte* message, sbyte* file, int line);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void PrintHandler(giNxErrorStream* self, sbyte* message);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate NxScene* PreNotifySceneHandler(giNxuNotify* self, uint index, NxSceneDesc* desc, sbyte* userProperties);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    delegate bool PreNotifySceneInstanceHandler(giNxuNotify* self, sbyte* name, sbyte* sceneName, sbyte* userProperties, NxMat34* rootNode, uint depth);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void NotifySceneHandler(giNxuNotify* self, uint index, void* scene, sbyte* userProperties);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    delegate bool PreNotifyHandler(giNxuNotify* self, void* desc, sbyte* userProperties);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void NotifyHandler(giNxuNotify* self, void* item, sbyte* userProperties);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void NotifyActorHandler(giNxuNotify* self, NxActor* actor, sbyte* userProperties, sbyte** shapeUserProperties);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void NotifySaveActorHandler(giNxuNotify* self, NxActor* actor, sbyte** userProperties);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    delegate bool WheelContactHandler(giNxUserWheelContactModify* self, NxWheelShape* wheel, NxVec3* contactPoint, NxVec3* contactNormal, float* contactPosition, float* normalForce, NxShape* otherShape, ushort* otherShapeMaterialIndex, uint otherShapeFeatureIndex);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate ControllerActions ControllerHitHandler(giNxUserControllerHitReport* self, void* hit);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void StoreBufferHandler(giNxStream* self, void* buffer, uint size);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void ActorsHandler(giNxUserNotify* self, NxActor** actors, uint count);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    [return: MarshalAs(UnmanagedType.U1)]
+    delegate bool EntityReportHandler(kk* self, uint nbEntities, NxSweepQueryHit* entities);
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    delegate void NxuErrorHandler(giNxuErrorReport* self, [MarshalAs(UnmanagedType.U1)] bool isError, sbyte* message);
+
+    /// <summary>
+    /// The delegates behind the addresses the native half holds, kept for the life of the process.
+    /// </summary>
+    static Delegate[] callbacks;
+
+    /// <summary>
+    /// Hands the native half the table of the handlers' addresses, once, before the SDK can call
+    /// back; the order is the one giSetCallbacks describes.
+    /// </summary>
+    internal static void RegisterCallbacks()
+    {
+        if (callbacks != null)
+            return;
+        Delegate[] handlers =
+        {
+            new ReportErrorHandler(ReportError),
+            new ReportAssertViolationHandler(ReportAssertViolation),
+            new PrintHandler(Print),
+
+            new PreNotifySceneHandler(PreNotifyScene),
+            new PreNotifySceneInstanceHandler(PreNotifySceneInstance),
+            new NotifySceneHandler((a, i, s, p) => avg(a, i, (NxScene*)s, p)),
+            new NotifySceneHandler((a, i, d, p) => avh(a, i, (NxSceneDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => avi(a, (NxMaterialDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyMaterial(a, (NxMaterial*)o, p)),
+            new NotifyHandler((a, d, p) => avk(a, (NxMaterialDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => avl(a, (NxJointDesc*)d, p)),
+            new NotifyHandler((a, o, p) => avm(a, (NxJoint*)o, p)),
+            new NotifyHandler((a, d, p) => avn(a, (NxJointDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => avo(a, (NxActorDesc*)d, p)),
+            new NotifyActorHandler(NotifyActor),
+            new NotifyHandler((a, d, p) => avq(a, (NxActorDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => avs(a, (NxTriangleMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => avt(a, (NxTriangleMesh*)o, p)),
+            new NotifyHandler((a, d, p) => avu(a, (NxTriangleMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => avv(a, (NxConvexMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => avw(a, (NxConvexMesh*)o, p)),
+            new NotifyHandler((a, d, p) => avx(a, (NxConvexMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => avy(a, (NxSimpleTriangleMesh*)d, p)),
+            new NotifyHandler((a, o, p) => avz(a, (NxCCDSkeleton*)o, p)),
+            new NotifyHandler((a, d, p) => awa(a, (NxSimpleTriangleMesh*)d, p)),
+            new PreNotifyHandler((a, d, p) => awb(a, (NxHeightFieldDesc*)d, p)),
+            new NotifyHandler((a, o, p) => awc(a, (NxHeightField*)o, p)),
+            new NotifyHandler((a, d, p) => awd(a, (NxHeightFieldDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => awe(a, (NxClothMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => awf(a, (NxClothMesh*)o, p)),
+            new NotifyHandler((a, d, p) => awg(a, (NxClothMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => awh(a, (NxClothDesc*)d, p)),
+            new NotifyHandler((a, o, p) => awi(a, (NxCloth*)o, p)),
+            new NotifyHandler((a, d, p) => awj(a, (NxClothDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyFluid(a, (NxFluidDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyFluid(a, (NxFluid*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyFluidFailed(a, (NxFluidDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifySoftBodyMesh(a, (NxSoftBodyMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifySoftBodyMesh(a, (NxSoftBodyMesh*)o, p)),
+            new NotifyHandler((a, d, p) => NotifySoftBodyMeshFailed(a, (NxSoftBodyMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifySoftBody(a, (NxSoftBodyDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifySoftBody(a, (NxSoftBody*)o, p)),
+            new NotifyHandler((a, d, p) => NotifySoftBodyFailed(a, (NxSoftBodyDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifySpringAndDamperEffector(a, (NxSpringAndDamperEffectorDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifySpringAndDamperEffector(a, (NxSpringAndDamperEffector*)o, p)),
+            new NotifyHandler((a, d, p) => NotifySpringAndDamperEffectorFailed(a, (NxSpringAndDamperEffectorDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyForceField(a, (NxForceFieldDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyForceField(a, (NxForceField*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyForceFieldFailed(a, (NxForceFieldDesc*)d, p)),
+            new NotifySaveActorHandler(avr),
+
+            new WheelContactHandler(OnWheelContact),
+            new ControllerHitHandler((a, h) => OnShapeHit(a, (NxControllerShapeHit*)h)),
+            new ControllerHitHandler((a, h) => OnControllerHit(a, (NxControllersHit*)h)),
+            new StoreBufferHandler(StoreBuffer),
+            new ActorsHandler(atb),
+            new ActorsHandler(atd),
+            new EntityReportHandler(aue),
+            new NxuErrorHandler(auk),
+        };
+        IntPtr[] table = Array.ConvertAll(handlers, Marshal.GetFunctionPointerForDelegate);
+        giSetCallbacks(table, (uint)table.Length);
+        callbacks = handlers;
+    }
+
+    // The handlers' addresses for the glue classes of the native half, which calls each as a
+    // member function of its glue class (thiscall, the glue object first). In the table's order:
+    // the error stream's reportError, reportAssertViolation and print; NXU notify's 46 methods in
+    // NxuNotify's declaration order, then its notifySaveActor (avr); the wheel contact modify's
+    // onWheelContact; the controller hit report's onShapeHit and onControllerHit; the stream's
+    // storeBuffer; the user notify's onWake (atb) and onSleep (atd); the sweep entity report's
+    // onEvent (aue); and the NXU error report's (auk).
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern void giSetCallbacks(IntPtr[] table, uint count);
+
+    #endregion
+
     #region SDK calls of the overloads the wrapper writes out
 
     // The SDK's own export, beside NxCreatePhysicsSDK.
@@ -320,6 +679,12 @@ internal unsafe partial class Module1
 
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern NxRemoteDebugger* NxPhysicsSDK_getRemoteDebugger(NxPhysicsSDK* self);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern uint NxActor_getNbShapes(NxActor* self);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern NxShape** NxActor_getShapes(NxActor* self);
 
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern void NxWheelShape_setUserWheelContactModify(NxWheelShape* self, NxUserWheelContactModify* callback);

@@ -32,11 +32,20 @@ namespace galdador.PhysX.Tests
             }
         }
 
+        // Physics.Create hands the native half the callback table before anything else: every
+        // handler marshals to an address, and the first native call is the table's.
+        [Fact]
+        public void CreateHandsTheCallbackTableOverFirst()
+        {
+            DllNotFoundException e = Assert.Throws<DllNotFoundException>(() => Physics.Create(new ErrorStream()));
+            Assert.Contains("giSetCallbacks", e.StackTrace);
+        }
+
         static void Prepare(Type type, MethodBase method)
         {
             if (method.IsAbstract || method.ContainsGenericParameters ||
                 (method.Attributes & MethodAttributes.PinvokeImpl) != 0 ||
-                (method.GetMethodImplementationFlags() & MethodImplAttributes.InternalCall) != 0)
+                (method.GetMethodImplementationFlags() & (MethodImplAttributes.InternalCall | MethodImplAttributes.Runtime)) != 0)
                 return;
             try
             {

@@ -37,6 +37,7 @@ namespace galdador.PhysX
         /// </summary>
         public static unsafe Physics Create(ErrorStream ErrorStream)
         {
+            Module1.RegisterCallbacks();
             giNxErrorStream* stream = Module1.amz((giNxErrorStream*)Module1.@new((uint)sizeof(giNxErrorStream)), ErrorStream);
             if (userAllocator == null)
                 userAllocator = Module1.GetUserAllocator();
@@ -120,7 +121,12 @@ namespace galdador.PhysX
             HoldUserData();
             flags = new ProxyActorFlags(ptr);
             bodyflags = new ProxyBodyFlags(ptr);
-            shapelist = new ReadOnlyCollection<Shape>(new List<Shape>());
+            List<Shape> shapes = new List<Shape>();
+            uint count = Module1.NxActor_getNbShapes(ptr);
+            NxShape** items = Module1.NxActor_getShapes(ptr);
+            for (uint i = 0; i < count; i++)
+                shapes.Add(Shape.Wrap(this, items[i], null));
+            shapelist = new ReadOnlyCollection<Shape>(shapes);
         }
 
         void ReleaseManaged()
