@@ -379,6 +379,12 @@ internal unsafe partial class Module1
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern NxForceFieldShape* NxForceFieldShapeGroup_getNextShape(NxForceFieldShapeGroup* self);
 
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern NxScene* NxEffector_getScene(NxEffector* self);
+
+    [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public static extern void NxScene_releaseEffector(NxScene* self, NxEffector* effector);
+
     // The scene query's members, exported by the wrapper's native half.
 
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]

@@ -425,7 +425,7 @@ internal partial class Module1
 	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe NxMat34* NxMat34_NxMat34(NxMat34* self, [MarshalAs(UnmanagedType.U1)] bool initialize);
 
-	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("PhysXWrapper", EntryPoint="NxVec3_NxVec3_copy", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe NxVec3* NxVec3_NxVec3(NxVec3* self, NxVec3* other);
 
 	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
@@ -434,7 +434,7 @@ internal partial class Module1
 	/// <summary>
 	/// The default vector constructor does not zero the components.
 	/// </summary>
-	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("PhysXWrapper", EntryPoint="NxVec3_NxVec3", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe NxVec3* NxVec3_NxVec3(NxVec3* self);
 
 	/// <summary>
@@ -447,7 +447,7 @@ internal partial class Module1
 	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe NxBounds3* NxBounds3_NxBounds3(NxBounds3* self);
 
-	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("PhysXWrapper", EntryPoint="NxVec3_NxVec3_xyz", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	public static extern unsafe NxVec3* NxVec3_NxVec3(NxVec3* self, float x, float y, float z);
 
 	/// <summary>
@@ -1413,11 +1413,11 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool NxFluid_saveToDesc(NxFluid* self, NxFluidDesc* desc);
 
-	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("PhysXWrapper", EntryPoint="NXU_importSoftBody_desc", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool NXU_importSoftBody(NXU.NxuPhysicsCollection* collection, NxSoftBodyDesc* desc, NxSoftBodyMeshDesc* meshDesc, sbyte* userProperties, sbyte* id);
 
-	[DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+	[DllImport("PhysXWrapper", EntryPoint="NXU_importSoftBody", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern unsafe bool NXU_importSoftBody(NXU.NxuPhysicsCollection* collection, NxSoftBody* softBody, sbyte* userProperties, sbyte* id);
 

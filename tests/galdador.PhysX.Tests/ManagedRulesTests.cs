@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace galdador.PhysX.Tests
@@ -140,6 +141,50 @@ namespace galdador.PhysX.Tests
 
             flags.DisableGravity = false;
             Assert.Equal((1 << 9) | (1 << 2), *(int*)(desc + 108));
+        }
+
+        [Fact]
+        public void CopiedMeshDataOwnsItsCountsAndPinsAndOutlivesTheOriginal()
+        {
+            float[] positions = new float[9];
+            NxMeshData originalData = default(NxMeshData);
+            MeshData original = new MeshData(&originalData);
+            original.pinVertexPositions = GCHandle.Alloc(positions, GCHandleType.Pinned);
+            originalData.verticesPosBegin = (void*)original.pinVertexPositions.AddrOfPinnedObject();
+            original.AutoManageCounts = true;
+            original.counts->maxVertices = 3;
+
+            // The copy constructor's work, on a native copy the test holds instead of one from
+            // the C runtime's new.
+            NxMeshData copyData = originalData;
+            MeshData copy = new MeshData(&copyData);
+            copy.CopyCustom(original);
+            original.Dispose();
+
+            Assert.True(copy.counts != null);
+            Assert.Equal(3u, copy.counts->maxVertices);
+            Assert.True(copyData.vertexCountPtr == &copy.counts->maxVertices);
+            Assert.True(copy.pinVertexPositions.IsAllocated);
+            Assert.Same(positions, copy.VertexPositionsPinnedObject);
+            Assert.Equal(copy.pinVertexPositions.AddrOfPinnedObject(), (IntPtr)copyData.verticesPosBegin);
+
+            copy.Dispose();
+            Assert.False(copy.pinVertexPositions.IsAllocated);
+        }
+
+        [Fact]
+        public void DisposedParticleDataUnpinsItsBuffersAndFreesItsCounts()
+        {
+            NxParticleData particleData = default(NxParticleData);
+            ParticleData particles = new ParticleData(&particleData);
+            particles.pinPositions = GCHandle.Alloc(new float[3], GCHandleType.Pinned);
+            particleData.bufPosPtr = (void*)particles.pinPositions.AddrOfPinnedObject();
+            particles.AutoManageCounts = true;
+
+            particles.Dispose();
+            Assert.False(particles.pinPositions.IsAllocated);
+            Assert.True(particles.counts == null);
+            Assert.True(particleData.bufPosPtr == null);
         }
     }
 }

@@ -409,7 +409,7 @@ namespace galdador.PhysX
 
     /// <summary>
     /// Base of BoxControllerDesc: the descriptor, and the glue callback its hit report goes through,
-    /// which the descriptor frees with itself.
+    /// which the descriptor frees with itself unless a controller made from it took it over.
     /// </summary>
     public abstract unsafe class BoxControllerDescBase : NativeValue<NxBoxControllerDesc>
     {
@@ -427,6 +427,18 @@ namespace galdador.PhysX
             data->callback = (NxUserControllerHitReport*)callback;
         }
 
+        /// <summary>
+        /// Hands the glue callback to the controller made from this descriptor, which frees it
+        /// from then on; the descriptor keeps no pointer to it.
+        /// </summary>
+        internal giNxUserControllerHitReport* TakeCallback()
+        {
+            giNxUserControllerHitReport* taken = callback;
+            callback = null;
+            data->callback = null;
+            return taken;
+        }
+
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             Module1.DeleteControllerHitReport(callback);
@@ -437,7 +449,7 @@ namespace galdador.PhysX
 
     /// <summary>
     /// Base of CapsuleControllerDesc: the descriptor, and the glue callback its hit report goes through,
-    /// which the descriptor frees with itself.
+    /// which the descriptor frees with itself unless a controller made from it took it over.
     /// </summary>
     public abstract unsafe class CapsuleControllerDescBase : NativeValue<NxCapsuleControllerDesc>
     {
@@ -453,6 +465,18 @@ namespace galdador.PhysX
             Module1.DeleteControllerHitReport(callback);
             callback = Module1.NewControllerHitReport(report);
             data->callback = (NxUserControllerHitReport*)callback;
+        }
+
+        /// <summary>
+        /// Hands the glue callback to the controller made from this descriptor, which frees it
+        /// from then on; the descriptor keeps no pointer to it.
+        /// </summary>
+        internal giNxUserControllerHitReport* TakeCallback()
+        {
+            giNxUserControllerHitReport* taken = callback;
+            callback = null;
+            data->callback = null;
+            return taken;
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -97,7 +97,33 @@ namespace galdador.PhysX
         /// </summary>
         internal unsafe MeshData(NxMeshData* desc) : base(null, desc) { }
 
-        public unsafe MeshData(MeshData Original) : base(Original.data) { }
+        public unsafe MeshData(MeshData Original) : base(Original.data)
+        {
+            CopyCustom(Original);
+        }
+
+        /// <summary>
+        /// Gives the copy storage of its own: its own pinned handle on each array Original has
+        /// pinned, so each instance frees its own handle, and, when Original manages its counts,
+        /// its own count block holding the same counts, which the copy's count pointers point
+        /// into.
+        /// </summary>
+        internal unsafe void CopyCustom(MeshData Original)
+        {
+            if (Original.pinVertexPositions.IsAllocated)
+                pinVertexPositions = GCHandle.Alloc(Original.pinVertexPositions.Target, GCHandleType.Pinned);
+            if (Original.pinVertexNormals.IsAllocated)
+                pinVertexNormals = GCHandle.Alloc(Original.pinVertexNormals.Target, GCHandleType.Pinned);
+            if (Original.pinIndices.IsAllocated)
+                pinIndices = GCHandle.Alloc(Original.pinIndices.Target, GCHandleType.Pinned);
+            if (Original.pinParentIndices.IsAllocated)
+                pinParentIndices = GCHandle.Alloc(Original.pinParentIndices.Target, GCHandleType.Pinned);
+            if (Original.counts != null)
+            {
+                AutoManageCounts = true;
+                *counts = *Original.counts;
+            }
+        }
     }
 
     public partial class ClothDesc

@@ -375,10 +375,13 @@ namespace galdador.PhysX
         }
 
         /// <summary>
-        /// An effector holds nothing of its own; the scene keeps the native effector.
+        /// Releases the native effector from the scene it belongs to.
         /// </summary>
-        void Destroy()
+        unsafe void Destroy()
         {
+            NxEffector* p = ptr;
+            if (p != null)
+                Module1.NxScene_releaseEffector(Module1.NxEffector_getScene(p), p);
         }
     }
 
@@ -390,9 +393,12 @@ namespace galdador.PhysX
             HoldUserData();
         }
 
+        /// <summary>
+        /// A cloth NXU created: its wrapper when it has one, else a new one without a scene.
+        /// </summary>
         internal static unsafe Cloth Wrap(NxCloth* ptr)
         {
-            return ptr == null ? null : UserDataTarget(*(void**)((byte*)ptr + 4)) as Cloth;
+            return ptr == null ? null : UserDataTarget(*(void**)((byte*)ptr + 4)) as Cloth ?? new Cloth(null, ptr);
         }
 
         /// <summary>
@@ -637,6 +643,8 @@ namespace galdador.PhysX
             NxController* p = ptr;
             if (manager != null && p != null && manager.data != null)
                 Module1.NxControllerManager_releaseController(manager.data, p);
+            Module1.DeleteControllerHitReport(callbackptr);
+            callbackptr = null;
         }
 
         void UnsafeDispose()
@@ -650,6 +658,7 @@ namespace galdador.PhysX
             : base(manager, scene, ptr)
         {
             userData = desc.userData;
+            callbackptr = desc.TakeCallback();
         }
     }
 
@@ -659,6 +668,7 @@ namespace galdador.PhysX
             : base(manager, scene, ptr)
         {
             userData = desc.userData;
+            callbackptr = desc.TakeCallback();
         }
     }
 
