@@ -381,10 +381,13 @@ namespace galdador.PhysX
         }
 
         /// <summary>
-        /// An effector holds nothing of its own; the scene keeps the native effector.
+        /// Releases the native effector from the scene it belongs to.
         /// </summary>
-        void Destroy()
+        unsafe void Destroy()
         {
+            NxEffector* p = ptr;
+            if (p != null)
+                Module1.NxScene_releaseEffector(Module1.NxEffector_getScene(p), p);
         }
     }
 
@@ -396,9 +399,12 @@ namespace galdador.PhysX
             HoldUserData();
         }
 
+        /// <summary>
+        /// A cloth NXU created: its wrapper when it has one, else a new one without a scene.
+        /// </summary>
         internal static unsafe Cloth Wrap(NxCloth* ptr)
         {
-            return ptr == null ? null : UserDataTarget(*(void**)((byte*)ptr + 4)) as Cloth;
+            return ptr == null ? null : UserDataTarget(*(void**)((byte*)ptr + 4)) as Cloth ?? new Cloth(null, ptr);
         }
 
         /// <summary>
@@ -643,6 +649,8 @@ namespace galdador.PhysX
             NxController* p = ptr;
             if (manager != null && p != null && manager.data != null)
                 Module1.NxControllerManager_releaseController(manager.data, p);
+            Module1.DeleteControllerHitReport(callbackptr);
+            callbackptr = null;
         }
 
         void UnsafeDispose()
@@ -656,6 +664,7 @@ namespace galdador.PhysX
             : base(manager, scene, ptr)
         {
             userData = desc.userData;
+            callbackptr = desc.TakeCallback();
         }
     }
 
@@ -665,6 +674,7 @@ namespace galdador.PhysX
             : base(manager, scene, ptr)
         {
             userData = desc.userData;
+            callbackptr = desc.TakeCallback();
         }
     }
 
