@@ -273,7 +273,6 @@ namespace galdador.PhysX
         {
             Module1.NxConvexMeshDesc_NxConvexMeshDesc(data);
         }
-        internal jh(NxConvexMeshDesc* original) : base(original) { }
         internal jh(ChangedDelegate OnChanged, NxConvexMeshDesc* data) : base(OnChanged, data) { }
     }
 
@@ -321,10 +320,6 @@ namespace galdador.PhysX
     /// </summary>
     public abstract unsafe class DataContainer : NativeValue<NxMeshData>
     {
-        internal DataContainer()
-        {
-            Module1.NxMeshData_NxMeshData(data);
-        }
         internal DataContainer(NxMeshData* original) : base(original) { }
         internal DataContainer(ChangedDelegate OnChanged, NxMeshData* data) : base(OnChanged, data) { }
     }
@@ -334,10 +329,6 @@ namespace galdador.PhysX
     /// </summary>
     public abstract unsafe class ParticleDataBase : NativeValue<NxParticleData>
     {
-        internal ParticleDataBase()
-        {
-            Module1.NxParticleData_NxParticleData(data);
-        }
         internal ParticleDataBase(NxParticleData* original) : base(original) { }
         internal ParticleDataBase(ChangedDelegate OnChanged, NxParticleData* data) : base(OnChanged, data) { }
     }
@@ -347,10 +338,6 @@ namespace galdador.PhysX
     /// </summary>
     public abstract unsafe class ObjectData : NativeValue<NxSoftBodySplitPairData>
     {
-        internal ObjectData()
-        {
-            Module1.NxSoftBodySplitPairData_NxSoftBodySplitPairData(data);
-        }
         internal ObjectData(NxSoftBodySplitPairData* original) : base(original) { }
         internal ObjectData(ChangedDelegate OnChanged, NxSoftBodySplitPairData* data) : base(OnChanged, data) { }
     }
@@ -364,7 +351,6 @@ namespace galdador.PhysX
         {
             Module1.NxForceFieldDesc_NxForceFieldDesc(data);
         }
-        internal ee(NxForceFieldDesc* original) : base(original) { }
         internal ee(ChangedDelegate OnChanged, NxForceFieldDesc* data) : base(OnChanged, data) { }
     }
 
@@ -377,7 +363,6 @@ namespace galdador.PhysX
         {
             Module1.NxForceFieldShapeGroupDesc_NxForceFieldShapeGroupDesc(data);
         }
-        internal ForceFieldShapeGroupDescBase(NxForceFieldShapeGroupDesc* original) : base(original) { }
         internal ForceFieldShapeGroupDescBase(ChangedDelegate OnChanged, NxForceFieldShapeGroupDesc* data) : base(OnChanged, data) { }
     }
 
@@ -390,8 +375,6 @@ namespace galdador.PhysX
         {
             Module1.NxForceFieldLinearKernelDesc_NxForceFieldLinearKernelDesc(data);
         }
-        internal ParamsStruct(NxForceFieldLinearKernelDesc* original) : base(original) { }
-        internal ParamsStruct(ChangedDelegate OnChanged, NxForceFieldLinearKernelDesc* data) : base(OnChanged, data) { }
     }
 
     /// <summary>
@@ -403,8 +386,6 @@ namespace galdador.PhysX
         {
             Module1.NxSceneQueryDesc_NxSceneQueryDesc(data);
         }
-        internal gn(NxSceneQueryDesc* original) : base(original) { }
-        internal gn(ChangedDelegate OnChanged, NxSceneQueryDesc* data) : base(OnChanged, data) { }
     }
 
     /// <summary>
@@ -488,12 +469,10 @@ namespace galdador.PhysX
     }
 
     /// <summary>
-    /// Base of FluidPacketData and ParticleIDData: a fluid buffer descriptor. A new one is zeroed,
-    /// which is what the native constructors of both set.
+    /// Base of FluidPacketData and ParticleIDData: a fluid buffer descriptor.
     /// </summary>
     public abstract unsafe class NxImmediateAllocUnmanagedBufferClass<T> : NativeValue<T> where T : unmanaged
     {
-        internal NxImmediateAllocUnmanagedBufferClass() { }
         internal NxImmediateAllocUnmanagedBufferClass(T* original) : base(original) { }
         internal NxImmediateAllocUnmanagedBufferClass(ChangedDelegate OnChanged, T* data) : base(OnChanged, data) { }
     }
