@@ -662,8 +662,9 @@ internal unsafe partial class Module1
     // the error stream's reportError, reportAssertViolation and print; NXU notify's 46 methods in
     // NxuNotify's declaration order, then its notifySaveActor (avr); the wheel contact modify's
     // onWheelContact; the controller hit report's onShapeHit and onControllerHit; the stream's
-    // storeBuffer; the user notify's onWake (atb) and onSleep (atd); the sweep entity report's
-    // onEvent (aue); and the NXU error report's (auk).
+    // storeBuffer (its other store methods pass their bytes on to it); the user notify's onWake
+    // (atb) and onSleep (atd); the sweep entity report's onEvent (aue); and the NXU error
+    // report's (auk). The scene query report has none: ISceneQueryReport declares no method.
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern void giSetCallbacks(IntPtr[] table, uint count);
 
