@@ -15,11 +15,12 @@ public struct NxBoxController { }
 public struct NxCapsuleController { }
 public struct NxUserControllerHitReport { }
 
-/// <summary>The virtual table at 0, version 4, type 8, position 16 (doubles).</summary>
+/// <summary>The virtual table at 0, version 4, type 8, position 16 (doubles), callback 56.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 72)]
-public struct NxControllerDesc
+public unsafe struct NxControllerDesc
 {
     [FieldOffset(4)] public uint version;
+    [FieldOffset(56)] public NxUserControllerHitReport* callback;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 88)]
@@ -29,7 +30,6 @@ public unsafe struct NxBoxControllerDesc
     [FieldOffset(44)] public float slopeLimit;
     [FieldOffset(48)] public float skinWidth;
     [FieldOffset(52)] public float stepOffset;
-    [FieldOffset(56)] public NxUserControllerHitReport* callback;
     [FieldOffset(60)] public NxCCTInteractionFlag interactionFlag;
     [FieldOffset(72)] public NxVec3 extents;
 }
@@ -41,7 +41,6 @@ public unsafe struct NxCapsuleControllerDesc
     [FieldOffset(44)] public float slopeLimit;
     [FieldOffset(48)] public float skinWidth;
     [FieldOffset(52)] public float stepOffset;
-    [FieldOffset(56)] public NxUserControllerHitReport* callback;
     [FieldOffset(60)] public NxCCTInteractionFlag interactionFlag;
     [FieldOffset(72)] public float radius;
     [FieldOffset(76)] public float height;

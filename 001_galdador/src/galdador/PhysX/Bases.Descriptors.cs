@@ -389,23 +389,19 @@ namespace galdador.PhysX
     }
 
     /// <summary>
-    /// Base of BoxControllerDesc: the descriptor, and the glue callback its hit report goes through,
-    /// which the descriptor frees with itself unless a controller made from it took it over.
+    /// What the two controller descriptor bases share: the glue callback the hit report goes
+    /// through, which the descriptor frees with itself unless a controller made from it took it
+    /// over. The callback field is at the same place in both native descriptors (NxControllerDesc).
     /// </summary>
-    public abstract unsafe class BoxControllerDescBase : NativeValue<NxBoxControllerDesc>
+    public abstract unsafe class ControllerDescBase<T> : NativeValue<T> where T : unmanaged
     {
         giNxUserControllerHitReport* callback;
-
-        internal BoxControllerDescBase()
-        {
-            Module1.NxBoxControllerDesc_NxBoxControllerDesc(data);
-        }
 
         internal void SetCallback(IUserControllerHitReport report)
         {
             Module1.DeleteControllerHitReport(callback);
             callback = Module1.NewControllerHitReport(report);
-            data->callback = (NxUserControllerHitReport*)callback;
+            ((NxControllerDesc*)data)->callback = (NxUserControllerHitReport*)callback;
         }
 
         /// <summary>
@@ -416,7 +412,7 @@ namespace galdador.PhysX
         {
             giNxUserControllerHitReport* taken = callback;
             callback = null;
-            data->callback = null;
+            ((NxControllerDesc*)data)->callback = null;
             return taken;
         }
 
@@ -429,42 +425,24 @@ namespace galdador.PhysX
     }
 
     /// <summary>
-    /// Base of CapsuleControllerDesc: the descriptor, and the glue callback its hit report goes through,
-    /// which the descriptor frees with itself unless a controller made from it took it over.
+    /// Base of BoxControllerDesc.
     /// </summary>
-    public abstract unsafe class CapsuleControllerDescBase : NativeValue<NxCapsuleControllerDesc>
+    public abstract unsafe class BoxControllerDescBase : ControllerDescBase<NxBoxControllerDesc>
     {
-        giNxUserControllerHitReport* callback;
+        internal BoxControllerDescBase()
+        {
+            Module1.NxBoxControllerDesc_NxBoxControllerDesc(data);
+        }
+    }
 
+    /// <summary>
+    /// Base of CapsuleControllerDesc.
+    /// </summary>
+    public abstract unsafe class CapsuleControllerDescBase : ControllerDescBase<NxCapsuleControllerDesc>
+    {
         internal CapsuleControllerDescBase()
         {
             Module1.NxCapsuleControllerDesc_NxCapsuleControllerDesc(data);
-        }
-
-        internal void SetCallback(IUserControllerHitReport report)
-        {
-            Module1.DeleteControllerHitReport(callback);
-            callback = Module1.NewControllerHitReport(report);
-            data->callback = (NxUserControllerHitReport*)callback;
-        }
-
-        /// <summary>
-        /// Hands the glue callback to the controller made from this descriptor, which frees it
-        /// from then on; the descriptor keeps no pointer to it.
-        /// </summary>
-        internal giNxUserControllerHitReport* TakeCallback()
-        {
-            giNxUserControllerHitReport* taken = callback;
-            callback = null;
-            data->callback = null;
-            return taken;
-        }
-
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            Module1.DeleteControllerHitReport(callback);
-            callback = null;
-            base.Dispose(disposing);
         }
     }
 
