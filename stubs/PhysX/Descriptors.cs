@@ -168,11 +168,7 @@ public struct NxJointLimitDesc
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 24)]
-public struct NxJointLimitPairDesc
-{
-    [FieldOffset(0)] public NxJointLimitDesc low;
-    [FieldOffset(12)] public NxJointLimitDesc high;
-}
+public struct NxJointLimitPairDesc { }
 
 [StructLayout(LayoutKind.Explicit, Size = 16)]
 public struct NxJointLimitSoftDesc
@@ -184,11 +180,7 @@ public struct NxJointLimitSoftDesc
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 32)]
-public struct NxJointLimitSoftPairDesc
-{
-    [FieldOffset(0)] public NxJointLimitSoftDesc low;
-    [FieldOffset(16)] public NxJointLimitSoftDesc high;
-}
+public struct NxJointLimitSoftPairDesc { }
 
 /// <summary>A D6 drive; driveType is an NxBitField of NxD6JointDriveType bits.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 16)]

@@ -16,10 +16,7 @@ public struct NxForceFieldDesc
 
 /// <summary>The virtual table at 0, the type at 4, the pose at 8; subclasses add from 64.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 64)]
-public unsafe struct NxForceFieldShapeDesc
-{
-    [FieldOffset(8)] public NxMat34 pose;
-}
+public struct NxForceFieldShapeDesc { }
 
 [StructLayout(LayoutKind.Explicit, Size = 76)]
 public struct NxBoxForceFieldShapeDesc { }

@@ -71,10 +71,7 @@ public struct RootNode { }
 
 /// <summary>The sweep hits a SweepQueryHits hands out: their count at 4.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
-public struct NativeSweepQueryHits
-{
-    [FieldOffset(4)] public int count;
-}
+public struct NativeSweepQueryHits { }
 
 /// <summary>
 /// The debug points of a scene: items and count. The wrapper fills these three itself and reads

@@ -33,11 +33,7 @@ public struct NxRemoteDebugger
 {
 }
 
-[StructLayout(LayoutKind.Explicit)]
-public unsafe struct NxScene
-{
-    [FieldOffset(4)] public void* userData;
-}
+public struct NxScene { }
 
 [StructLayout(LayoutKind.Explicit)]
 public unsafe struct NxActor
@@ -60,11 +56,7 @@ public struct NxConvexShape { }
 public struct NxTriangleMeshShape { }
 public struct NxHeightFieldShape { }
 
-[StructLayout(LayoutKind.Explicit)]
-public unsafe struct NxJoint
-{
-    [FieldOffset(4)] public void* userData;
-}
+public struct NxJoint { }
 
 public struct NxPrismaticJoint { }
 public struct NxRevoluteJoint { }
@@ -113,17 +105,9 @@ public struct NxSphereForceFieldShape { }
 public struct NxCapsuleForceFieldShape { }
 public struct NxConvexForceFieldShape { }
 
-[StructLayout(LayoutKind.Explicit)]
-public unsafe struct NxForceFieldKernel
-{
-    [FieldOffset(4)] public void* userData;
-}
+public struct NxForceFieldKernel { }
 
-[StructLayout(LayoutKind.Explicit)]
-public unsafe struct NxForceFieldLinearKernel
-{
-    [FieldOffset(4)] public void* userData;
-}
+public struct NxForceFieldLinearKernel { }
 
 public struct NxEffector
 {

@@ -4,7 +4,7 @@ using Num = System.Numerics;
 
 namespace Microsoft.Xna.Framework
 {
-    public struct Quaternion : IEquatable<Quaternion>
+    public struct Quaternion
     {
         public float X;
         public float Y;
@@ -45,7 +45,6 @@ namespace Microsoft.Xna.Framework
 
         public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
 
-        public bool Equals(Quaternion other) { return this == other; }
         public override bool Equals(object obj) { return obj is Quaternion && this == (Quaternion)obj; }
         public override int GetHashCode() { return HashCode.Combine(X, Y, Z, W); }
 

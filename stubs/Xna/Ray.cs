@@ -5,11 +5,5 @@ namespace Microsoft.Xna.Framework
     {
         public Vector3 Position;
         public Vector3 Direction;
-
-        public Ray(Vector3 position, Vector3 direction)
-        {
-            Position = position;
-            Direction = direction;
-        }
     }
 }

@@ -75,7 +75,7 @@ namespace Microsoft.Xna.Framework.Input
         }
     }
 
-    public struct MouseState : IEquatable<MouseState>
+    public struct MouseState
     {
         int x, y, scrollWheelValue;
         ButtonState leftButton, middleButton, rightButton, xButton1, xButton2;
@@ -105,12 +105,11 @@ namespace Microsoft.Xna.Framework.Input
 
         public static bool operator !=(MouseState a, MouseState b) { return !(a == b); }
 
-        public bool Equals(MouseState other) { return this == other; }
         public override bool Equals(object obj) { return obj is MouseState && this == (MouseState)obj; }
         public override int GetHashCode() { return HashCode.Combine(x, y, scrollWheelValue, leftButton); }
     }
 
-    public enum ButtonState { Released = 0, Pressed = 1 }
+    public enum ButtonState { Released = 0 }
 
     /// <summary>XNA's key codes, for the keys this project reads.</summary>
     public enum Keys
