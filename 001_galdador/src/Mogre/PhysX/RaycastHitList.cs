@@ -81,6 +81,10 @@ namespace Mogre.PhysX
 			while (num < count)
 			{
 				RaycastHit raycastHit = this[num];
+				if (EqualityComparer<RaycastHit>.Default.Equals (raycastHit, m))
+				{
+					return num;
+				}
 				num++;
 			}
 			return -1;
