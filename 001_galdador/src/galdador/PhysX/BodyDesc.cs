@@ -42,7 +42,7 @@ namespace galdador.PhysX{
 		///  Copy constructor.
 		/// </summary>
 		public BodyDesc(BodyDesc Original):base(Original.data){
-
+			Init();
 		}
 
 		internal static unsafe BodyDesc Wrap(NxBodyDesc* desc){
