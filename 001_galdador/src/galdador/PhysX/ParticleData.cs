@@ -260,7 +260,7 @@ namespace galdador.PhysX
 
         internal unsafe void ClearCounts()
         {
-            *(uint*)data = 0;
+            data->numParticlesPtr = null;
         }
 
         internal unsafe void DeinitManaged()
