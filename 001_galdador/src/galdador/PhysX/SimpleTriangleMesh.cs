@@ -302,12 +302,16 @@ namespace galdador.PhysX
             if (disposing)
             {
                 // The handles are freed here, then base.Dispose runs in finally. The finalizer
-                // path skips the unpinning.
+                // path frees the handles only.
                 try { InternalFinalizer(); }
                 finally { base.Dispose(true); }
             }
             else
             {
+                if (pinPoints.IsAllocated == true)
+                    pinPoints.Free();
+                if (pinTriangles.IsAllocated == true)
+                    pinTriangles.Free();
                 base.Dispose(disposing);
             }
 

@@ -170,6 +170,8 @@ namespace galdador.PhysX
             }
             else
             {
+                if (pinMaterialIndices.IsAllocated == true)
+                    pinMaterialIndices.Free();
                 base.Dispose(disposing);
             }
 
