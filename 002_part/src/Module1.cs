@@ -546,13 +546,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reports end of stream once Position reaches Length - 1. For a 10-byte stream this is true at
-    /// position 9 and beyond.
+    /// Reports end of stream once Position reaches Length. For a 10-byte stream this is true at
+    /// position 10 and beyond.
     /// </summary>
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool lsw(global::Mogre.DataStream_Proxy* a)
     {
-        return (global::Module1.luu((od*)((nint)a + (nint)44))._stream.Position >= global::Module1.luu((od*)((nint)a + (nint)44)).Stream.Length - (long)1) ? ((int)1 != 0) : ((int)0 != 0);
+        return (global::Module1.luu((od*)((nint)a + (nint)44))._stream.Position >= global::Module1.luu((od*)((nint)a + (nint)44)).Stream.Length) ? ((int)1 != 0) : ((int)0 != 0);
     }
 
     internal static unsafe void lsx(global::Mogre.DataStream_Proxy* a)
