@@ -97,7 +97,7 @@ namespace Titanium.XnaGameEngine.Controllers
                 deltaMoveRight -= movementSpeed;
             }
             // Turbo mode
-            if (keyboardState.IsKeyDown(Keys.Left) || keyboardState.IsKeyDown(Keys.LeftShift))
+            if (keyboardState.IsKeyDown(Keys.LeftShift))
             {
                 deltaMoveForward *= 2.0f;
             }
