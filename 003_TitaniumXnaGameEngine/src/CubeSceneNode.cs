@@ -161,9 +161,9 @@ namespace Titanium.XnaGameEngine
 
 		private void AdjustSphere()
 		{
-			// The radius uses only the X and Y scale. A larger Z scale can leave corners outside
-			// the sphere used for culling.
-			sphere = new BoundingSphere(nodePosition, MathHelper.Max(halfSize * Scale.X, halfSize * Scale.Y));
+			// The radius is half the scaled diagonal, so every corner lies inside the sphere
+			// used for culling.
+			sphere = new BoundingSphere(nodePosition, halfSize * Scale.Length());
 		}
     }
 }
