@@ -374,7 +374,10 @@ namespace Titanium.XnaGameEngine
 								if (!light.Enabled)
 									continue;
 								if (light.LightType == LightType.Directional)
-									lightInfo.DirectionalLights[lightInfo.DirectionalLightCount++] = light;
+								{
+									if (lightInfo.DirectionalLightCount < SCENE_MAX_DIR_LIGHTS)
+										lightInfo.DirectionalLights[lightInfo.DirectionalLightCount++] = light;
+								}
 								else
 								{
 									// A non-directional light is accepted if its nearest edge,
@@ -392,8 +395,9 @@ namespace Titanium.XnaGameEngine
 											lightInfo.SpotLights[lightInfo.SpotLightCount++] = light;
 									}
 								}
-								// The overall cap is 8, and each per-type array also holds 8, so a
-								// per-type index cannot overflow before the loop breaks.
+								// The overall cap is 8, and the point and spot arrays also hold 8, so
+								// their indexes cannot overflow before the loop breaks. Directional
+								// lights are checked against their own maximum above.
 								if (lightInfo.DirectionalLightCount + lightInfo.PointLightCount + lightInfo.SpotLightCount >= SCENE_MAX_LIGHTS)
 									break;
 							}
