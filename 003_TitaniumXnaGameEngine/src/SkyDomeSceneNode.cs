@@ -168,7 +168,7 @@ namespace Titanium.XnaGameEngine
                         new Vector2(1 - (float)j / (float)sphereSlices, 1 - (float)i / (float)sphereCylinders);
 
 
-                    if (!(i == (sphereCylinders - 1)))
+                    if (!(i == sphereCylinders))
                     {
                         indexData[index++] = verticesCount + (sphereSlices + 1);
                         indexData[index++] = verticesCount;
@@ -177,8 +177,8 @@ namespace Titanium.XnaGameEngine
                         indexData[index++] = verticesCount + (sphereSlices);
                         indexData[index++] = verticesCount;
                         indexData[index++] = verticesCount + (sphereSlices + 1);
-                        verticesCount++;
                     }            
+                    verticesCount++;
                 }
             }
 
