@@ -80,11 +80,11 @@ namespace Titanium.XnaGameEngine
             // terrain.
             if (count == 0)
             {
-                return this.maximumHeight * this.nodeScale.Y;
+                return this.maximumHeight * this.nodeScale.Y + this.nodePosition.Y;
             }
             else
             {
-                return height / (float)count;
+                return height / (float)count + this.nodePosition.Y;
             }
         }
 
