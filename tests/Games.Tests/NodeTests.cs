@@ -31,6 +31,10 @@ namespace Games.Tests
             Assert.Equal(80, terrain.GetHeight(15, 15));                     // centre: mean of all 9 = 40, * 2
             Assert.Equal((0 + 10 + 30 + 40) / 4f * 2, terrain.GetHeight(0, 0)); // corner: 4 samples
             Assert.Equal(160, terrain.GetHeight(500, 500));                  // off the map: the highest
+
+            terrain.Position = new Vector3(0, 5, 0);                         // drawn 5 higher
+            Assert.Equal(85, terrain.GetHeight(15, 15));
+            Assert.Equal(165, terrain.GetHeight(500, 500));
         }
 
         [Fact]

@@ -103,6 +103,40 @@ namespace Games.Tests
         }
 
         [Fact]
+        public void DirectionalLightsBeyondTheirFourSlotsAreLeftOut()
+        {
+            int directional = -1;
+            TestGame.Run("\n", game =>
+            {
+                Scene scene = game.CreateActiveScene(Vector3.Zero, Vector3.Forward);
+                for (int i = 0; i < 5; i++)
+                {
+                    Light sun = new Light(Vector3.One, Vector3.Down);
+                    scene.AddLight(ref sun);
+                }
+            }, (game, frame) => directional = game.TXnaGenericEffect.Parameters["gDirLights"].GetValueInt32());
+
+            Assert.Equal(SceneManager.SCENE_MAX_DIR_LIGHTS, directional);
+        }
+
+        [Fact]
+        public void CubeWhoseCornerCrossesTheNearPlaneIsDrawn()
+        {
+            RenderStatistics stats = new RenderStatistics();
+            TestGame.Run("\n\n", game =>
+            {
+                Scene scene = game.CreateActiveScene(Vector3.Zero, Vector3.Forward);
+                CubeSceneNode cube = new CubeSceneNode(game, @"Images\debugSkyDome");
+                scene.AddNode(cube);
+                // Turned 45 degrees, its corner reaches 0.71 ahead, past the near plane at 1.
+                cube.Rotation = Quaternion.CreateFromAxisAngle(Vector3.Up, MathHelper.PiOver4);
+                cube.Position = new Vector3(0, 0, -0.4f);
+            }, (game, frame) => game.SceneManager.GetStatistics(out stats));
+
+            Assert.Equal(1, stats.nodesRendered);
+        }
+
+        [Fact]
         public void NodeEffectReceivesCameraLightsMaterialAndFog()
         {
             EffectParameterCollection p = null;
