@@ -217,9 +217,9 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of ShapeDesc: the shape descriptor a derived descriptor allocates or wraps.
     /// </summary>
-    public abstract unsafe class ao : NativeValue<NxShapeDesc>
+    public abstract unsafe class ShapeDescBase : NativeValue<NxShapeDesc>
     {
-        internal ao(void* data) : base(null, (NxShapeDesc*)data) { }
+        internal ShapeDescBase(void* data) : base(null, (NxShapeDesc*)data) { }
     }
 
     /// <summary>
@@ -254,26 +254,26 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of SimpleTriangleMesh and the mesh descriptors built on it.
     /// </summary>
-    public abstract unsafe class jg : NativeValue<NxSimpleTriangleMesh>
+    public abstract unsafe class SimpleTriangleMeshBase : NativeValue<NxSimpleTriangleMesh>
     {
-        internal jg()
+        internal SimpleTriangleMeshBase()
         {
             Module1.NxSimpleTriangleMesh_NxSimpleTriangleMesh(data);
         }
-        internal jg(NxSimpleTriangleMesh* original) : base(original) { }
-        internal jg(ChangedDelegate OnChanged, NxSimpleTriangleMesh* data) : base(OnChanged, data) { }
+        internal SimpleTriangleMeshBase(NxSimpleTriangleMesh* original) : base(original) { }
+        internal SimpleTriangleMeshBase(ChangedDelegate OnChanged, NxSimpleTriangleMesh* data) : base(OnChanged, data) { }
     }
 
     /// <summary>
     /// Base of ConvexMeshDesc.
     /// </summary>
-    public abstract unsafe class jh : NativeValue<NxConvexMeshDesc>
+    public abstract unsafe class ConvexMeshDescBase : NativeValue<NxConvexMeshDesc>
     {
-        internal jh()
+        internal ConvexMeshDescBase()
         {
             Module1.NxConvexMeshDesc_NxConvexMeshDesc(data);
         }
-        internal jh(ChangedDelegate OnChanged, NxConvexMeshDesc* data) : base(OnChanged, data) { }
+        internal ConvexMeshDescBase(ChangedDelegate OnChanged, NxConvexMeshDesc* data) : base(OnChanged, data) { }
     }
 
     /// <summary>
@@ -345,13 +345,13 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of ForceFieldDesc.
     /// </summary>
-    public abstract unsafe class ee : NativeValue<NxForceFieldDesc>
+    public abstract unsafe class ForceFieldDescBase : NativeValue<NxForceFieldDesc>
     {
-        internal ee()
+        internal ForceFieldDescBase()
         {
             Module1.NxForceFieldDesc_NxForceFieldDesc(data);
         }
-        internal ee(ChangedDelegate OnChanged, NxForceFieldDesc* data) : base(OnChanged, data) { }
+        internal ForceFieldDescBase(ChangedDelegate OnChanged, NxForceFieldDesc* data) : base(OnChanged, data) { }
     }
 
     /// <summary>
@@ -380,9 +380,9 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of SceneQueryDesc.
     /// </summary>
-    public abstract unsafe class gn : NativeValue<NxSceneQueryDesc>
+    public abstract unsafe class SceneQueryDescBase : NativeValue<NxSceneQueryDesc>
     {
-        internal gn()
+        internal SceneQueryDescBase()
         {
             Module1.NxSceneQueryDesc_NxSceneQueryDesc(data);
         }
@@ -482,9 +482,9 @@ namespace galdador.PhysX
     /// Base of ForceFieldShapeDesc: the force field shape descriptor a derived descriptor
     /// allocates or wraps.
     /// </summary>
-    public abstract unsafe class dy : NativeValue<NxForceFieldShapeDesc>
+    public abstract unsafe class ForceFieldShapeDescBase : NativeValue<NxForceFieldShapeDesc>
     {
-        internal dy(NxForceFieldShapeDesc* data) : base(null, data) { }
+        internal ForceFieldShapeDescBase(NxForceFieldShapeDesc* data) : base(null, data) { }
     }
 
     /// <summary>
@@ -553,27 +553,27 @@ namespace galdador.PhysX
     /// Base of ContactCallbackData: the contact a contact modify callback may change, which the
     /// SDK owns for the call.
     /// </summary>
-    public abstract unsafe class ha : NativeValue<NxUserContactModify.NxContactCallbackData>
+    public abstract unsafe class ContactCallbackDataBase : NativeValue<NxUserContactModify.NxContactCallbackData>
     {
-        internal ha(NxUserContactModify.NxContactCallbackData* data) : base(null, data) { }
+        internal ContactCallbackDataBase(NxUserContactModify.NxContactCallbackData* data) : base(null, data) { }
     }
 
     /// <summary>
     /// Base of ContactPair: the pair a contact report callback gets, which the SDK owns for the
     /// call.
     /// </summary>
-    public abstract unsafe class hg : NativeValue<NxContactPair>
+    public abstract unsafe class ContactPairBase : NativeValue<NxContactPair>
     {
-        internal hg(NxContactPair* data) : base(null, data) { }
+        internal ContactPairBase(NxContactPair* data) : base(null, data) { }
     }
 
     /// <summary>
     /// Base of ContactStreamIterator: a new native iterator over a contact stream, freed with the
     /// wrapper.
     /// </summary>
-    public abstract unsafe class hf : NativeValue<NxContactStreamIterator>
+    public abstract unsafe class ContactStreamIteratorBase : NativeValue<NxContactStreamIterator>
     {
-        internal hf(uint* stream)
+        internal ContactStreamIteratorBase(uint* stream)
         {
             Module1.NxContactStreamIterator_NxContactStreamIterator(data, stream);
         }

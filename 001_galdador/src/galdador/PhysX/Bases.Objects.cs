@@ -323,25 +323,25 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of ForceFieldShapeGroup.
     /// </summary>
-    public abstract unsafe class ed : NativeObject<NxForceFieldShapeGroup, Scene>
+    public abstract unsafe class ForceFieldShapeGroupBase : NativeObject<NxForceFieldShapeGroup, Scene>
     {
-        internal ed(NxForceFieldShapeGroup* ptr) : base(ptr) { }
+        internal ForceFieldShapeGroupBase(NxForceFieldShapeGroup* ptr) : base(ptr) { }
     }
 
     /// <summary>
     /// A force field shape in its group's list (ForceFieldShapeGroup.First).
     /// </summary>
-    public abstract unsafe class fw : ListedObject<NxForceFieldShape, ForceFieldShapeGroup, fw>
+    public abstract unsafe class ListedForceFieldShape : ListedObject<NxForceFieldShape, ForceFieldShapeGroup, ListedForceFieldShape>
     {
-        internal fw(NxForceFieldShape* ptr) : base(ptr) { }
+        internal ListedForceFieldShape(NxForceFieldShape* ptr) : base(ptr) { }
 
-        internal override ref fw OwnerFirst(ForceFieldShapeGroup owner) { return ref owner.First; }
+        internal override ref ListedForceFieldShape OwnerFirst(ForceFieldShapeGroup owner) { return ref owner.First; }
     }
 
     /// <summary>
     /// Base of ForceFieldShape.
     /// </summary>
-    public abstract unsafe class ForceFieldShapeBase : fw
+    public abstract unsafe class ForceFieldShapeBase : ListedForceFieldShape
     {
         internal ForceFieldShapeBase(NxForceFieldShape* ptr) : base(ptr) { }
     }
@@ -357,25 +357,25 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of SoftBody.
     /// </summary>
-    public abstract unsafe class dx : NativeObject<NxSoftBody, Scene>
+    public abstract unsafe class SoftBodyBase : NativeObject<NxSoftBody, Scene>
     {
-        internal dx(NxSoftBody* ptr) : base(ptr) { }
+        internal SoftBodyBase(NxSoftBody* ptr) : base(ptr) { }
     }
 
     /// <summary>
     /// Base of SceneQuery: the NxSceneQuery its scene created.
     /// </summary>
-    public abstract unsafe class go : NativeObject<NxSceneQuery, Scene>
+    public abstract unsafe class SceneQueryBase : NativeObject<NxSceneQuery, Scene>
     {
-        internal go(NxSceneQuery* ptr) : base(ptr) { }
+        internal SceneQueryBase(NxSceneQuery* ptr) : base(ptr) { }
     }
 
     /// <summary>
     /// Base of SweepQueryHits: the native block that counts the hits.
     /// </summary>
-    public abstract unsafe class gm : NativeObject<NativeSweepQueryHits, SceneQuery>
+    public abstract unsafe class SweepQueryHitsBase : NativeObject<NativeSweepQueryHits, SceneQuery>
     {
-        internal gm() : base(null) { }
+        internal SweepQueryHitsBase() : base(null) { }
     }
 
     #endregion

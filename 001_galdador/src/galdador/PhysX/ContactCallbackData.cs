@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework;
 
 namespace galdador.PhysX {
     //wrapper object for callback based contact modification
-    public class ContactCallbackData : ha {
+    public class ContactCallbackData : ContactCallbackDataBase {
         internal unsafe ContactCallbackData(NxUserContactModify.NxContactCallbackData* data) : base(data) {
         }
 

@@ -8,7 +8,7 @@ namespace galdador.PhysX {
     /// <summary>
     /// A simple struct to provide information about a collision between two shapes.
     /// </summary>
-    public class ContactPair : hg {
+    public class ContactPair : ContactPairBase {
         internal unsafe ContactPair(NxContactPair* data) : base(data) {
         }
 

@@ -11,7 +11,7 @@ namespace galdador.PhysX {
     /// For every contact pair read, we need to test with iter.NextPatch() and on the other hand iter.NextPoint().
     /// For every non zero result, we can iterate over the patches or points.
     /// </summary>
-    public class ContactStreamIterator : hf {
+    public class ContactStreamIterator : ContactStreamIteratorBase {
         internal unsafe ContactStreamIterator(uint* stream) : base(stream) {
         }
 

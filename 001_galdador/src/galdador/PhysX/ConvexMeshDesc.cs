@@ -2,7 +2,7 @@ using System;
 using RVec3 = Microsoft.Xna.Framework.Vector3;
 namespace galdador.PhysX
 {
-    public partial class ConvexMeshDesc : jh
+    public partial class ConvexMeshDesc : ConvexMeshDescBase
     {
         // Pin handles for all pinnable members.
         internal System.Runtime.InteropServices.GCHandle

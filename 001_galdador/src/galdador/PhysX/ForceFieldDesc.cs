@@ -5,7 +5,7 @@ using System.Security;
 using Microsoft.Xna.Framework;
 
 namespace galdador.PhysX {
-    public partial class ForceFieldDesc : ee
+    public partial class ForceFieldDesc : ForceFieldDescBase
     {
         internal Collection<ForceFieldShapeDesc> listIncludeGroupShapes;
         internal Collection<ForceFieldShapeGroup> listShapeGroups;
@@ -23,8 +23,8 @@ namespace galdador.PhysX {
             {
                 // Each list is a view over the native descriptor: include-group shapes at byte
                 // offset 56, shape groups at offset 72.
-                this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*) ((byte*) this.data + 56), new eb(null)));
-                this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ef((NxForceFieldShapeGroupArray*) ((byte*) this.data + 72), new eg(null)));
+                this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ForceFieldShapeDescList((NxForceFieldShapeDescArray*) ((byte*) this.data + 56), new ForceFieldShapeDescFactory(null)));
+                this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ForceFieldShapeGroupList((NxForceFieldShapeGroupArray*) ((byte*) this.data + 72), new ForceFieldShapeGroupFactory(null)));
             }
             catch
             {
@@ -88,7 +88,7 @@ namespace galdador.PhysX {
 
         internal unsafe void InitIncludeGroupShapes(Physics p)
         {
-            this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*) ((byte*) this.data + 56), new eb(p)));
+            this.listIncludeGroupShapes = new Collection<ForceFieldShapeDesc>(new ForceFieldShapeDescList((NxForceFieldShapeDescArray*) ((byte*) this.data + 56), new ForceFieldShapeDescFactory(p)));
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace galdador.PhysX {
 
         internal unsafe void InitShapeGroups(Physics p)
         {
-            this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ef((NxForceFieldShapeGroupArray*) ((byte*) this.data + 72), new eg(p)));
+            this.listShapeGroups = new Collection<ForceFieldShapeGroup>(new ForceFieldShapeGroupList((NxForceFieldShapeGroupArray*) ((byte*) this.data + 72), new ForceFieldShapeGroupFactory(p)));
         }
 
         public unsafe GroupsMask GroupsMask

@@ -111,12 +111,12 @@ namespace galdador.PhysX
     /// The shape descriptors of a force field descriptor (includeGroupShapes) or of a shape group
     /// descriptor (shapes).
     /// </summary>
-    internal unsafe class ea : NativePointerList<ForceFieldShapeDesc>
+    internal unsafe class ForceFieldShapeDescList : NativePointerList<ForceFieldShapeDesc>
     {
         readonly NxForceFieldShapeDescArray* array;
-        readonly eb create;
+        readonly ForceFieldShapeDescFactory create;
 
-        internal ea(NxForceFieldShapeDescArray* array, eb create)
+        internal ForceFieldShapeDescList(NxForceFieldShapeDescArray* array, ForceFieldShapeDescFactory create)
         {
             this.array = array;
             this.create = create;
@@ -132,13 +132,13 @@ namespace galdador.PhysX
     }
 
     /// <summary>
-    /// Wraps the shape descriptors of ea; a convex one finds its mesh through the physics.
+    /// Wraps the shape descriptors of a ForceFieldShapeDescList; a convex one finds its mesh through the physics.
     /// </summary>
-    internal class eb
+    internal class ForceFieldShapeDescFactory
     {
         readonly Physics physics;
 
-        internal eb(Physics physics)
+        internal ForceFieldShapeDescFactory(Physics physics)
         {
             this.physics = physics;
         }
@@ -152,12 +152,12 @@ namespace galdador.PhysX
     /// <summary>
     /// The shape groups of a force field descriptor (shapeGroups).
     /// </summary>
-    internal unsafe class ef : NativePointerList<ForceFieldShapeGroup>
+    internal unsafe class ForceFieldShapeGroupList : NativePointerList<ForceFieldShapeGroup>
     {
         readonly NxForceFieldShapeGroupArray* array;
-        readonly eg create;
+        readonly ForceFieldShapeGroupFactory create;
 
-        internal ef(NxForceFieldShapeGroupArray* array, eg create)
+        internal ForceFieldShapeGroupList(NxForceFieldShapeGroupArray* array, ForceFieldShapeGroupFactory create)
         {
             this.array = array;
             this.create = create;
@@ -175,11 +175,11 @@ namespace galdador.PhysX
     /// <summary>
     /// Finds the wrapper of a shape group through its user data, or wraps it.
     /// </summary>
-    internal class eg
+    internal class ForceFieldShapeGroupFactory
     {
         readonly Physics physics;
 
-        internal eg(Physics physics)
+        internal ForceFieldShapeGroupFactory(Physics physics)
         {
             this.physics = physics;
         }

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace galdador.PhysX
 {
-	public class ForceFieldShapeDesc : dy
+	public class ForceFieldShapeDesc : ForceFieldShapeDescBase
 	{
 		internal unsafe ForceFieldShapeDesc(NxForceFieldShapeDesc* subclassdata) : base(subclassdata)
 		{

@@ -4,9 +4,9 @@ using System.Runtime.InteropServices;
 
 namespace galdador.PhysX
 {
-	public partial class ForceFieldShapeGroup : ed
+	public partial class ForceFieldShapeGroup : ForceFieldShapeGroupBase
 	{
-		internal fw First;
+		internal ListedForceFieldShape First;
 
 		internal unsafe static ForceFieldShapeGroup Wrap(Physics physics, NxForceFieldShapeGroup* ptr)
 		{

@@ -24,7 +24,7 @@ namespace galdador.PhysX {
 		 try {
 			// The shape list wraps the inline array at offset 4, after the int flags at offset 0.
 			// It is created with a null Physics, and InitShapes rebinds it to one.
-			this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*)(4 + (byte*)data), new eb(null)));
+			this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new ForceFieldShapeDescList((NxForceFieldShapeDescArray*)(4 + (byte*)data), new ForceFieldShapeDescFactory(null)));
 		 } catch {
 			// Releases the base part if building the list fails, then rethrows.
 			base.Dispose(true);
@@ -80,7 +80,7 @@ namespace galdador.PhysX {
 	  /// Replaces the current list with one bound to the given Physics over the same native array.
 	  /// </summary>
 	  internal unsafe void InitShapes(Physics p) {
-		 this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new ea((NxForceFieldShapeDescArray*)(4 + (byte*)data), new eb(p)));
+		 this.listShapes = new System.Collections.ObjectModel.Collection<ForceFieldShapeDesc>(new ForceFieldShapeDescList((NxForceFieldShapeDescArray*)(4 + (byte*)data), new ForceFieldShapeDescFactory(p)));
 	  }
 
 	  [MyDocAttr(typeof(NxForceFieldShapeGroupDesc), "flags", false)]

@@ -10,7 +10,7 @@ namespace galdador.PhysX {
     /// When using a SceneQuery object, be sure only to dispose it in the dispose state of the Scene object, that the query resides in.
     /// Also no SceneQuery methods must be called asynchronous but only when simulation is not running.
     /// </summary>
-    public partial class SceneQuery : go {
+    public partial class SceneQuery : SceneQueryBase {
         /// <summary>
         /// reportbackupptr is dereferenced by Report without a null check, so it must point at a
         /// live native report object whenever Report is read. todelete heads a singly linked native

@@ -1,7 +1,7 @@
 using System;
 
 namespace galdador.PhysX {
-    public class SceneQueryDesc : gn
+    public class SceneQueryDesc : SceneQueryDescBase
     {
         internal ISceneQueryReport report;
 

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 namespace galdador.PhysX
 {
     // Token: 0x02000031 RID: 49
-    public class ShapeDesc : ao
+    public class ShapeDesc : ShapeDescBase
     {
         internal CCDSkeleton skelptr;
 

@@ -7,7 +7,7 @@ namespace galdador.PhysX
     /// cannot move, so the raw address kept in data stays valid. Handles are freed by UnpinPinned,
     /// the Unpin methods and Dispose.
     /// </summary>
-    public class SimpleTriangleMesh : jg
+    public class SimpleTriangleMesh : SimpleTriangleMeshBase
     {
         // Pin handles for all pinnable members.
         internal System.Runtime.InteropServices.GCHandle

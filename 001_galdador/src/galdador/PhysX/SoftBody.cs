@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace galdador.PhysX
 {
-	public partial class SoftBody : dx
+	public partial class SoftBody : SoftBodyBase
 	{
 		private void ReleaseUnmanaged()
 		{

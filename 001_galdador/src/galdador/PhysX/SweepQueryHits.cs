@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework;
 namespace galdador.PhysX {
     //object that handles the results of a native NxScene query
     [DefaultMember("Item")]
-    public class SweepQueryHits : gm {
+    public class SweepQueryHits : SweepQueryHitsBase {
         internal unsafe NxSweepQueryHit* items;
         internal unsafe UserDataHolder* userdata;
 
