@@ -20,18 +20,18 @@ internal unsafe partial class Module1
     // column vectors and stores rows; XNA multiplies row vectors, so a matrix is transposed and
     // the translation becomes the fourth row.
 
-    internal static Vector3 afi(NxVec3* v)
+    internal static Vector3 ToXna(NxVec3* v)
     {
         return new Vector3(v->x, v->y, v->z);
     }
 
-    internal static Matrix3 afi(NxMat33* m)
+    internal static Matrix3 ToXna(NxMat33* m)
     {
         float* e = m->m;
         return new Matrix3(e[0], e[3], e[6], e[1], e[4], e[7], e[2], e[5], e[8]);
     }
 
-    internal static Matrix afi(NxMat34* m)
+    internal static Matrix ToXna(NxMat34* m)
     {
         float* e = m->M.m;
         Matrix r = Matrix.Identity;
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
     /// A native copy of s (ANSI, zero-terminated) from the C runtime's heap, or null for null;
     /// the caller frees it with delete.
     /// </summary>
-    internal static sbyte* afh(string s)
+    internal static sbyte* ToNativeString(string s)
     {
         if (s == null)
             return null;
@@ -97,20 +97,21 @@ internal unsafe partial class Module1
     /// The user properties as NXU reads them: "key=value" pairs, each ended by a newline, in one
     /// native string; null for no properties.
     /// </summary>
-    internal static sbyte* ani(Dictionary<string, string> properties)
+    internal static sbyte* ToNativeUserProperties(Dictionary<string, string> properties)
     {
         if (properties == null || properties.Count == 0)
             return null;
         StringBuilder text = new StringBuilder();
         foreach (KeyValuePair<string, string> property in properties)
             text.Append(property.Key).Append('=').Append(property.Value).Append('\n');
-        return afh(text.ToString());
+        return ToNativeString(text.ToString());
     }
 
     /// <summary>
-    /// The user properties NXU hands to a notify, read back into pairs: the reverse of ani.
+    /// The user properties NXU hands to a notify, read back into pairs: the reverse of
+    /// ToNativeUserProperties.
     /// </summary>
-    internal static Dictionary<string, string> toString(giNxuNotify* a, sbyte* userProperties)
+    internal static Dictionary<string, string> ToUserProperties(giNxuNotify* a, sbyte* userProperties)
     {
         Dictionary<string, string> properties = new Dictionary<string, string>();
         if (userProperties == null)
@@ -155,19 +156,19 @@ internal unsafe partial class Module1
         NxFluidEmitterDescArray_assign((NxFluidEmitterDescArray*)((byte*)destination + 336), (NxFluidEmitterDescArray*)((byte*)source + 336));
     }
 
-    internal static NxD6JointDesc* akv(NxD6JointDesc* destination, NxD6JointDesc* source)
+    internal static NxD6JointDesc* CopyD6JointDesc(NxD6JointDesc* destination, NxD6JointDesc* source)
     {
         *destination = *source;
         return destination;
     }
 
-    internal static NxMat34* aga(NxMat34* destination, NxMat34* source)
+    internal static NxMat34* CopyMat34(NxMat34* destination, NxMat34* source)
     {
         *destination = *source;
         return destination;
     }
 
-    internal static NxBoxForceFieldShapeDesc* agr(NxBoxForceFieldShapeDesc* destination, NxBoxForceFieldShapeDesc* source)
+    internal static NxBoxForceFieldShapeDesc* CopyBoxForceFieldShapeDesc(NxBoxForceFieldShapeDesc* destination, NxBoxForceFieldShapeDesc* source)
     {
         *destination = *source;
         return destination;
@@ -176,7 +177,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The convex mesh a convex force field shape descriptor stores, as its 32-bit slot holds it.
     /// </summary>
-    internal static int aoa(ConvexMesh mesh)
+    internal static int ConvexMeshSlot(ConvexMesh mesh)
     {
         return mesh == null ? 0 : (int)mesh.data;
     }
@@ -188,7 +189,7 @@ internal unsafe partial class Module1
     // A glue callback object is the native half's class (its virtual table at 0) with a GCHandle
     // to its managed target at 4: the native constructor sets the first, these set the second.
 
-    internal static giNxErrorStream* amz(giNxErrorStream* a, ErrorStream t)
+    internal static giNxErrorStream* InitErrorStream(giNxErrorStream* a, ErrorStream t)
     {
         giNxErrorStream_giNxErrorStream(a);
         GCHandle g = GCHandle.Alloc(t);
@@ -196,7 +197,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static giSceneQueryReport* aif(giSceneQueryReport* a, ISceneQueryReport t)
+    internal static giSceneQueryReport* InitSceneQueryReport(giSceneQueryReport* a, ISceneQueryReport t)
     {
         giSceneQueryReport_giSceneQueryReport(a);
         GCHandle g = GCHandle.Alloc(t);
@@ -273,7 +274,7 @@ internal unsafe partial class Module1
     /// The GCHandle to the user data of a scene query call, put at the head of the query's
     /// todelete list, which DeleteItems empties when the query goes.
     /// </summary>
-    internal static DeleteItem* aqa(DeleteItem* item, SceneQuery owner, object userData)
+    internal static DeleteItem* AddDeleteItem(DeleteItem* item, SceneQuery owner, object userData)
     {
         item->item = (Int32)((IntPtr)GCHandle.Alloc(userData)).ToPointer();
         item->next = owner.todelete;
@@ -284,7 +285,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Frees a plane array of CullShapes as delete[] does: flags 3 is an array (2) to free (1).
     /// </summary>
-    internal static void apx(NxPlane* planes, uint flags)
+    internal static void DeletePlaneArray(NxPlane* planes, uint flags)
     {
         if ((flags & 1) != 0)
             delete(planes);
@@ -337,9 +338,9 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool OnWheelContact(giNxUserWheelContactModify* a, NxWheelShape* wheel, NxVec3* contactPoint, NxVec3* contactNormal, float* contactPosition, float* normalForce, NxShape* otherShape, ushort* otherShapeMaterialIndex, uint otherShapeFeatureIndex)
     {
-        Vector3 point = afi(contactPoint), normal = afi(contactNormal);
+        Vector3 point = ToXna(contactPoint), normal = ToXna(contactNormal);
         uint materialIndex = *otherShapeMaterialIndex;
-        bool result = atz((kh*)((IntPtr)a + 4)).OnWheelContact(Shape.CastUserDataOrNull(((NxShape*)wheel)->userData) as WheelShape, ref point, ref normal, ref *contactPosition, ref *normalForce, Shape.CastUserDataOrNull(otherShape->userData), ref materialIndex, otherShapeFeatureIndex);
+        bool result = GetWheelContactModifyRoot((WheelContactModifyRoot*)((IntPtr)a + 4)).OnWheelContact(Shape.CastUserDataOrNull(((NxShape*)wheel)->userData) as WheelShape, ref point, ref normal, ref *contactPosition, ref *normalForce, Shape.CastUserDataOrNull(otherShape->userData), ref materialIndex, otherShapeFeatureIndex);
         *contactPoint = ToNx(point);
         *contactNormal = ToNx(normal);
         *otherShapeMaterialIndex = (ushort)materialIndex;
@@ -384,7 +385,7 @@ internal unsafe partial class Module1
     internal static NxScene* PreNotifyScene(giNxuNotify* a, uint index, NxSceneDesc* desc, sbyte* userProperties)
     {
         SceneDesc newDesc = new SceneDesc(desc);
-        Scene scene = NxuTarget(a).PreNotifyScene(index, newDesc, toString(a, userProperties));
+        Scene scene = NxuTarget(a).PreNotifyScene(index, newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
         return scene == null ? null : scene.ptr;
     }
@@ -395,15 +396,15 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool PreNotifySceneInstance(giNxuNotify* a, sbyte* name, sbyte* sceneName, sbyte* userProperties, NxMat34* rootNode, uint depth)
     {
-        Matrix transform = afi(rootNode);
-        bool result = NxuTarget(a).PreNotifySceneInstance(new string(name), new string(sceneName), toString(a, userProperties), ref transform, depth);
+        Matrix transform = ToXna(rootNode);
+        bool result = NxuTarget(a).PreNotifySceneInstance(new string(name), new string(sceneName), ToUserProperties(a, userProperties), ref transform, depth);
         *rootNode = ToNx(transform);
         return result;
     }
 
     internal static void NotifyMaterial(giNxuNotify* a, NxMaterial* material, sbyte* userProperties)
     {
-        NxuTarget(a).NotifyMaterial(new Material(null, material), toString(a, userProperties));
+        NxuTarget(a).NotifyMaterial(new Material(null, material), ToUserProperties(a, userProperties));
     }
 
     /// <summary>
@@ -415,28 +416,28 @@ internal unsafe partial class Module1
         Actor newActor = Actor.CastUserDataOrNull(actor->userData) ?? new Actor(null, actor);
         Dictionary<Shape, Dictionary<string, string>> shapeProperties = new Dictionary<Shape, Dictionary<string, string>>();
         for (int i = 0; i < newActor.Shapes.Count; i++)
-            shapeProperties[newActor.Shapes[i]] = toString(a, shapeUserProperties[i]);
-        NxuTarget(a).NotifyActor(newActor, toString(a, userProperties), shapeProperties);
+            shapeProperties[newActor.Shapes[i]] = ToUserProperties(a, shapeUserProperties[i]);
+        NxuTarget(a).NotifyActor(newActor, ToUserProperties(a, userProperties), shapeProperties);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool PreNotifyFluid(giNxuNotify* a, NxFluidDesc* desc, sbyte* userProperties)
     {
         FluidDesc newDesc = FluidDesc.Wrap(desc);
-        bool result = NxuTarget(a).PreNotifyFluid(newDesc, toString(a, userProperties));
+        bool result = NxuTarget(a).PreNotifyFluid(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
         return result;
     }
 
     internal static void NotifyFluid(giNxuNotify* a, NxFluid* fluid, sbyte* userProperties)
     {
-        NxuTarget(a).NotifyFluid(Fluid.Wrap(fluid), toString(a, userProperties));
+        NxuTarget(a).NotifyFluid(Fluid.Wrap(fluid), ToUserProperties(a, userProperties));
     }
 
     internal static void NotifyFluidFailed(giNxuNotify* a, NxFluidDesc* desc, sbyte* userProperties)
     {
         FluidDesc newDesc = FluidDesc.Wrap(desc);
-        NxuTarget(a).NotifyFluidFailed(newDesc, toString(a, userProperties));
+        NxuTarget(a).NotifyFluidFailed(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
     }
 
@@ -444,20 +445,20 @@ internal unsafe partial class Module1
     internal static bool PreNotifySoftBodyMesh(giNxuNotify* a, NxSoftBodyMeshDesc* desc, sbyte* userProperties)
     {
         SoftBodyMeshDesc newDesc = new SoftBodyMeshDesc(desc);
-        bool result = NxuTarget(a).PreNotifySoftBodyMesh(newDesc, toString(a, userProperties));
+        bool result = NxuTarget(a).PreNotifySoftBodyMesh(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
         return result;
     }
 
     internal static void NotifySoftBodyMesh(giNxuNotify* a, NxSoftBodyMesh* mesh, sbyte* userProperties)
     {
-        NxuTarget(a).NotifySoftBodyMesh(NxuPhysics(a).WrapOrGet(mesh), toString(a, userProperties));
+        NxuTarget(a).NotifySoftBodyMesh(NxuPhysics(a).WrapOrGet(mesh), ToUserProperties(a, userProperties));
     }
 
     internal static void NotifySoftBodyMeshFailed(giNxuNotify* a, NxSoftBodyMeshDesc* desc, sbyte* userProperties)
     {
         SoftBodyMeshDesc newDesc = new SoftBodyMeshDesc(desc);
-        NxuTarget(a).NotifySoftBodyMeshFailed(newDesc, toString(a, userProperties));
+        NxuTarget(a).NotifySoftBodyMeshFailed(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
     }
 
@@ -465,7 +466,7 @@ internal unsafe partial class Module1
     internal static bool PreNotifySoftBody(giNxuNotify* a, NxSoftBodyDesc* desc, sbyte* userProperties)
     {
         SoftBodyDesc newDesc = SoftBodyDesc.Wrap(desc);
-        bool result = NxuTarget(a).PreNotifySoftBody(newDesc, toString(a, userProperties));
+        bool result = NxuTarget(a).PreNotifySoftBody(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
         return result;
     }
@@ -476,13 +477,13 @@ internal unsafe partial class Module1
     internal static void NotifySoftBody(giNxuNotify* a, NxSoftBody* softBody, sbyte* userProperties)
     {
         SoftBody newSoftBody = SoftBody.UserDataTarget(*(void**)((byte*)softBody + 4)) as SoftBody ?? new SoftBody(null, softBody);
-        NxuTarget(a).NotifySoftBody(newSoftBody, toString(a, userProperties));
+        NxuTarget(a).NotifySoftBody(newSoftBody, ToUserProperties(a, userProperties));
     }
 
     internal static void NotifySoftBodyFailed(giNxuNotify* a, NxSoftBodyDesc* desc, sbyte* userProperties)
     {
         SoftBodyDesc newDesc = SoftBodyDesc.Wrap(desc);
-        NxuTarget(a).NotifySoftBodyFailed(newDesc, toString(a, userProperties));
+        NxuTarget(a).NotifySoftBodyFailed(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
     }
 
@@ -490,20 +491,20 @@ internal unsafe partial class Module1
     internal static bool PreNotifySpringAndDamperEffector(giNxuNotify* a, NxSpringAndDamperEffectorDesc* desc, sbyte* userProperties)
     {
         SpringAndDamperEffectorDesc newDesc = SpringAndDamperEffectorDesc.Wrap(desc);
-        bool result = NxuTarget(a).PreNotifySpringAndDamperEffector(newDesc, toString(a, userProperties));
+        bool result = NxuTarget(a).PreNotifySpringAndDamperEffector(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
         return result;
     }
 
     internal static void NotifySpringAndDamperEffector(giNxuNotify* a, NxSpringAndDamperEffector* effector, sbyte* userProperties)
     {
-        NxuTarget(a).NotifySpringAndDamperEffector(SpringAndDamperEffector.Wrap(effector), toString(a, userProperties));
+        NxuTarget(a).NotifySpringAndDamperEffector(SpringAndDamperEffector.Wrap(effector), ToUserProperties(a, userProperties));
     }
 
     internal static void NotifySpringAndDamperEffectorFailed(giNxuNotify* a, NxSpringAndDamperEffectorDesc* desc, sbyte* userProperties)
     {
         SpringAndDamperEffectorDesc newDesc = SpringAndDamperEffectorDesc.Wrap(desc);
-        NxuTarget(a).NotifySpringAndDamperEffectorFailed(newDesc, toString(a, userProperties));
+        NxuTarget(a).NotifySpringAndDamperEffectorFailed(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
     }
 
@@ -511,7 +512,7 @@ internal unsafe partial class Module1
     internal static bool PreNotifyForceField(giNxuNotify* a, NxForceFieldDesc* desc, sbyte* userProperties)
     {
         ForceFieldDesc newDesc = ForceFieldDesc.Wrap(NxuPhysics(a), desc);
-        bool result = NxuTarget(a).PreNotifyForceField(newDesc, toString(a, userProperties));
+        bool result = NxuTarget(a).PreNotifyForceField(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
         return result;
     }
@@ -522,13 +523,13 @@ internal unsafe partial class Module1
     internal static void NotifyForceField(giNxuNotify* a, NxForceField* field, sbyte* userProperties)
     {
         ForceField newField = ForceField.UserDataTarget(*(void**)((byte*)field + 4)) as ForceField ?? new ForceField(field);
-        NxuTarget(a).NotifyForceField(newField, toString(a, userProperties));
+        NxuTarget(a).NotifyForceField(newField, ToUserProperties(a, userProperties));
     }
 
     internal static void NotifyForceFieldFailed(giNxuNotify* a, NxForceFieldDesc* desc, sbyte* userProperties)
     {
         ForceFieldDesc newDesc = ForceFieldDesc.Wrap(NxuPhysics(a), desc);
-        NxuTarget(a).NotifyForceFieldFailed(newDesc, toString(a, userProperties));
+        NxuTarget(a).NotifyForceFieldFailed(newDesc, ToUserProperties(a, userProperties));
         ((IDisposable)newDesc).Dispose();
     }
 
@@ -572,7 +573,7 @@ internal unsafe partial class Module1
     delegate void ActorsHandler(giNxUserNotify* self, NxActor** actors, uint count);
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
     [return: MarshalAs(UnmanagedType.U1)]
-    delegate bool EntityReportHandler(kk* self, uint nbEntities, NxSweepQueryHit* entities);
+    delegate bool EntityReportHandler(SweepEntityReport* self, uint nbEntities, NxSweepQueryHit* entities);
     [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
     delegate void NxuErrorHandler(giNxuErrorReport* self, [MarshalAs(UnmanagedType.U1)] bool isError, sbyte* message);
 
@@ -597,35 +598,35 @@ internal unsafe partial class Module1
 
             new PreNotifySceneHandler(PreNotifyScene),
             new PreNotifySceneInstanceHandler(PreNotifySceneInstance),
-            new NotifySceneHandler((a, i, s, p) => avg(a, i, (NxScene*)s, p)),
-            new NotifySceneHandler((a, i, d, p) => avh(a, i, (NxSceneDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => avi(a, (NxMaterialDesc*)d, p)),
+            new NotifySceneHandler((a, i, s, p) => NotifyScene(a, i, (NxScene*)s, p)),
+            new NotifySceneHandler((a, i, d, p) => NotifySceneFailed(a, i, (NxSceneDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyMaterial(a, (NxMaterialDesc*)d, p)),
             new NotifyHandler((a, o, p) => NotifyMaterial(a, (NxMaterial*)o, p)),
-            new NotifyHandler((a, d, p) => avk(a, (NxMaterialDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => avl(a, (NxJointDesc*)d, p)),
-            new NotifyHandler((a, o, p) => avm(a, (NxJoint*)o, p)),
-            new NotifyHandler((a, d, p) => avn(a, (NxJointDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => avo(a, (NxActorDesc*)d, p)),
+            new NotifyHandler((a, d, p) => NotifyMaterialFailed(a, (NxMaterialDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyJoint(a, (NxJointDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyJoint(a, (NxJoint*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyJointFailed(a, (NxJointDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyActor(a, (NxActorDesc*)d, p)),
             new NotifyActorHandler(NotifyActor),
-            new NotifyHandler((a, d, p) => avq(a, (NxActorDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => avs(a, (NxTriangleMeshDesc*)d, p)),
-            new NotifyHandler((a, o, p) => avt(a, (NxTriangleMesh*)o, p)),
-            new NotifyHandler((a, d, p) => avu(a, (NxTriangleMeshDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => avv(a, (NxConvexMeshDesc*)d, p)),
-            new NotifyHandler((a, o, p) => avw(a, (NxConvexMesh*)o, p)),
-            new NotifyHandler((a, d, p) => avx(a, (NxConvexMeshDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => avy(a, (NxSimpleTriangleMesh*)d, p)),
-            new NotifyHandler((a, o, p) => avz(a, (NxCCDSkeleton*)o, p)),
-            new NotifyHandler((a, d, p) => awa(a, (NxSimpleTriangleMesh*)d, p)),
-            new PreNotifyHandler((a, d, p) => awb(a, (NxHeightFieldDesc*)d, p)),
-            new NotifyHandler((a, o, p) => awc(a, (NxHeightField*)o, p)),
-            new NotifyHandler((a, d, p) => awd(a, (NxHeightFieldDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => awe(a, (NxClothMeshDesc*)d, p)),
-            new NotifyHandler((a, o, p) => awf(a, (NxClothMesh*)o, p)),
-            new NotifyHandler((a, d, p) => awg(a, (NxClothMeshDesc*)d, p)),
-            new PreNotifyHandler((a, d, p) => awh(a, (NxClothDesc*)d, p)),
-            new NotifyHandler((a, o, p) => awi(a, (NxCloth*)o, p)),
-            new NotifyHandler((a, d, p) => awj(a, (NxClothDesc*)d, p)),
+            new NotifyHandler((a, d, p) => NotifyActorFailed(a, (NxActorDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyTriangleMesh(a, (NxTriangleMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyTriangleMesh(a, (NxTriangleMesh*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyTriangleMeshFailed(a, (NxTriangleMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyConvexMesh(a, (NxConvexMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyConvexMesh(a, (NxConvexMesh*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyConvexMeshFailed(a, (NxConvexMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyCCDSkeleton(a, (NxSimpleTriangleMesh*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyCCDSkeleton(a, (NxCCDSkeleton*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyCCDSkeletonFailed(a, (NxSimpleTriangleMesh*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyHeightField(a, (NxHeightFieldDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyHeightField(a, (NxHeightField*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyHeightFieldFailed(a, (NxHeightFieldDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyClothMesh(a, (NxClothMeshDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyClothMesh(a, (NxClothMesh*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyClothMeshFailed(a, (NxClothMeshDesc*)d, p)),
+            new PreNotifyHandler((a, d, p) => PreNotifyCloth(a, (NxClothDesc*)d, p)),
+            new NotifyHandler((a, o, p) => NotifyCloth(a, (NxCloth*)o, p)),
+            new NotifyHandler((a, d, p) => NotifyClothFailed(a, (NxClothDesc*)d, p)),
             new PreNotifyHandler((a, d, p) => PreNotifyFluid(a, (NxFluidDesc*)d, p)),
             new NotifyHandler((a, o, p) => NotifyFluid(a, (NxFluid*)o, p)),
             new NotifyHandler((a, d, p) => NotifyFluidFailed(a, (NxFluidDesc*)d, p)),
@@ -641,30 +642,31 @@ internal unsafe partial class Module1
             new PreNotifyHandler((a, d, p) => PreNotifyForceField(a, (NxForceFieldDesc*)d, p)),
             new NotifyHandler((a, o, p) => NotifyForceField(a, (NxForceField*)o, p)),
             new NotifyHandler((a, d, p) => NotifyForceFieldFailed(a, (NxForceFieldDesc*)d, p)),
-            new NotifySaveActorHandler(avr),
+            new NotifySaveActorHandler(NotifySaveActor),
 
             new WheelContactHandler(OnWheelContact),
             new ControllerHitHandler((a, h) => OnShapeHit(a, (NxControllerShapeHit*)h)),
             new ControllerHitHandler((a, h) => OnControllerHit(a, (NxControllersHit*)h)),
             new StoreBufferHandler(StoreBuffer),
-            new ActorsHandler(atb),
-            new ActorsHandler(atd),
-            new EntityReportHandler(aue),
-            new NxuErrorHandler(auk),
+            new ActorsHandler(OnWake),
+            new ActorsHandler(OnSleep),
+            new EntityReportHandler(OnEntityReport),
+            new NxuErrorHandler(ReportNxuError),
         };
         IntPtr[] table = Array.ConvertAll(handlers, Marshal.GetFunctionPointerForDelegate);
         giSetCallbacks(table, (uint)table.Length);
         callbacks = handlers;
     }
 
-    // The handlers' addresses for the glue classes of the native half, which calls each as a
-    // member function of its glue class (thiscall, the glue object first). In the table's order:
-    // the error stream's reportError, reportAssertViolation and print; NXU notify's 46 methods in
-    // NxuNotify's declaration order, then its notifySaveActor (avr); the wheel contact modify's
+    // The handlers' addresses for the glue classes of the native half, which calls each as a member
+    // function of its glue class (thiscall, the glue object first). In the table's order: the error
+    // stream's reportError, reportAssertViolation and print; NXU notify's 46 methods in NxuNotify's
+    // declaration order, then its notifySaveActor (NotifySaveActor); the wheel contact modify's
     // onWheelContact; the controller hit report's onShapeHit and onControllerHit; the stream's
     // storeBuffer (its other store methods pass their bytes on to it); the user notify's onWake
-    // (atb) and onSleep (atd); the sweep entity report's onEvent (aue); and the NXU error
-    // report's (auk). The scene query report has none: ISceneQueryReport declares no method.
+    // (OnWake) and onSleep (OnSleep); the sweep entity report's onEvent (OnEntityReport); and the
+    // NXU error report's (ReportNxuError). The scene query report has none: ISceneQueryReport
+    // declares no method.
     [DllImport("PhysXWrapper", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern void giSetCallbacks(IntPtr[] table, uint count);
 

@@ -104,28 +104,28 @@ public unsafe struct NativeDebugTriangleArray
 
 /// <summary>gcroot&lt;IUserNotify&gt;.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-public struct ka { }
+public struct UserNotifyRoot { }
 
 /// <summary>gcroot&lt;IUserWheelContactModify&gt;.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-public struct kh { }
+public struct WheelContactModifyRoot { }
 
 /// <summary>gcroot&lt;IUserEntityReport&lt;SweepQueryHit&gt;&gt;.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-public struct km { }
+public struct EntityReportRoot { }
 
 /// <summary>The sweep entity report: its virtual table, then the gcroot at 4.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
-public struct kk { }
+public struct SweepEntityReport { }
 
 /// <summary>gcroot&lt;Actor&gt;.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-public struct bd { }
+public struct ActorRoot { }
 
 /// <summary>A gcroot freed and deleted as one.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-public struct ga { }
+public struct DeletableRoot { }
 
 /// <summary>A borrowed array of actors: items at 0, count at 4.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
-public struct jw { }
+public struct ActorArray { }

@@ -11,7 +11,7 @@ namespace galdador.PhysX
 		/// <summary>
 		/// The native count is unsigned, and the base list takes it as an int.
 		/// </summary>
-		internal unsafe ActiveTransforms(NxActiveTransform* ats, uint atc): base(ats,(int)atc)
+		internal unsafe ActiveTransforms(NxActiveTransform* transforms, uint count): base(transforms,(int)count)
 		{}
 		
 		[HandleProcessCorruptedStateExceptions]

@@ -204,7 +204,7 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public bool Connect(string Host, int Port)
         {
-            sbyte* host = Module1.afh(Host);
+            sbyte* host = Module1.ToNativeString(Host);
             try
             {
                 Module1.NxRemoteDebugger_connect(ptr, host, (uint)Port, 0xffffffff);

@@ -107,7 +107,7 @@ namespace galdador.PhysX{
 				// and angular velocity 76..87. Single 4-byte fields then run from 88 to 132, with
 				// the flags word at 108. Moving one offset out of step with the native struct
 				// misreads every field that depends on it.
-				return Module1.afi((NxMat34*)data);
+				return Module1.ToXna((NxMat34*)data);
 			}
 		}
 
@@ -117,7 +117,7 @@ namespace galdador.PhysX{
 		public Vector3 MassSpaceInertia{
 			get{
 				// This is a read-only value copy of the three floats at 48..59.
-				return Module1.afi( (NxVec3*)((byte*)data + 48) );
+				return Module1.ToXna( (NxVec3*)((byte*)data + 48) );
 			}
 		}
 
@@ -139,7 +139,7 @@ namespace galdador.PhysX{
 		/// </summary>
 		public Vector3 LinearVelocity{
 			get{
-				return Module1.afi( (NxVec3*)((byte*)data + 64) );
+				return Module1.ToXna( (NxVec3*)((byte*)data + 64) );
 			}
 		}
 
@@ -148,7 +148,7 @@ namespace galdador.PhysX{
 		/// </summary>
 		public Vector3 AngularVelocity{
 			get{
-				return Module1.afi( (NxVec3*)((byte*)data + 76) );
+				return Module1.ToXna( (NxVec3*)((byte*)data + 76) );
 			}
 		}
 

@@ -29,13 +29,13 @@ namespace galdador.PhysX
 		{
 			// Copy and CopyFrom make the same native call and return this, so calls can be
 			// chained.
-			Module1.agr((NxBoxForceFieldShapeDesc*)base.data, (NxBoxForceFieldShapeDesc*)From.data);
+			Module1.CopyBoxForceFieldShapeDesc((NxBoxForceFieldShapeDesc*)base.data, (NxBoxForceFieldShapeDesc*)From.data);
 			return this;
 		}
 
 		public unsafe BoxForceFieldShapeDesc CopyFrom(BoxForceFieldShapeDesc From)
 		{
-			Module1.agr((NxBoxForceFieldShapeDesc*)base.data, (NxBoxForceFieldShapeDesc*)From.data);
+			Module1.CopyBoxForceFieldShapeDesc((NxBoxForceFieldShapeDesc*)base.data, (NxBoxForceFieldShapeDesc*)From.data);
 			return this;
 		}
 
@@ -53,7 +53,7 @@ namespace galdador.PhysX
 			{
 				// The box dimensions sit at byte 64, after the 48-byte pose at 8, the int at 56
 				// and the int at 60. This property has no setter.
-				return Module1.afi((NxVec3*)((byte*)base.data + 64));
+				return Module1.ToXna((NxVec3*)((byte*)base.data + 64));
 			}
 		}
 

@@ -34,11 +34,11 @@ namespace galdador.PhysX
 		public unsafe CapsuleForceFieldShapeDesc CopyFrom(CapsuleForceFieldShapeDesc From)
 		{
 			// The copy goes field by field from byte 4 upward, so the word at byte 0 is never
-			// copied. The pose at 8 through 55 is copied through aga.
+			// copied. The pose at 8 through 55 is copied through CopyMat34.
 			NxCapsuleForceFieldShapeDesc* ptr = (NxCapsuleForceFieldShapeDesc*)From.data;
 			NxCapsuleForceFieldShapeDesc* ptr2 = (NxCapsuleForceFieldShapeDesc*)base.data;
 			*(int*)((byte*)ptr2 + 4) = *(int*)((byte*)ptr + 4);
-			Module1.aga((NxMat34*)((byte*)ptr2 + 8), (NxMat34*)((byte*)ptr + 8));
+			Module1.CopyMat34((NxMat34*)((byte*)ptr2 + 8), (NxMat34*)((byte*)ptr + 8));
 			*(int*)((byte*)ptr2 + 56) = *(int*)((byte*)ptr + 56);
 			*(int*)((byte*)ptr2 + 60) = *(int*)((byte*)ptr + 60);
 			*(float*)((byte*)ptr2 + 64) = *(float*)((byte*)ptr + 64);

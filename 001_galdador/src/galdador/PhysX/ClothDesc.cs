@@ -222,7 +222,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.afi((NxMat34*)((byte*)data + 4));
+                return Module1.ToXna((NxMat34*)((byte*)data + 4));
             }
         }
         [MyDocAttr(typeof(NxClothDesc), "thickness")]
@@ -411,7 +411,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.afi((NxVec3*)((byte*)data + 112));
+                return Module1.ToXna((NxVec3*)((byte*)data + 112));
             }
         }
         // FIELD-READONLY(NxVec3 windAcceleration)
@@ -420,7 +420,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.afi((NxVec3*)((byte*)data + 124));
+                return Module1.ToXna((NxVec3*)((byte*)data + 124));
             }
         }
         [MyDocAttr(typeof(NxClothDesc), "wakeUpCounter")]
@@ -493,7 +493,7 @@ namespace galdador.PhysX
             get
             {
                 NxBounds3* bounds = (NxBounds3*)((byte*)data + 236);
-                return new BoundingBox(Module1.afi((NxVec3*)bounds), Module1.afi((NxVec3*)((byte*)bounds + 12)));
+                return new BoundingBox(Module1.ToXna((NxVec3*)bounds), Module1.ToXna((NxVec3*)((byte*)bounds + 12)));
 
             }
         }

@@ -39,7 +39,7 @@ namespace galdador.PhysX {
         public unsafe Vector3 Error {
             // Error, Target and the local positions and orientations are read-only. Each read
             // builds a new Vector3, so changing the returned value does not affect the contact.
-            get { return Module1.afi(&((NxUserContactModify.NxContactCallbackData*)data)->error); }
+            get { return Module1.ToXna(&((NxUserContactModify.NxContactCallbackData*)data)->error); }
         }
         /// <summary>
         /// Specifies where the two shapes should be after resolving the error. 
@@ -47,21 +47,21 @@ namespace galdador.PhysX {
         /// </summary>
         [MyDocAttr(typeof(NxUserContactModify.NxContactCallbackData), "target", false)]
         public unsafe Vector3 Target {
-            get { return Module1.afi(&((NxUserContactModify.NxContactCallbackData*)data)->target); }
+            get { return Module1.ToXna(&((NxUserContactModify.NxContactCallbackData*)data)->target); }
         }
         /// <summary>
         /// Specifies the contact point in shape 0's local frame of reference.
         /// </summary>
         [MyDocAttr(typeof(NxUserContactModify.NxContactCallbackData), "localpos0", false)]
         public unsafe Vector3 LocalPosition0 {
-            get { return Module1.afi(&((NxUserContactModify.NxContactCallbackData*)data)->localpos0); }
+            get { return Module1.ToXna(&((NxUserContactModify.NxContactCallbackData*)data)->localpos0); }
         }
         /// <summary>
         /// Specifies the contact point in shape 1's local frame of reference.
         /// </summary>
         [MyDocAttr(typeof(NxUserContactModify.NxContactCallbackData), "localpos1", false)]
         public unsafe Vector3 LocalPosition1 {
-            get { return Module1.afi(&((NxUserContactModify.NxContactCallbackData*)data)->localpos1); }
+            get { return Module1.ToXna(&((NxUserContactModify.NxContactCallbackData*)data)->localpos1); }
         }
         /// <summary>
         /// Specifies how the contact manifold is oriented relative to shape 0's pose.

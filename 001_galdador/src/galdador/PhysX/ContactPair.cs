@@ -57,14 +57,14 @@ namespace galdador.PhysX {
         public unsafe Vector3 SumNormalForce {
             // SumNormalForce at byte 12 and SumFrictionForce at byte 24 are 12 bytes apart, one
             // three-float vector each.
-            get { return Module1.afi((NxVec3*)((byte*)data + 12)); }
+            get { return Module1.ToXna((NxVec3*)((byte*)data + 12)); }
         }
 
         /// <summary>
         /// This holds the combined friction force that has been applied over the timestep. Make sure the pair is actually a valid pair before accessing this.
         /// </summary>
         public unsafe Vector3 SumFrictionForce {
-            get { return Module1.afi((NxVec3*)((byte*)data + 24)); }
+            get { return Module1.ToXna((NxVec3*)((byte*)data + 24)); }
         }
 
         /// <summary>

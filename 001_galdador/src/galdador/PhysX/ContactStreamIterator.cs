@@ -123,14 +123,14 @@ namespace galdador.PhysX {
         public unsafe Vector3 PatchNormal {
             // Each read returns a copy, and later iterator moves do not update a value already
             // read.
-            get { return Module1.afi(__Ext__.NxContactStreamIterator_getPatchNormal(data)); }
+            get { return Module1.ToXna(__Ext__.NxContactStreamIterator_getPatchNormal(data)); }
         }
 
         /// <summary>
         /// The point from the NxContactStreamIterator parameter struct. This contains the contact point in world space.
         /// </summary>
         public unsafe Vector3 Point {
-            get { return Module1.afi(__Ext__.NxContactStreamIterator_getPoint(data)); }
+            get { return Module1.ToXna(__Ext__.NxContactStreamIterator_getPoint(data)); }
         }
 
         /// <summary>

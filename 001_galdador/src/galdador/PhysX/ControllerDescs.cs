@@ -119,7 +119,7 @@ namespace galdador.PhysX
         {
             // Get-only, and it returns a copy. Changing the returned Vector3 leaves the descriptor
             // untouched, so there is no way to set the extents from here.
-            get { return Module1.afi(&data->extents); }
+            get { return Module1.ToXna(&data->extents); }
         }
 
         /// <summary>

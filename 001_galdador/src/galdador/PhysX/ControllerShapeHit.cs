@@ -33,7 +33,7 @@ namespace galdador.PhysX
         public Vector3 WorldNormal
         {
             // Returns a copy. Editing the Vector3 does not change the hit data.
-            get { return Module1.afi(&data->worldNormal); }
+            get { return Module1.ToXna(&data->worldNormal); }
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace galdador.PhysX
         public Vector3 Direction
         {
             // Returns a copy of the native direction.
-            get { return Module1.afi(&data->dir); }
+            get { return Module1.ToXna(&data->dir); }
         }
 
         /// <summary>

@@ -37,15 +37,15 @@ namespace galdador.PhysX
 			NxConvexForceFieldShapeDesc* ptr = (NxConvexForceFieldShapeDesc*)From.data;
 			NxConvexForceFieldShapeDesc* ptr2 = (NxConvexForceFieldShapeDesc*)base.data;
 			*(int*)((byte*)ptr2 + 4) = *(int*)((byte*)ptr + 4);
-			Module1.aga((NxMat34*)((byte*)ptr2 + 8), (NxMat34*)((byte*)ptr + 8));
+			Module1.CopyMat34((NxMat34*)((byte*)ptr2 + 8), (NxMat34*)((byte*)ptr + 8));
 			*(int*)((byte*)ptr2 + 56) = *(int*)((byte*)ptr + 56);
 			*(int*)((byte*)ptr2 + 60) = *(int*)((byte*)ptr + 60);
 			*(int*)((byte*)ptr2 + 64) = *(int*)((byte*)ptr + 64);
-			// The raw int at 64 copied above is replaced here by aoa of the source's mesh. This
-			// keeps the managed reference and the native field in step.
+			// The raw int at 64 copied above is replaced here by ConvexMeshSlot of the source's
+			// mesh. This keeps the managed reference and the native field in step.
 			ConvexMesh convexmesh = From.convexmesh;
 			this.convexmesh = convexmesh;
-			*(int*)((byte*)base.data + 64) = Module1.aoa(convexmesh);
+			*(int*)((byte*)base.data + 64) = Module1.ConvexMeshSlot(convexmesh);
 			return this;
 		}
 
@@ -60,7 +60,7 @@ namespace galdador.PhysX
 			// as they were.
 			ConvexMesh convexmesh = other.convexmesh;
 			this.convexmesh = convexmesh;
-			*(int*)((byte*)base.data + 64) = Module1.aoa(convexmesh);
+			*(int*)((byte*)base.data + 64) = Module1.ConvexMeshSlot(convexmesh);
 		}
 
 		public unsafe ConvexMesh ConvexMesh
@@ -74,7 +74,7 @@ namespace galdador.PhysX
 				// The managed reference and the native int at 64 are always set together, from the
 				// same value.
 				this.convexmesh = value;
-				*(int*)((byte*)base.data + 64) = Module1.aoa(value);
+				*(int*)((byte*)base.data + 64) = Module1.ConvexMeshSlot(value);
 			}
 		}
 

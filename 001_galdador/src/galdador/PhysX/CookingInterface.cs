@@ -21,7 +21,7 @@ namespace galdador.PhysX
             try
             {
                 // A null allocation leaves errorstr null instead of throwing.
-                errorstr = (_errorstr == null) ? null : Module1.amz(_errorstr, new ErrorStream());
+                errorstr = (_errorstr == null) ? null : Module1.InitErrorStream(_errorstr, new ErrorStream());
             }
             catch
             {

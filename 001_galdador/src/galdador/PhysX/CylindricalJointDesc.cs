@@ -35,7 +35,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe CylindricalJointDesc Copy(CylindricalJointDesc From)
         {
-            Module1.aur(data, From.data);
+            Module1.CopyCylindricalJointDesc(data, From.data);
             return this;
         }
 

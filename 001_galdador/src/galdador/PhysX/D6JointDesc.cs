@@ -48,7 +48,7 @@ namespace galdador.PhysX
         {
             // From is dereferenced, so it must not be null. This instance is returned rather than
             // a new one, so the call can be chained.
-            Module1.akv(data, From.data);
+            Module1.CopyD6JointDesc(data, From.data);
             return this;
         }
 
@@ -385,7 +385,7 @@ namespace galdador.PhysX
         /// Drive position.
         /// </summary>
         [MyDocAttr(typeof(NxJointDesc), "drivePosition", false)]
-        public unsafe RVec3 DrivePosition { get { return Module1.afi(&data->drivePosition); } }
+        public unsafe RVec3 DrivePosition { get { return Module1.ToXna(&data->drivePosition); } }
         /// <summary>
         /// Drive orientation.
         /// </summary>
@@ -410,12 +410,12 @@ namespace galdador.PhysX
         /// Drive linear velocity.
         /// </summary>
         [MyDocAttr(typeof(NxJointDesc), "driveLinearVelocity", false)]
-        public unsafe RVec3 DriveLinearVelocity { get { return Module1.afi(&data->driveLinearVelocity); } }
+        public unsafe RVec3 DriveLinearVelocity { get { return Module1.ToXna(&data->driveLinearVelocity); } }
         /// <summary>
         /// Drive angular velocity.
         /// </summary>
         [MyDocAttr(typeof(NxJointDesc), "driveAngularVelocity", false)]
-        public unsafe RVec3 DriveAngularVelocity { get { return Module1.afi(&data->driveAngularVelocity); } }
+        public unsafe RVec3 DriveAngularVelocity { get { return Module1.ToXna(&data->driveAngularVelocity); } }
         
         /// <summary>
         /// Joint projection mode.

@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe FixedJointDesc Copy(FixedJointDesc From)
         {
-            Module1.aut(data, From.data);
+            Module1.CopyFixedJointDesc(data, From.data);
             return this;
         }
 

@@ -464,7 +464,7 @@ public unsafe partial class FluidDesc : DisposableObject
 		{
 			// Read-only: the Vector3 returned is a value copy, so changing it does not write back
 			// to the descriptor.
-			return Module1.afi(((NxVec3*)((byte*)data + 116)));
+			return Module1.ToXna(((NxVec3*)((byte*)data + 116)));
 		}
 	}
 	[MyDocAttr(typeof(NxFluidDesc), "projectionPlane", false)]
@@ -480,7 +480,7 @@ public unsafe partial class FluidDesc : DisposableObject
 			NxPlane* value = ((NxPlane*)((byte*)data + 128));
 			// Built from the normal and d stored at byte 128; the Plane is a copy, so edits to it
 			// are not written back.
-			return new Microsoft.Xna.Framework.Plane(Module1.afi(&((NxPlane*)value)->normal), ((NxPlane*)value)->d);
+			return new Microsoft.Xna.Framework.Plane(Module1.ToXna(&((NxPlane*)value)->normal), ((NxPlane*)value)->d);
 		}
 	}
 	[MyDocAttr(typeof(NxFluidDesc), "collisionMethod", false)]

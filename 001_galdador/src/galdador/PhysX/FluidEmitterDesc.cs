@@ -49,7 +49,7 @@ namespace galdador.PhysX
             {
                 // The native pose is converted to an XNA Matrix, so the result is a copy and
                 // changing it leaves the descriptor unchanged.
-                return Module1.afi(&data->relPose);
+                return Module1.ToXna(&data->relPose);
             }
         }
 
@@ -177,7 +177,7 @@ namespace galdador.PhysX
             get
             {
                 // Returned as a copy, so changes to the vector do not reach the descriptor.
-                return Module1.afi(&data->randomPos);
+                return Module1.ToXna(&data->randomPos);
             }
         }
 

@@ -154,7 +154,7 @@ namespace galdador.PhysX {
         /// </summary>
         [MyDocAttr(typeof(NxForceFieldDesc), "pose", false)]
         public unsafe Matrix Pose =>
-            Module1.afi((NxMat34*) this.data);
+            Module1.ToXna((NxMat34*) this.data);
 
         [MyDocAttr(typeof(NxForceFieldDesc), "coordinates", false)]
         public unsafe ForceFieldCoordinates Coordinates

@@ -29,11 +29,11 @@ namespace galdador.PhysX
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "constant", false)]
         public unsafe Vector3 Constant { get { unsafe { return *((Vector3*)(data)); } } }
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "positionMultiplier", false)]
-        public unsafe Matrix3 PositionMultiplier { get { return Module1.afi((NxMat33*)(data + 0x0c)); } }
+        public unsafe Matrix3 PositionMultiplier { get { return Module1.ToXna((NxMat33*)(data + 0x0c)); } }
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "positionTarget", false)]
         public unsafe Vector3 PositionTarget { get { unsafe { return Helper.ReinterpretCast<Vector3>(data, 0x30); } } }
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "velocityMultiplier", false)]
-        public unsafe Matrix3 VelocityMultiplier { get { unsafe { return Module1.afi((NxMat33*)(data + 0x3c)); } } }
+        public unsafe Matrix3 VelocityMultiplier { get { unsafe { return Module1.ToXna((NxMat33*)(data + 0x3c)); } } }
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "velocityTarget", false)]
         public unsafe Vector3 VelocityTarget { get { unsafe { return *(Vector3*)(data + 96); } } }
         [MyDocAttr(typeof(NxForceFieldLinearKernelDesc), "torusRadius", false)]

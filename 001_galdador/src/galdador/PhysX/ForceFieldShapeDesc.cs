@@ -36,7 +36,7 @@ namespace galdador.PhysX
 			{
 				// The pose matrix starts at byte 8 of the native descriptor. The subclass copy
 				// methods move it as one block from 8 up to 56.
-				return Module1.afi((NxMat34*)((byte*)this.data + 8));
+				return Module1.ToXna((NxMat34*)((byte*)this.data + 8));
 			}
 		}
 

@@ -38,9 +38,9 @@ namespace galdador.PhysX
 			{
 				try
 				{
-					// bko runs before base.Dispose(true), and the finally makes the base dispose
-					// run even if bko throws.
-					this.bko();
+					// DisposeShapes runs before base.Dispose(true), and the finally makes the base
+					// dispose run even if DisposeShapes throws.
+					this.DisposeShapes();
 				}
 				finally
 				{

@@ -240,16 +240,16 @@ namespace galdador.PhysX
 			{
 				// Vector3 is a struct, so these getters return copies and data cannot be changed
 				// through them.
-				get { return Module1.afi(&data->localNormal + idx); }
+				get { return Module1.ToXna(&data->localNormal + idx); }
 			}
 
 			public unsafe Vector3 LocalAxis
 			{
-				get { return Module1.afi(&data->localAxis + idx); }
+				get { return Module1.ToXna(&data->localAxis + idx); }
 			}
 			public unsafe Vector3 LocalAnchor
 			{
-				get { return Module1.afi(&data->localAnchor + idx); }
+				get { return Module1.ToXna(&data->localAnchor + idx); }
 			}
 		}
 		/// <summary>

@@ -21,7 +21,7 @@ namespace galdador.PhysX
 
             internal unsafe LimitPlane(NxVec3* normal, float distance, float restitution)
             {
-                var __normal = Module1.afi(normal);
+                var __normal = Module1.ToXna(normal);
                 this.normal = __normal;
                 this.distance = distance;
                 this.restitution = restitution;

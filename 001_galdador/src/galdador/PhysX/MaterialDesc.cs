@@ -140,7 +140,7 @@ namespace galdador.PhysX
 		/// </summary>
 		public Vector3 DirectionOfAnisotropy
 		{
-			get { return Module1.afi((NxVec3*)((byte*)data + 20)); }
+			get { return Module1.ToXna((NxVec3*)((byte*)data + 20)); }
 		}
 
 		public MaterialFlags Flags

@@ -392,17 +392,17 @@ namespace galdador.PhysX
 
 		public unsafe Matrix GlobalPose
 		{
-			get { return Module1.afi(&data->GlobalPose); }
+			get { return Module1.ToXna(&data->GlobalPose); }
 		}
 
 		public unsafe Matrix3 GlobalOrientation
 		{
-			get { return Module1.afi(&data->GlobalOrientation); }
+			get { return Module1.ToXna(&data->GlobalOrientation); }
 		}
 
 		public unsafe Vector3 GlobalPosition
 		{
-			get { return Module1.afi(&data->GlobalPosition); }
+			get { return Module1.ToXna(&data->GlobalPosition); }
 		}
 
 		public unsafe BodyDesc Body
@@ -515,7 +515,7 @@ namespace galdador.PhysX
 
 		public unsafe Matrix Actor2World
 		{
-			get { return Module1.afi(&data->actor2World); }
+			get { return Module1.ToXna(&data->actor2World); }
 		}
 
 		internal static unsafe ActiveTransform Cast(NxActiveTransform* ptr)

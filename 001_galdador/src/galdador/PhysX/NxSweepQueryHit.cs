@@ -77,7 +77,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.afi(&data->point);
+                return Module1.ToXna(&data->point);
             }
         }
 
@@ -89,7 +89,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.afi(&data->normal);
+                return Module1.ToXna(&data->normal);
             }
         }
 
@@ -165,8 +165,8 @@ namespace galdador.PhysX
             NxShape* shape = data->shape;
             // A hit with no shape yields a null Shape instead of dereferencing the pointer.
             Shape = ( shape == null ) ? null : Shape.CastUserDataOrNull(shape->userData);
-            WorldImpact = Module1.afi(&data->worldImpact);
-            WorldNormal = Module1.afi(&data->worldNormal);
+            WorldImpact = Module1.ToXna(&data->worldImpact);
+            WorldNormal = Module1.ToXna(&data->worldNormal);
             FaceID = (uint)data->faceID;
             InternalFaceID = (uint)data->internalFaceID;
             Distance = data->distance;

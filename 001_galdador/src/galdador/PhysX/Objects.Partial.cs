@@ -38,7 +38,7 @@ namespace galdador.PhysX
         public static unsafe Physics Create(ErrorStream ErrorStream)
         {
             Module1.RegisterCallbacks();
-            giNxErrorStream* stream = Module1.amz((giNxErrorStream*)Module1.@new((uint)sizeof(giNxErrorStream)), ErrorStream);
+            giNxErrorStream* stream = Module1.InitErrorStream((giNxErrorStream*)Module1.@new((uint)sizeof(giNxErrorStream)), ErrorStream);
             if (userAllocator == null)
                 userAllocator = Module1.GetUserAllocator();
             NxPhysicsSDKDesc desc;
@@ -55,7 +55,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PhysicsCollection ExtractCollection(string CollectionID, NxuNotify Notify)
         {
-            sbyte* CollectionID_ptr = Module1.afh(CollectionID);
+            sbyte* CollectionID_ptr = Module1.ToNativeString(CollectionID);
             giNxuNotify* notify = Module1.NewNxuNotify(Notify, this);
             NXU.NxuPhysicsCollection* collection = Module1.NXU_extractCollectionSDK(ptr, CollectionID_ptr, (NXU_userNotify*)notify);
             Module1.DeleteNxuNotify(notify);
@@ -69,7 +69,7 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool CoreDump(string Filename, NXUFileTypes Type, [MarshalAs(UnmanagedType.U1)] bool SaveDefaults, [MarshalAs(UnmanagedType.U1)] bool Cook, NxuNotify Notify)
         {
-            sbyte* Filename_ptr = Module1.afh(Filename);
+            sbyte* Filename_ptr = Module1.ToNativeString(Filename);
             giNxuNotify* notify = Module1.NewNxuNotify(Notify, this);
             bool result = Module1.NXU_coreDump(ptr, Filename_ptr, (NXU.NXU_FileType)Type, SaveDefaults, Cook, (NXU_userNotify*)notify);
             Module1.DeleteNxuNotify(notify);
@@ -174,7 +174,7 @@ namespace galdador.PhysX
                 {
                     callback = (giNxUserWheelContactModify*)Module1.@new((uint)sizeof(giNxUserWheelContactModify));
                     Module1.giNxUserWheelContactModify_giNxUserWheelContactModify(callback);
-                    Module1.atw((kh*)((byte*)callback + 4), value);
+                    Module1.AllocWheelContactModifyRoot((WheelContactModifyRoot*)((byte*)callback + 4), value);
                 }
                 if (ptr != null)
                     Module1.NxWheelShape_setUserWheelContactModify(ptr, (NxUserWheelContactModify*)callback);
@@ -195,7 +195,7 @@ namespace galdador.PhysX
             {
                 if (ptr != null)
                     Module1.NxWheelShape_setUserWheelContactModify(ptr, null);
-                Module1.atx((kh*)((byte*)p + 4));
+                Module1.FreeWheelContactModifyRoot((WheelContactModifyRoot*)((byte*)p + 4));
                 Module1.@delete(p);
             }
         }
@@ -289,8 +289,8 @@ namespace galdador.PhysX
                 float mass;
                 Module1.NxTriangleMesh_getMassInformation(mesh, &mass, &inertia, &center);
                 m = mass;
-                li = Module1.afi(&inertia);
-                lcom = Module1.afi(&center);
+                li = Module1.ToXna(&inertia);
+                lcom = Module1.ToXna(&center);
             }
         }
     }
@@ -312,8 +312,8 @@ namespace galdador.PhysX
                 float mass;
                 Module1.NxConvexMesh_getMassInformation(mesh, &mass, &inertia, &center);
                 m = mass;
-                li = Module1.afi(&inertia);
-                lcom = Module1.afi(&center);
+                li = Module1.ToXna(&inertia);
+                lcom = Module1.ToXna(&center);
             }
         }
     }
@@ -467,7 +467,7 @@ namespace galdador.PhysX
             }
         }
 
-        void bju()
+        void DeleteProxyObjects()
         {
             if (proxyGroupsMask != null)
                 proxyGroupsMask.DeleteSelf();
@@ -602,7 +602,7 @@ namespace galdador.PhysX
             return new ListWithCount<ForceFieldShapeGroup>(groups);
         }
 
-        void bko()
+        void DisposeShapes()
         {
             while (First != null)
                 First.Dispose();

@@ -16,8 +16,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddEntireScene(Scene Scene, Dictionary<string, string> UserProperties, string SceneID, NxuNotify Notify)
         {
-            sbyte* SceneID_ptr = Module1.afh(SceneID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* SceneID_ptr = Module1.ToNativeString(SceneID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             giNxuNotify* notify = Module1.NewNxuNotify(Notify, Scene.Owner);
             bool flag = Module1.NXU_importScene(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr, (NXU_userNotify*)notify);
             Module1.DeleteNxuNotify(notify);
@@ -32,9 +32,9 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddSceneInstance(string InstanceID, string SceneName, Matrix RootNode, [MarshalAs(UnmanagedType.U1)] bool IgnorePlane, Dictionary<string, string> UserProperties)
         {
-            sbyte* InstanceID_ptr = Module1.afh(InstanceID);
-            sbyte* SceneName_ptr = Module1.afh(SceneName);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* InstanceID_ptr = Module1.ToNativeString(InstanceID);
+            sbyte* SceneName_ptr = Module1.ToNativeString(SceneName);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             NxMat34 rootNode = Module1.ToNx(RootNode);
             bool flag = Module1.NXU_addSceneInstance(this.ptr, InstanceID_ptr, SceneName_ptr, &rootNode, IgnorePlane, UserProperties_ptr);
             Module1.delete(UserProperties_ptr);
@@ -50,9 +50,9 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddToCurrentSceneInstance(string InstanceID, string SceneName, Matrix RootNode, [MarshalAs(UnmanagedType.U1)] bool IgnorePlane, Dictionary<string, string> UserProperties)
         {
-            sbyte* InstanceID_ptr = Module1.afh(InstanceID);
-            sbyte* SceneName_ptr = Module1.afh(SceneName);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* InstanceID_ptr = Module1.ToNativeString(InstanceID);
+            sbyte* SceneName_ptr = Module1.ToNativeString(SceneName);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             NxMat34 rootNode = Module1.ToNx(RootNode);
             bool flag = Module1.NXU_addNxSceneInstance(this.ptr, InstanceID_ptr, SceneName_ptr, &rootNode, IgnorePlane, UserProperties_ptr);
             Module1.delete(UserProperties_ptr);

@@ -18,21 +18,22 @@ namespace galdador.PhysX
 
         internal unsafe PhysicsCollection(string CollectionID, Dictionary<string, string> UserProperties)
         {
-            // Cleared before any native call. If afh or ani throws, the finalizer still runs on
-            // this partly built object and must find null rather than a stale value.
+            // Cleared before any native call. If ToNativeString or ToNativeUserProperties throws,
+            // the finalizer still runs on this partly built object and must find null rather than a
+            // stale value.
             this.ptr = null;
-            sbyte* CollectionID_ptr = Module1.afh(CollectionID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* CollectionID_ptr = Module1.ToNativeString(CollectionID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             this.ptr = Module1.NXU_createCollection(CollectionID_ptr, UserProperties_ptr);
-            // Both buffers are freed as soon as bbn returns, so anything the collection needs from
-            // the ID or the properties has to be copied during that call.
+            // Both buffers are freed as soon as NXU_createCollection returns, so anything the
+            // collection needs from the ID or the properties has to be copied during that call.
             Module1.delete((void*) CollectionID_ptr);
             Module1.delete(UserProperties_ptr);
         }
 
         /// <summary>
-        /// Takes ownership of ptr without copying it. The pointer is later handed to bbm, so the
-        /// same pointer must not be wrapped by two instances.
+        /// Takes ownership of ptr without copying it. The pointer is later handed to
+        /// NXU_releaseCollection, so the same pointer must not be wrapped by two instances.
         /// </summary>
         internal unsafe PhysicsCollection(NXU.NxuPhysicsCollection* ptr)
         {
@@ -79,9 +80,9 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool Save(string Filename, NXUFileTypes Type, [MarshalAs(UnmanagedType.U1)] bool SaveDefaults, [MarshalAs(UnmanagedType.U1)] bool Cook)
         {
-            // The file name buffer lives only across the bbh call and is freed before the result
-            // is returned.
-            sbyte* Filename_ptr = Module1.afh(Filename);
+            // The file name buffer lives only across the NXU_writeCollection call and is freed
+            // before the result is returned.
+            sbyte* Filename_ptr = Module1.ToNativeString(Filename);
             bool flag = Module1.NXU_writeCollection(this.ptr, Filename_ptr, (NXU.NXU_FileType) Type, SaveDefaults, Cook);
             Module1.delete((void*) Filename_ptr);
             return flag;
@@ -104,7 +105,7 @@ namespace galdador.PhysX
 
         /// <summary>
         /// Does not read this.ptr, so the call does not depend on the collection's own pointer.
-        /// Memory is handed to bbf as given.
+        /// Memory is handed to NXU_releaseMemory as given.
         /// </summary>
         public unsafe void ReleaseMemory(IntPtr Memory)
         {
@@ -115,7 +116,7 @@ namespace galdador.PhysX
         public unsafe bool AddParameter(Parameters Parameter, float Value)
         {
             // The enum value is passed as its raw uint, so the numbering of Parameters must match
-            // what bbd expects.
+            // what NXU_setCollectionMaterial expects.
             return Module1.NXU_setCollectionMaterial(this.ptr, (uint) Parameter, Value);
         }
 
@@ -128,8 +129,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddScene(Scene Scene, Dictionary<string, string> UserProperties, string SceneID)
         {
-            sbyte* SceneID_ptr = Module1.afh(SceneID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* SceneID_ptr = Module1.ToNativeString(SceneID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
             Module1.delete(SceneID_ptr);
@@ -139,10 +140,10 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddScene(Scene Scene, Dictionary<string, string> UserProperties)
         {
-            // This overload calls afh with null itself instead of delegating. The result is still
-            // passed to delete, so that pairing must hold for a null input as well.
-            sbyte* SceneID_ptr = Module1.afh((string) null);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            // This overload calls ToNativeString with null itself instead of delegating. The result
+            // is still passed to delete, so that pairing must hold for a null input as well.
+            sbyte* SceneID_ptr = Module1.ToNativeString((string) null);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
             Module1.delete(SceneID_ptr);
@@ -152,9 +153,10 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddScene(Scene Scene)
         {
-            sbyte* SceneID_ptr = Module1.afh((string) null);
-            // A null dictionary goes to ani in the same way, and its result is also deleted.
-            sbyte* UserProperties_ptr = Module1.ani(null);
+            sbyte* SceneID_ptr = Module1.ToNativeString((string) null);
+            // A null dictionary goes to ToNativeUserProperties in the same way, and its result is
+            // also deleted.
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(null);
             bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
             Module1.delete(SceneID_ptr);
@@ -184,8 +186,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddActor(Actor Actor, Dictionary<string, string> UserProperties, string ActorID)
         {
-            sbyte* ActorID_ptr = Module1.afh(ActorID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* ActorID_ptr = Module1.ToNativeString(ActorID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             // The native call receives the actor's pointer. Both temporary buffers are freed after
             // it, whatever the returned flag.
             bool flag = Module1.NXU_importActor(this.ptr, Actor.ptr, UserProperties_ptr, ActorID_ptr);
@@ -209,8 +211,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddJoint(Joint Joint, Dictionary<string, string> UserProperties, string JointID)
         {
-            sbyte* JointID_ptr = Module1.afh(JointID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* JointID_ptr = Module1.ToNativeString(JointID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importJoint(this.ptr, Joint.ptr, UserProperties_ptr, JointID_ptr);
             Module1.delete((void*) JointID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -232,8 +234,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddCloth(Cloth Cloth, Dictionary<string, string> UserProperties, string ClothID)
         {
-            sbyte* ClothID_ptr = Module1.afh(ClothID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* ClothID_ptr = Module1.ToNativeString(ClothID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importCloth(this.ptr, Cloth.ptr, UserProperties_ptr, ClothID_ptr);
             Module1.delete((void*) ClothID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -255,10 +257,10 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddSoftBody(SoftBodyDesc SoftBodyDesc, SoftBodyMeshDesc SoftBodyMeshDesc, Dictionary<string, string> UserProperties, string SoftBodyID)
         {
-            sbyte* SoftBodyID_ptr = Module1.afh(SoftBodyID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* SoftBodyID_ptr = Module1.ToNativeString(SoftBodyID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             // This overload passes the descriptor and mesh descriptor data, while the SoftBody
-            // overload below passes an existing body's pointer to the same bcm name.
+            // overload below passes an existing body's pointer to the same NXU_importSoftBody name.
             bool flag = Module1.NXU_importSoftBody(this.ptr, SoftBodyDesc.data, SoftBodyMeshDesc.data, UserProperties_ptr, SoftBodyID_ptr);
             Module1.delete((void*) SoftBodyID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -280,8 +282,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddSoftBody(SoftBody SoftBody, Dictionary<string, string> UserProperties, string SoftBodyID)
         {
-            sbyte* SoftBodyID_ptr = Module1.afh(SoftBodyID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* SoftBodyID_ptr = Module1.ToNativeString(SoftBodyID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importSoftBody(this.ptr, SoftBody.ptr, UserProperties_ptr, SoftBodyID_ptr);
             Module1.delete((void*) SoftBodyID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -303,8 +305,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddFluid(Fluid Fluid, Dictionary<string, string> UserProperties, string FluidID)
         {
-            sbyte* FluidID_ptr = Module1.afh(FluidID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* FluidID_ptr = Module1.ToNativeString(FluidID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importFluid(this.ptr, Fluid.ptr, UserProperties_ptr, FluidID_ptr);
             Module1.delete((void*) FluidID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -326,8 +328,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddMaterial(Material Material, Dictionary<string, string> UserProperties, string MaterialID)
         {
-            sbyte* MaterialID_ptr = Module1.afh(MaterialID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* MaterialID_ptr = Module1.ToNativeString(MaterialID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importMaterial(this.ptr, Material.ptr, UserProperties_ptr, MaterialID_ptr);
             Module1.delete((void*) MaterialID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -349,8 +351,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddConvexMesh(ConvexMesh ConvexMesh, Dictionary<string, string> UserProperties, string ConvexMeshID)
         {
-            sbyte* ConvexMeshID_ptr = Module1.afh(ConvexMeshID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* ConvexMeshID_ptr = Module1.ToNativeString(ConvexMeshID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             // Meshes, height fields and skeletons are passed through their data member rather than
             // ptr.
             bool flag = Module1.NXU_importConvexMesh(this.ptr, ConvexMesh.data, UserProperties_ptr, ConvexMeshID_ptr);
@@ -374,8 +376,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddTriangleMesh(TriangleMesh TriangleMesh, Dictionary<string, string> UserProperties, string TriangleMeshID)
         {
-            sbyte* TriangleMeshID_ptr = Module1.afh(TriangleMeshID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* TriangleMeshID_ptr = Module1.ToNativeString(TriangleMeshID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importTriangleMesh(this.ptr, TriangleMesh.data, UserProperties_ptr, TriangleMeshID_ptr);
             Module1.delete((void*) TriangleMeshID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -397,8 +399,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddHeightField(HeightField HeightField, Dictionary<string, string> UserProperties, string HeightFieldID)
         {
-            sbyte* HeightFieldID_ptr = Module1.afh(HeightFieldID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* HeightFieldID_ptr = Module1.ToNativeString(HeightFieldID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importHeightField(this.ptr, HeightField.data, UserProperties_ptr, HeightFieldID_ptr);
             Module1.delete((void*) HeightFieldID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -420,8 +422,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddCCDSkeleton(CCDSkeleton CCDSkeleton, Dictionary<string, string> UserProperties, string CCDSkeletonID)
         {
-            sbyte* CCDSkeletonID_ptr = Module1.afh(CCDSkeletonID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* CCDSkeletonID_ptr = Module1.ToNativeString(CCDSkeletonID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importCCDSkeleton(this.ptr, CCDSkeleton.data, UserProperties_ptr, CCDSkeletonID_ptr);
             Module1.delete((void*) CCDSkeletonID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -443,8 +445,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddEffector(Effector Effector, Dictionary<string, string> UserProperties, string EffectorID)
         {
-            sbyte* EffectorID_ptr = Module1.afh(EffectorID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* EffectorID_ptr = Module1.ToNativeString(EffectorID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importEffector(this.ptr, Effector.ptr, UserProperties_ptr, EffectorID_ptr);
             Module1.delete((void*) EffectorID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -466,8 +468,8 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddForceField(ForceField ForceField, Dictionary<string, string> UserProperties, string ForceFieldID)
         {
-            sbyte* ForceFieldID_ptr = Module1.afh(ForceFieldID);
-            sbyte* UserProperties_ptr = Module1.ani(UserProperties);
+            sbyte* ForceFieldID_ptr = Module1.ToNativeString(ForceFieldID);
+            sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NXU_importForceField(this.ptr, ForceField.ptr, UserProperties_ptr, ForceFieldID_ptr);
             Module1.delete((void*) ForceFieldID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -543,7 +545,8 @@ namespace galdador.PhysX
 
         public unsafe string GetSceneName(uint Index)
         {
-            // Index is passed straight to aud with no range check on the managed side.
+            // Index is passed straight to NxuPhysicsCollection_getActor with no range check on the
+            // managed side.
             return new string(Module1.NxuPhysicsCollection_getActor(this.ptr, Index));
         }
 
@@ -558,7 +561,8 @@ namespace galdador.PhysX
         public unsafe string GetSceneInstanceName(uint Index)
         {
             // Paired with GetSceneInstanceSceneName. The same Index reads the instance's name from
-            // aub and its scene's name from aua.
+            // NxuPhysicsCollection_getForceField and its scene's name from
+            // NxuPhysicsCollection_getJoint.
             return new string(Module1.NxuPhysicsCollection_getForceField(this.ptr, Index));
         }
 
@@ -612,7 +616,8 @@ namespace galdador.PhysX
         }
 
         /// <summary>
-        /// Write-only. Like SetAutoGenerateCCDSkeletons, it passes no collection pointer to atx.
+        /// Write-only. Like SetAutoGenerateCCDSkeletons, it passes no collection pointer to
+        /// NXU_setUseHardwareScene.
         /// </summary>
         public unsafe bool UseClothActiveState
         {
@@ -624,7 +629,7 @@ namespace galdador.PhysX
         }
 
         /// <summary>
-        /// Write-only. It passes no collection pointer to atw.
+        /// Write-only. It passes no collection pointer to NXU_persistifyContext.
         /// </summary>
         public unsafe bool UseSoftBodyActiveState
         {
@@ -642,7 +647,7 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddClothMesh(ClothMesh ClothMesh, string ClothMeshID)
         {
-            sbyte* ClothMeshID_ptr = Module1.afh(ClothMeshID);
+            sbyte* ClothMeshID_ptr = Module1.ToNativeString(ClothMeshID);
             bool flag = Module1.NXU_importClothMesh(this.ptr, ClothMesh.data, ClothMeshID_ptr);
             Module1.delete((void*) ClothMeshID_ptr);
             return flag;
@@ -657,7 +662,7 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddSoftBodyMesh(SoftBodyMesh SoftBodyMesh, string SoftBodyMeshID)
         {
-            sbyte* SoftBodyMeshID_ptr = Module1.afh(SoftBodyMeshID);
+            sbyte* SoftBodyMeshID_ptr = Module1.ToNativeString(SoftBodyMeshID);
             bool flag = Module1.NXU_importSoftBodyMesh(this.ptr, SoftBodyMesh.data, SoftBodyMeshID_ptr);
             Module1.delete((void*) SoftBodyMeshID_ptr);
             return flag;
@@ -673,20 +678,21 @@ namespace galdador.PhysX
         public unsafe bool AddGroupCollisionFlag(uint Group1, uint Group2, [MarshalAs(UnmanagedType.U1)] bool Enable)
         {
             // Group numbers are passed unchanged. Whether the order of Group1 and Group2 matters
-            // is decided by atv.
+            // is decided by NxuPhysicsCollection_deserializeReplacingOrientationRange.
             return Module1.NxuPhysicsCollection_deserializeReplacingOrientationRange(this.ptr, Group1, Group2, Enable);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddActorGroupFlag(uint Group1, uint Group2, ContactPairFlags Flags)
         {
-            // Flags is passed as its raw uint value, so combined flags reach atu as one bit set.
+            // Flags is passed as its raw uint value, so combined flags reach
+            // NxuPhysicsCollection_deserializeRange as one bit set.
             return Module1.NxuPhysicsCollection_deserializeRange(this.ptr, Group1, Group2, (uint) Flags);
         }
 
         /// <summary>
-        /// The getter reads aue, the same call as Name, so setting ID also changes what Name
-        /// returns.
+        /// The getter reads NxuPhysicsCollection_getId, the same call as Name, so setting ID also
+        /// changes what Name returns.
         /// </summary>
         public unsafe string ID
         {
@@ -696,23 +702,23 @@ namespace galdador.PhysX
             }
             set
             {
-                // The new ID buffer is freed once bbe returns, so bbe must copy it if it keeps the
-                // value.
-                sbyte* value_ptr = Module1.afh(value);
+                // The new ID buffer is freed once NXU_setCollectionId returns, so it must copy it
+                // if it keeps the value.
+                sbyte* value_ptr = Module1.ToNativeString(value);
                 Module1.NXU_setCollectionId(this.ptr, value_ptr);
                 Module1.delete((void*) value_ptr);
             }
         }
 
         /// <summary>
-        /// Always returns a new wrapper and never null. The last two bbj arguments are fixed at
-        /// false and cannot be chosen by the caller.
+        /// Always returns a new wrapper and never null. The last two NXU_extractCollection
+        /// arguments are fixed at false and cannot be chosen by the caller.
         /// </summary>
         public static unsafe PhysicsCollection Load(string Filename, NXUFileTypes FileType)
         {
-            sbyte* Filename_ptr = Module1.afh(Filename);
-            // The result of bbj is wrapped before the file name buffer is freed. The wrapper then
-            // owns that pointer.
+            sbyte* Filename_ptr = Module1.ToNativeString(Filename);
+            // The result of NXU_extractCollection is wrapped before the file name buffer is freed.
+            // The wrapper then owns that pointer.
             PhysicsCollection collection = new PhysicsCollection(Module1.NXU_extractCollection(Filename_ptr, (NXU.NXU_FileType) FileType, null, 0));
             Module1.delete((void*) Filename_ptr);
             return collection;
@@ -730,7 +736,8 @@ namespace galdador.PhysX
 
         public static PhysicsCollection Create()
         {
-            // Both the ID and the user properties are null, and they reach afh and ani as null.
+            // Both the ID and the user properties are null, and they reach ToNativeString and
+            // ToNativeUserProperties as null.
             return Create(null, null);
         }
 

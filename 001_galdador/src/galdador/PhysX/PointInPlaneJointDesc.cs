@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PointInPlaneJointDesc Copy(PointInPlaneJointDesc From)
         {
-            Module1.auu(data, From.data);
+            Module1.CopyPointInPlaneJointDesc(data, From.data);
             return this;
         }
 

@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PointOnLineJointDesc Copy(PointOnLineJointDesc From)
         {
-            Module1.auv(data, From.data);
+            Module1.CopyPointOnLineJointDesc(data, From.data);
             return this;
         }
 

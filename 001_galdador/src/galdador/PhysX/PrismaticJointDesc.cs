@@ -34,7 +34,7 @@ namespace galdador.PhysX
         /// </summary>
         public unsafe PrismaticJointDesc Copy(PrismaticJointDesc From)
         {
-            Module1.auw(data, From.data);
+            Module1.CopyPrismaticJointDesc(data, From.data);
             return this;
         }
 

@@ -117,7 +117,7 @@ namespace galdador.PhysX
 			/// </summary>
 			public unsafe Vector3 Pulley
 			{
-				get { return Module1.afi(&((NxPulleyJointDesc*)data)->pulley + idx); }
+				get { return Module1.ToXna(&((NxPulleyJointDesc*)data)->pulley + idx); }
 			}
 		}
 		 /// <summary>

@@ -96,7 +96,7 @@ namespace galdador.PhysX
             // Read-only; gravity is read from offset 0, the start of the native struct.
             get
             {
-                return Module1.afi((NxVec3*)this.data);
+                return Module1.ToXna((NxVec3*)this.data);
             }
         }
 

@@ -31,11 +31,11 @@ namespace galdador.PhysX {
                 while (true) {
                     // The handle is stored as a plain integer, so it has to be turned back into an
                     // IntPtr and then a GCHandle before it can be freed.
-                    IntPtr q5 = new IntPtr(a->item);
+                    IntPtr handle = new IntPtr(a->item);
                     // The next pointer is read before this node is deleted, because reading it
                     // afterwards would touch freed memory.
                     DeleteItem* a2 = a->next;
-                    GCHandle gCHandle = (GCHandle)q5;
+                    GCHandle gCHandle = (GCHandle)handle;
                     gCHandle.Free();
                     // Zeroing the stored handle before the node is released means no node ever
                     // carries a handle value that has already been freed.
@@ -78,14 +78,14 @@ namespace galdador.PhysX {
             // This is a raw 8-byte allocation that is constructed in place on the next line. If
             // the allocator returns null, Wrap returns null instead of constructing.
             DeleteItem* item = (DeleteItem*)Module1.@new(8u);
-            DeleteItem* bm;
+            DeleteItem* added;
             try {
-                bm = item != null ? Module1.aqa(item, this, UserData) : null;
+                added = item != null ? Module1.AddDeleteItem(item, this, UserData) : null;
             } catch {
                 Module1.delete((void*)item);
                 throw;
             }
-            return bm;
+            return added;
         }
         /// <summary>
         /// returns the associated NxScene of this SceneQuery
@@ -879,7 +879,7 @@ namespace galdador.PhysX {
             private unsafe void DtorClosure() {
                 NxPlane* nxPlane = ps;
                 if (nxPlane != null) {
-                    Module1.apx(nxPlane, 3u);
+                    Module1.DeletePlaneArray(nxPlane, 3u);
                 }
                 // Nulling ps after deletion is what makes a repeated call harmless.
                 ps = null;
@@ -888,7 +888,7 @@ namespace galdador.PhysX {
             private unsafe void FinallyClosure() {
                 NxPlane* nxPlane = ps;
                 if (nxPlane != null) {
-                    Module1.apx(nxPlane, 3u);
+                    Module1.DeletePlaneArray(nxPlane, 3u);
                 }
                 ps = null;
             }
@@ -899,7 +899,7 @@ namespace galdador.PhysX {
                 if (a) {
                     NxPlane* nxPlane = ps;
                     if (nxPlane != null) {
-                        Module1.apx(nxPlane, 3u);
+                        Module1.DeletePlaneArray(nxPlane, 3u);
                     }
                     ps = null;
                 }

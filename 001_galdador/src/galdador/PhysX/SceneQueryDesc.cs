@@ -24,7 +24,7 @@ namespace galdador.PhysX {
                 giSceneQueryReport* reportToUnmanagedAdapter;
                 if (voidSlot != null)
                 {
-                    reportToUnmanagedAdapter = Module1.aif(voidSlot, this.report);
+                    reportToUnmanagedAdapter = Module1.InitSceneQueryReport(voidSlot, this.report);
                     flag = true;
                 }
                 else

@@ -17,22 +17,22 @@ namespace galdador.PhysX
 		/// </summary>
 		internal static unsafe Shape Wrap(Actor a, NxShape* b, ShapeDesc c)
 		{
-			NxBoxShape* bs = Module1.NxShape_isBox(b);
-			if (bs != null) return BoxShape.Wrap(a, bs, (BoxShapeDesc)c);
-			NxSphereShape* bh = Module1.NxShape_isSphere(b);
-			if (bh != null) return SphereShape.Wrap(a, bh, (SphereShapeDesc)c);
-			NxCapsuleShape* bc = Module1.NxShape_isCapsule(b);
-			if (bc != null) return CapsuleShape.Wrap(a, bc, (CapsuleShapeDesc)c);
-			NxPlaneShape* pl = Module1.NxShape_isPlane(b);
-			if (pl != null) return PlaneShape.Wrap(a, pl, (PlaneShapeDesc)c);
-			NxTriangleMeshShape* tm = Module1.NxShape_isTriangleMesh(b);
-			if (tm != null) return TriangleMeshShape.Wrap(a, tm, (TriangleMeshShapeDesc)c);
-			NxHeightFieldShape* hf = Module1.NxShape_isHeightField(b);
-			if (hf != null) return HeightFieldShape.Wrap(a, hf, (HeightFieldShapeDesc)c);
-			NxWheelShape* bo = Module1.NxShape_isWheel(b);
-			if (bo != null) return WheelShape.Wrap(a, bo, (WheelShapeDesc)c);
-			NxConvexShape* cv = Module1.NxShape_isConvexMesh(b);
-			if (cv != null) return ConvexShape.Wrap(a, cv, (ConvexShapeDesc)c);
+			NxBoxShape* box = Module1.NxShape_isBox(b);
+			if (box != null) return BoxShape.Wrap(a, box, (BoxShapeDesc)c);
+			NxSphereShape* sphere = Module1.NxShape_isSphere(b);
+			if (sphere != null) return SphereShape.Wrap(a, sphere, (SphereShapeDesc)c);
+			NxCapsuleShape* capsule = Module1.NxShape_isCapsule(b);
+			if (capsule != null) return CapsuleShape.Wrap(a, capsule, (CapsuleShapeDesc)c);
+			NxPlaneShape* plane = Module1.NxShape_isPlane(b);
+			if (plane != null) return PlaneShape.Wrap(a, plane, (PlaneShapeDesc)c);
+			NxTriangleMeshShape* triangleMesh = Module1.NxShape_isTriangleMesh(b);
+			if (triangleMesh != null) return TriangleMeshShape.Wrap(a, triangleMesh, (TriangleMeshShapeDesc)c);
+			NxHeightFieldShape* heightField = Module1.NxShape_isHeightField(b);
+			if (heightField != null) return HeightFieldShape.Wrap(a, heightField, (HeightFieldShapeDesc)c);
+			NxWheelShape* wheel = Module1.NxShape_isWheel(b);
+			if (wheel != null) return WheelShape.Wrap(a, wheel, (WheelShapeDesc)c);
+			NxConvexShape* convex = Module1.NxShape_isConvexMesh(b);
+			if (convex != null) return ConvexShape.Wrap(a, convex, (ConvexShapeDesc)c);
 			else return new Shape(a, b);
 		}
 

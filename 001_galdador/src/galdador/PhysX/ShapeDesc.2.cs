@@ -156,7 +156,7 @@ namespace galdador.PhysX
                 // The pose and LocalOrientation both read from offset 8, because a 3x4 pose starts
                 // with its 3x3 rotation. The translation follows it at 8 + 9 × 4 = 44, which is
                 // where LocalPosition reads.
-                return Module1.afi((NxMat34*)((byte*)data + 8));
+                return Module1.ToXna((NxMat34*)((byte*)data + 8));
             }
         }
 
@@ -166,7 +166,7 @@ namespace galdador.PhysX
         {
             get
             {
-                return Module1.afi((NxMat33*)((byte*)data + 8));
+                return Module1.ToXna((NxMat33*)((byte*)data + 8));
             }
         }
 
@@ -178,7 +178,7 @@ namespace galdador.PhysX
             {
                 // Offset 44 is the translation part of the pose at offset 8, so this value always
                 // matches the translation held in LocalPose.
-                return Module1.afi((NxVec3*)((byte*)data + 44));
+                return Module1.ToXna((NxVec3*)((byte*)data + 44));
             }
             set
             {

@@ -28,7 +28,7 @@ namespace galdador.PhysX
 		}
 
 		public unsafe Vector3 Normal {
-			get { return Module1.afi(&data->normal); }
+			get { return Module1.ToXna(&data->normal); }
 		}
 
 		public unsafe float Distance {
@@ -61,7 +61,7 @@ namespace galdador.PhysX
 		}
 
 		public unsafe Vector3 Dimensions {
-			get { return Module1.afi(&data->dimensions); }
+			get { return Module1.ToXna(&data->dimensions); }
 		}
 	}
 

@@ -174,7 +174,7 @@ namespace galdador.PhysX
                 {
                     callback = (giNxUserWheelContactModify*)Module1.@new((uint)sizeof(giNxUserWheelContactModify));
                     Module1.giNxUserWheelContactModify_giNxUserWheelContactModify(callback);
-                    Module1.atw((kh*)((byte*)callback + 4), value);
+                    Module1.AllocWheelContactModifyRoot((WheelContactModifyRoot*)((byte*)callback + 4), value);
                 }
                 if (data != null)
                     data->wheelContactModify = (NxUserWheelContactModify*)callback;
@@ -192,7 +192,7 @@ namespace galdador.PhysX
                 data->wheelContactModify = null;
             if (p != null)
             {
-                Module1.atx((kh*)((byte*)p + 4));
+                Module1.FreeWheelContactModifyRoot((WheelContactModifyRoot*)((byte*)p + 4));
                 Module1.@delete(p);
             }
         }

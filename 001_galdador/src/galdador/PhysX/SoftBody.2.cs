@@ -260,7 +260,7 @@ namespace galdador.PhysX
         /// </summary>
         [MyDocAttr(typeof(NxEffectorDesc), "pos1", false)]
         public unsafe Vector3 Position1
-        { get { return Module1.afi(&data->pos1); } }
+        { get { return Module1.ToXna(&data->pos1); } }
 
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace galdador.PhysX
         /// </summary>
         [MyDocAttr(typeof(NxEffectorDesc), "pos2", false)]
         public unsafe Vector3 Position2
-        { get { return Module1.afi(&data->pos2); } }
+        { get { return Module1.ToXna(&data->pos2); } }
 
         /// <summary>
         /// see <see cref="NxSpringAndDamperEffectorDesc.springDistCompressSaturate"/>

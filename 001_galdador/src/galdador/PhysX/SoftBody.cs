@@ -25,8 +25,8 @@ namespace galdador.PhysX
 		}
 
 		/// <summary>
-		/// On the disposing path bju runs before base.Dispose(true), and the finally makes the base
-		/// dispose run even if bju throws.
+		/// On the disposing path DeleteProxyObjects runs before base.Dispose(true), and the finally
+		/// makes the base dispose run even if DeleteProxyObjects throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -35,7 +35,7 @@ namespace galdador.PhysX
 			{
 				try
 				{
-					this.bju();
+					this.DeleteProxyObjects();
 				}
 				finally
 				{
@@ -45,7 +45,7 @@ namespace galdador.PhysX
 			}
 			try
 			{
-				// The finalizer path skips bju and reaches base.Dispose(false) after
+				// The finalizer path skips DeleteProxyObjects and reaches base.Dispose(false) after
 				// ReleaseUnmanaged.
 				this.ReleaseUnmanaged();
 			}

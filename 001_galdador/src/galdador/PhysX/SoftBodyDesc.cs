@@ -159,7 +159,7 @@ namespace galdador.PhysX {
 		 get {
 			// NxMat34 is 12 floats (48 bytes), so the pose spans 4..51 and ParticleRadius begins
 			// at 52.
-			return Module1.afi((NxMat34*)((byte*)this.data + 4));
+			return Module1.ToXna((NxMat34*)((byte*)this.data + 4));
 		 }
 	  }
 
@@ -294,7 +294,7 @@ namespace galdador.PhysX {
 	  unsafe public Microsoft.Xna.Framework.Vector3 ExternalAcceleration {
 		 get {
 			// NxVec3 is 12 bytes: 108 + 12 = 120, where WakeUpCounter starts.
-			return Module1.afi((NxVec3*)((byte*)this.data + 108));
+			return Module1.ToXna((NxVec3*)((byte*)this.data + 108));
 		 }
 	  }
 
@@ -345,7 +345,7 @@ namespace galdador.PhysX {
 			NxBounds3* tmp = (NxBounds3*)((byte*)this.data + 236);
 			// The minimum corner is at 236 and the maximum is 12 bytes on. The box ends at 260,
 			// where RelativeGridSpacing begins.
-			return new Microsoft.Xna.Framework.BoundingBox(Module1.afi((NxVec3*)tmp), Module1.afi((NxVec3*)(12 + (byte*)tmp)));
+			return new Microsoft.Xna.Framework.BoundingBox(Module1.ToXna((NxVec3*)tmp), Module1.ToXna((NxVec3*)(12 + (byte*)tmp)));
 		 }
 	  }
 

@@ -37,7 +37,7 @@ namespace galdador.PhysX
 			NxSphereForceFieldShapeDesc* ptr = (NxSphereForceFieldShapeDesc*)From.data;
 			NxSphereForceFieldShapeDesc* ptr2 = (NxSphereForceFieldShapeDesc*)base.data;
 			*(int*)((byte*)ptr2 + 4) = *(int*)((byte*)ptr + 4);
-			Module1.aga((NxMat34*)((byte*)ptr2 + 8), (NxMat34*)((byte*)ptr + 8));
+			Module1.CopyMat34((NxMat34*)((byte*)ptr2 + 8), (NxMat34*)((byte*)ptr + 8));
 			*(int*)((byte*)ptr2 + 56) = *(int*)((byte*)ptr + 56);
 			*(int*)((byte*)ptr2 + 60) = *(int*)((byte*)ptr + 60);
 			*(float*)((byte*)ptr2 + 64) = *(float*)((byte*)ptr + 64);

@@ -169,7 +169,7 @@ namespace galdador.PhysX
 		{ 
 			// There is no setter, and the returned Vector3 is a copy, so changing it leaves data
 			// untouched.
-			get { return Module1.afi(&data->swingAxis); }
+			get { return Module1.ToXna(&data->swingAxis); }
 		}
 
 		 [MyDocAttr(typeof(NxJointDesc), "flags", false)]

@@ -24,8 +24,8 @@ namespace galdador.PhysX {
             items = null;
             UserDataHolder* holder = userdata;
             if (holder != null) {
-                IntPtr q5 = new IntPtr(holder->item);
-                GCHandle gCHandle = (GCHandle)q5;
+                IntPtr handle = new IntPtr(holder->item);
+                GCHandle gCHandle = (GCHandle)handle;
                 gCHandle.Free();
                 holder->item = 0;
                 Module1.delete(holder);
