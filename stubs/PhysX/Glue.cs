@@ -100,7 +100,7 @@ public unsafe struct NativeDebugTriangleArray
     public int count;
 }
 
-// The GCHandle holders of the bridges in Module1.2.cs (gcroot members of the native classes).
+// The GCHandle holders of the bridges in Module1.Bridges.cs (gcroot members of the native classes).
 
 /// <summary>gcroot&lt;IUserNotify&gt;.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]

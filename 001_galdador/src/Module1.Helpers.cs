@@ -7,10 +7,10 @@ using Microsoft.Xna.Framework;
 using galdador.PhysX;
 
 /// <summary>
-/// The Module1 helpers the wrapper calls that neither Module1.cs nor Module1.2.cs holds: the
-/// native-to-XNA conversions, the string and user-property marshalling for NXU, the descriptor
-/// copies, and the native calls of the wrapper's native half (PhysXWrapper) that the longer
-/// overloads wrap.
+/// The Module1 helpers the wrapper calls that neither Module1.cs nor Module1.Bridges.cs holds:
+/// the native-to-XNA conversions, the string and user-property marshalling for NXU, the
+/// descriptor copies, and the native calls of the wrapper's native half (PhysXWrapper) that the
+/// longer overloads wrap.
 /// </summary>
 internal unsafe partial class Module1
 {
@@ -366,8 +366,8 @@ internal unsafe partial class Module1
         return result;
     }
 
-    // The NxuNotify methods Module1.2.cs has no handler for, in the same form: the target at 4,
-    // the Physics at 8.
+    // The NxuNotify methods Module1.Bridges.cs has no handler for, in the same form: the target at
+    // 4, the Physics at 8.
 
     internal static NxuNotify NxuTarget(giNxuNotify* a)
     {
