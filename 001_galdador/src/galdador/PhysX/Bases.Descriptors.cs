@@ -205,13 +205,13 @@ namespace galdador.PhysX
     /// <summary>
     /// Base of SceneDesc.
     /// </summary>
-    public abstract unsafe class kDisposable : NativeValue<NxSceneDesc>
+    public abstract unsafe class SceneDescBase : NativeValue<NxSceneDesc>
     {
-        internal kDisposable()
+        internal SceneDescBase()
         {
             Module1.NxSceneDesc_NxSceneDesc(data);
         }
-        internal kDisposable(ChangedDelegate OnChanged, NxSceneDesc* data) : base(OnChanged, data) { }
+        internal SceneDescBase(ChangedDelegate OnChanged, NxSceneDesc* data) : base(OnChanged, data) { }
     }
 
     /// <summary>

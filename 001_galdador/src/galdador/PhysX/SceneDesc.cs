@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace galdador.PhysX
 {
-    public partial class SceneDesc : kDisposable
+    public partial class SceneDesc : SceneDescBase
     {
         /// <summary>
         /// Kept as a managed reference so the SceneLimits object stays reachable while the native
