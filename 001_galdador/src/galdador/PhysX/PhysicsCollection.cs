@@ -142,7 +142,7 @@ namespace galdador.PhysX
         {
             // This overload calls ToNativeString with null itself instead of delegating. The result
             // is still passed to delete, so that pairing must hold for a null input as well.
-            sbyte* SceneID_ptr = Module1.ToNativeString((string) null);
+            sbyte* SceneID_ptr = Module1.ToNativeString(null);
             sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(UserProperties);
             bool flag = Module1.NxuPhysicsCollection_deserialize(this.ptr, Scene.ptr, UserProperties_ptr, SceneID_ptr);
             Module1.delete(UserProperties_ptr);
@@ -153,7 +153,7 @@ namespace galdador.PhysX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddScene(Scene Scene)
         {
-            sbyte* SceneID_ptr = Module1.ToNativeString((string) null);
+            sbyte* SceneID_ptr = Module1.ToNativeString(null);
             // A null dictionary goes to ToNativeUserProperties in the same way, and its result is
             // also deleted.
             sbyte* UserProperties_ptr = Module1.ToNativeUserProperties(null);
