@@ -22,8 +22,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Relays the native skeleton-name callback to the managed listener. The name goes in a
-	/// one-element array so the listener can read it and may replace it; a null native name reaches
-	/// the listener as an empty string.
+	/// one-element array so the listener can read it and may replace it, and the name it leaves
+	/// there is copied back into the native string; a null native name reaches the listener as an
+	/// empty string.
 	/// </summary>
 	internal unsafe static void MeshSerializerListenerProxyProcessSkeletonName(Mogre.MeshSerializerListener_Proxy* self, Ogre.Mesh* mesh, std.dg* name)
 	{
@@ -38,6 +39,9 @@ internal partial class Module1
 		names[0] = skeletonName;
 		// The GCHandle that roots the managed listener sits 16 bytes into the native proxy object.
 		MeshSerializerListenerRootDeref((djh*)((int)self + 16)).ProcessSkeletonName((Mogre.Mesh)mesh, names);
+		if (name != null) {
+			ToOgreString(name, names[0]);
+		}
 	}
 
 	/// <summary>

@@ -244,10 +244,9 @@ namespace Titanium.XnaGameEngine
 			{
 				if (sceneIdForNames.ContainsKey(name))
 					throw new InvalidOperationException("The given name is already in use.");
-				// The scene gets the pre-increment ID while the map stores the incremented value.
-				// For example, the first scene gets ID 0 and the map stores 1, which maps to list
-				// index 0.
-				scene = new Scene(engine, sceneId++, name);
+				// The scene and the map get the same incremented ID. For example, the first scene
+				// gets ID 1, which maps to list index 0.
+				scene = new Scene(engine, ++sceneId, name);
 				sceneIdForNames.Add(name, sceneId);
 				scenes.Add(scene);
 			}
@@ -264,9 +263,8 @@ namespace Titanium.XnaGameEngine
 			{
 				if (sceneIdForNames.ContainsKey(scene.Name))
 					throw new InvalidOperationException("The given name is already in use.");
-				// Overwrites any ID the scene already had. The same off-by-one mapping applies as
-				// in CreateScene.
-				scene.sceneId = sceneId++;
+				// Overwrites any ID the scene already had. IDs are given as in CreateScene.
+				scene.sceneId = ++sceneId;
 				sceneIdForNames.Add(scene.Name, sceneId);
 				scenes.Add(scene);
 			}

@@ -19,6 +19,7 @@ namespace Games.Tests
                 b = game.SceneManager.CreateScene("b");
                 Assert.Same(b, game.SceneManager.GetSceneByName("b"));
                 Assert.Same(a, game.SceneManager.GetSceneById(1));
+                Assert.Same(b, game.SceneManager.GetSceneById((ushort)b.ID));
                 Assert.Throws<InvalidOperationException>(() => game.SceneManager.CreateScene("a"));
                 Assert.Throws<KeyNotFoundException>(() => game.SceneManager.GetSceneByName("c"));
                 game.SceneManager.ActivateScene(b);

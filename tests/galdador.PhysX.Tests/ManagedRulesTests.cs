@@ -144,6 +144,18 @@ namespace galdador.PhysX.Tests
         }
 
         [Fact]
+        public void BoxControllerExtentsAreSetInTheDescriptor()
+        {
+            NxBoxControllerDesc native = default(NxBoxControllerDesc);
+            BoxControllerDesc desc = (BoxControllerDesc)RuntimeHelpers.GetUninitializedObject(typeof(BoxControllerDesc));
+            desc.data = &native;
+
+            desc.Extents = new Microsoft.Xna.Framework.Vector3(0.5f, 1.8f, 0.5f);
+            Assert.Equal(1.8f, native.extents.y);
+            Assert.Equal(0.5f, desc.Extents.Z);
+        }
+
+        [Fact]
         public void CopiedMeshDataOwnsItsCountsAndPinsAndOutlivesTheOriginal()
         {
             float[] positions = new float[9];

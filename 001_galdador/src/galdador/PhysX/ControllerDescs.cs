@@ -117,9 +117,8 @@ namespace galdador.PhysX
         [MyDocAttr(typeof(NxBoxControllerDesc), "extents", false)]
         public Vector3 Extents
         {
-            // Get-only, and it returns a copy. Changing the returned Vector3 leaves the descriptor
-            // untouched, so there is no way to set the extents from here.
             get { return Module1.ToXna(&data->extents); }
+            set { data->extents = Module1.ToNx(value); }
         }
 
         /// <summary>
